@@ -1,0 +1,7 @@
+using Recompiled;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+
+namespace Recompiled {
+
+}
