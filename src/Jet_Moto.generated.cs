@@ -8,7 +8,7 @@ namespace Recompiled;
 /// Routines for one game module. Each takes the CPU register context and emulated memory and works
 /// only through them.
 /// </summary>
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void func_801540C8(CpuContext c, IMemory m)

@@ -3,10 +3,7 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Overlays;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Epf;
-using static RecompOne.Runtime.Recomp;
 
 
 namespace Recompiled {

@@ -8,12 +8,11 @@ using global::System.Text.RegularExpressions;
 using global::RecompOne.Runtime;
 using global::RecompOne.Runtime.Context;
 using global::RecompOne.Runtime.Diagnostics;
-using global::RecompOne.Runtime.Graphics;
 using global::RecompOne.Runtime.Memory;
 using global::RecompOne.Runtime.Pgxp;
 
 namespace Recompiled {
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_800EFDB4(CpuContext c, IMemory m) {
             // The cast through object throws InvalidCastException unless m is a PSMemory.

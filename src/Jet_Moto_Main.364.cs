@@ -6,7 +6,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 namespace Recompiled;
 
-public static class Jet_Moto_main {
+public static partial class Jet_Moto_main {
     /// <summary>
     /// Copies reverb fields from a caller's table at A0 into a register block reached through a
     /// pointer held in a fixed global. The first word of the table is a mask. Bit i selects the

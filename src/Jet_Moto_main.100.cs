@@ -1,26 +1,9 @@
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Cop0;
-using RecompOne.Runtime.Cop1;
-using RecompOne.Runtime.Cop2;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Overlay;
-using RecompOne.Runtime.Trace;
-using RecompOne.Runtime.Commands;
-using RecompOne.Runtime.Control;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Diagnostics.Compare;
-using RecompOne.Runtime.Diagnostics.Replay;
-using RecompOne.Runtime.DMA;
-using RecompOne.Runtime.Mdec;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Patches;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.SceneOverride;
-using RecompOne.Runtime.Scheduler;
-using RecompOne.Runtime.Spu;
-using RecompOne.Runtime.Title;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Runners;
 
 namespace Recompiled
 {

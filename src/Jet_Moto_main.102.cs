@@ -8,7 +8,7 @@ using RecompOne.Runtime.Diagnostics;
 
 namespace Recompiled
 {
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>
         /// Calls firmware service table 0xB0, entry 9. The entry number is not passed to Call, so

@@ -2,7 +2,6 @@ using System.Numerics;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.ExecutionState;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 

@@ -5,7 +5,7 @@ using RecompOne.Runtime.Diagnostics;
 
 namespace Recompiled
 {
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>
         /// Computes one voice's two volumes from several gain and pan bytes, then stores them and

@@ -4,23 +4,16 @@ using System.Text.Json;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Execution;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.VirtualFileSystem;
-using RecompOne.Runtime.Variants;
-using Recomp;
-using RecompOne.Runtime.GD;
-using RecompOne.Runtime.VFS;
-using RecompOne.Runtime.Audio;
 
 namespace Recompiled {
     /// <summary>
     /// Slot-record and flag-word routines. Every address comes from a fixed base plus a constant
     /// offset, and every value is read and written through PSMemory.
     /// </summary>
-    public static class  Jet_Moto_main {
+    public static partial class  Jet_Moto_main {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_800F2544(CpuContext c, IMemory m) {
             PSMemory mem = (PSMemory)m;

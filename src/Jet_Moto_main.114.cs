@@ -5,14 +5,10 @@ using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.State;
-using RecompOne.Runtime.Timing;
-using RecompOne.Runtime.Traps;
-using RecompOne.Runtime.Vfpu;
 
 namespace Recompiled;
 
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_800F26D0(CpuContext c, IMemory m)

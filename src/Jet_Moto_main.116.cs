@@ -5,7 +5,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled {
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
         /// <summary>
         /// Starts one sound channel. A0 holds the channel number, and only its low 8 bits are used.
         /// A1 and A2 hold the two settings stored for it. The PgxpCpu calls use MIPS register

@@ -3,14 +3,13 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Execution;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled
 {
     // Module: Jet_Moto.main
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         // Method: SsUtVibrateOff
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,10 +1,7 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Memory.Executable;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Settings;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Helpers;
 using RecompOne.Runtime.Pgxp;
 using Pgxp = RecompOne.Runtime.Pgxp;
 

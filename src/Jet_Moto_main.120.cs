@@ -9,7 +9,7 @@ using Pgxp = RecompOne.Runtime.Pgxp;
 
 namespace Recompiled
 {
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>
         /// Runs one update for the voice whose index is in the low 16 bits of A0. The index picks a

@@ -11,7 +11,7 @@ namespace Recompiled;
 /// Static holder for this routine, which reads and writes the registers in c instead of taking C#
 /// parameters.
 /// </summary>
-public static class Jet_Moto_main {
+public static partial class Jet_Moto_main {
     /// <summary>
     /// Fills the 52-byte entry at index sext16(A0) in the table at 0x801D2AC0. It writes nothing
     /// when the sign-extended low halves of A1 and A2 are equal. Otherwise it stores 1 at +0 and

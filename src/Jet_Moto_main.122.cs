@@ -1,8 +1,6 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Diagnostics;
-using RDP = RecompOne.Runtime.Rdp.Rdp;
-using RecompOne.Runtime.Rdp;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled

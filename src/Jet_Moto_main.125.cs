@@ -5,7 +5,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled {
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
     // Address: 0x800F43DC
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_800F43DC(CpuContext c, IMemory m) {

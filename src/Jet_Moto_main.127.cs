@@ -17,7 +17,7 @@ using Flt = global::System.Single;
 using static global::RecompOne.Runtime.Diagnostics.ExecutionTrace;
 
 namespace Recompiled {
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_800F4718(Ctx c, imem m) {
             PS mem = (PS)m;

@@ -11,7 +11,7 @@ namespace Recompiled
     /// tracking is on, it is followed by a matching PgxpCpu call, so the renderer's precision
     /// tracker sees the same register traffic.
     /// </summary>
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>
         /// Calls func_800F4ACC with a0 = 33, a1 and a2 = the incoming a0 and a1 sign-extended from

@@ -1,14 +1,10 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Indirect;
-using RecompOne.Runtime.Math;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Metadata;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Profiling;
 namespace Recompiled;
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static void SsUtKeyOffV(CpuContext c, IMemory m)

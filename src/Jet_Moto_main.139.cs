@@ -4,14 +4,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Helpers.Ops;
-using static RecompOne.Runtime.Helpers.Syscalls;
-using static RecompOne.Runtime.Intrinsics.IntrinsicAssert;
-using static RecompOne.Runtime.Intrinsics.IntrinsicControl;
-using static RecompOne.Runtime.Intrinsics.IntrinsicCp0;
-using static RecompOne.Runtime.Intrinsics.IntrinsicCp2;
-using static RecompOne.Runtime.Intrinsics.IntrinsicPgxp;
-using static RecompOne.Runtime.Intrinsics.IntrinsicPsx;
 
 namespace Recompiled
 {

@@ -7,7 +7,7 @@ using RecompOne.Runtime.Pgxp;
 #pragma warning disable CS0162, CS0219, CS1720
 namespace Recompiled {
 
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
 
         /// <summary>
         /// Sets or clears bits of a 24-bit voice mask held in two halfword registers. A2 and A3 are

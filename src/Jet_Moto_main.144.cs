@@ -10,7 +10,7 @@ namespace Recompiled {
     /// the register or memory write it reports, passing the new value, so moving or dropping one
     /// desynchronises the tracking layer.
     /// </summary>
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_800F7634(CpuContext c, IMemory m) {
             PSMemory u0 = (PSMemory)m;

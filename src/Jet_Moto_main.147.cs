@@ -7,7 +7,7 @@ using global::System.Runtime.CompilerServices;
 
 namespace Recompiled;
 
-public static class Jet_Moto_main {
+public static partial class Jet_Moto_main {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_800F7CD8(CpuContext c, IMemory m) {
         PSMemory ram = (PSMemory)m;

@@ -1,18 +1,14 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Core;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Reflection;
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Cop0;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Psx;
 
 namespace Recompiled;
 
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     /// <summary>
     /// Visits the nodes of a list whose head is read from A0+12, passing A1 as the first argument

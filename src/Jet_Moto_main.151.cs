@@ -1,12 +1,11 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Kernel;
 using RecompOne.Runtime.Memory;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Pgxp;
 namespace Recompiled;
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     /// <summary>
     /// Combines the matrices at A0 (m0) and A1 (m1) into A2. Each matrix is nine 4.12 fixed-point

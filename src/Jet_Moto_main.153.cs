@@ -7,7 +7,7 @@ namespace Recompiled {
     using static RecompOne.Runtime.Pgxp.Pgxp;
     using static RecompOne.Runtime.Pgxp.PgxpCpu;
 
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
         /// <summary>
         /// Computes R·M, where R is the GTE rotation matrix and M is the matrix at a0, and
         /// overwrites M with the product. M is nine int16 values stored row-major, so element (r,c)

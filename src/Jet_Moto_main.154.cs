@@ -5,7 +5,7 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Diagnostics;
 namespace Recompiled {
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ApplyMatrixLV(CpuContext c, IMemory m) {
             var mem = (PSMemory)m;

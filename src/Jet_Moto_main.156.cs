@@ -13,7 +13,7 @@ namespace Recompiled
     /// file and memory, reads its inputs from registers, and leaves its results in registers or
     /// memory the way the original call did.
     /// </summary>
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>
         /// Takes a slot number in A0 and reads that slot's word from the table at 0x801CBB10. It

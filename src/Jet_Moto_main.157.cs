@@ -1,6 +1,6 @@
 namespace Recompiled
 {
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>
         /// Resets two-entry tables: V1, A0 and A2 words are set to zero and A1 words to one, then

@@ -4,7 +4,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Runner;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 
 namespace Recompiled;

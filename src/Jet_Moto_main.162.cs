@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Syscalls;
 using RecompOne.Runtime.Pgxp;
 namespace Recompiled
 {

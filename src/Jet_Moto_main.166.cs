@@ -2,21 +2,14 @@ using System.Collections.Concurrent;
 using System.Collections.Frozen;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Concurrency;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Interrupts;
-using RecompOne.Runtime.Loader;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Osal;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Psx;
-using RecompOne.Runtime.Services;
-using RecompOne.Runtime.Thunking;
 
 namespace Recompiled
 {
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ApplyMatrix(CpuContext c, IMemory m)

@@ -6,7 +6,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
 
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
 /// <summary>
 /// Scales each column of the 3x3 matrix at A0 in place by one vector word at A1. Column j is

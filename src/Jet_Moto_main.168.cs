@@ -11,7 +11,7 @@ using static RecompOne.Runtime.Pgxp.Pgxp;
 
 namespace Recompiled;
 
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -7,7 +7,7 @@ using RecompOne.Runtime;
 
 namespace Recompiled;
 
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     /// <summary>
     /// Takes three vertices at A0, A1 and A2, each three signed 16-bit words. It offsets them by

@@ -2,15 +2,8 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Diagnostics;
-using Cop0 = RecompOne.Runtime.Cop0.Cop0;
-using static Recompiled.Jet_Moto_cut;
-using static Recompiled.Jet_Moto_data;
-using static Recompiled.Jet_Moto_task;
 using Pgxp = RecompOne.Runtime.Pgxp.Pgxp;
 using PgxpCpu = RecompOne.Runtime.Pgxp.PgxpCpu;
-using PgxpCop0 = RecompOne.Runtime.Pgxp.PgxpCop0;
-using PgxpCop1 = RecompOne.Runtime.Pgxp.PgxpCop1;
-using static RecompOne.Runtime.Alloc.Alloc;
 
 namespace Recompiled {
 

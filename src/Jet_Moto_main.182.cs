@@ -1,15 +1,8 @@
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Addressing;
-using RecompOne.Runtime.Alignment;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Decoding;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.FunctionTable;
-using RecompOne.Runtime.Kernels;
-using RecompOne.Runtime.LookupTables;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Switches;
 
 namespace Recompiled;
 

@@ -1,11 +1,8 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Register;
-using RecompOne.Runtime.Cop1;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Diagnostics;
-using static Recompiled.ModBridge;
 
 namespace Recompiled;
 

@@ -3,12 +3,11 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Hardware;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled {
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
         /// <summary>
         /// Returns in V0 a signed entry from a 1025-halfword quarter-wave table at 0x80172C14, for
         /// an angle in A0 of 4096 steps per turn. The results are table[A0] up to 1024,

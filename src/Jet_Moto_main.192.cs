@@ -3,10 +3,9 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Comparison;
 
 namespace Recompiled {
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
         /// <summary>
         /// Sets up the object at A0 from the record at A1. After the shared setup call, it stores
         /// five sign-extended bytes and one word into the object and zeroes 0x68 and 0x6C.

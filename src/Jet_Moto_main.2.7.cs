@@ -4,7 +4,6 @@ using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
-using static RecompOne.Runtime.Pgxp.PgxpHelpers;
 
 namespace Recompiled
 {

@@ -5,7 +5,7 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Diagnostics;
 using System.Runtime.CompilerServices;
 
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     /// <summary>
     /// Claims the first entry with a clear +64 word in the 132-byte table at 0x800A399C. It scans

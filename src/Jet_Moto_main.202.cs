@@ -1,16 +1,14 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Leaf;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Profiling;
 namespace Recompiled {
     /// <summary>
     /// Racer-record routines. Each takes the record base in A0 and keeps the MIPS register and
     /// stack conventions through CpuContext.
     /// </summary>
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
         // Function: func_800FF0A0 (0x800FF0A0 - 0x800FF1B4)
         // RAM: 0x800FF0A0, VRAM: 0x800FF0A0
         // Frame: -32 bytes, saved: RA, S0, S1

@@ -1,6 +1,6 @@
 namespace Recompiled;
 
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     /// <summary>
     /// Sorts 4-byte slots [A1..A2] (inclusive, signed indices) of the pointer array at A0 into

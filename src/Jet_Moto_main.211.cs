@@ -5,12 +5,10 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.PsxKernel;
-using RecompOne.Runtime.Scheduler;
 
 namespace Recompiled
 {
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>
         /// Converts the pitch in A2 into a note number plus a fine step in 1/128 semitone, offset

@@ -10,7 +10,7 @@ namespace Recompiled;
 /// Picks which of three consecutive ranges a position falls in and interpolates a value across that
 /// range in 1/64 steps, using only 32-bit MIPS-style integer arithmetic.
 /// </summary>
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     /// <summary>
     /// A1 is the object, A0 is where the 32-bit result goes, and A0 is returned in V0. The object

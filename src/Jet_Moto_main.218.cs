@@ -4,8 +4,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Backends;
-using RecompOne.Runtime.Backends.Recompiler;
 
 namespace Recompiled
 {

@@ -7,7 +7,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
 
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     /// <summary>func_80104C00 @ 0x80104C00</summary>

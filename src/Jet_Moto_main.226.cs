@@ -1,25 +1,10 @@
 using System.Buffers.Binary;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Vu;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Reflection;
-using RecompOne.Runtime.Audio.Rsp;
-using RecompOne.Runtime.Audio.Sink;
-using RecompOne.Runtime.Audio;
-using RecompOne.Runtime.Video;
-using RecompOne.Runtime.Video.Pipeline;
-using RecompOne.Runtime.Video.Pipeline.Command;
-using RecompOne.Runtime.Video.Pipeline.RdpSystem;
-using RecompOne.Runtime.Video.Pipeline.Asset;
-using RecompOne.Runtime.Video.Pipeline.Sink;
-using RecompOne.Runtime.Video.Pipeline.View;
-using RecompOne.Runtime.Video.Pipeline.Stream;
-using static RecompOne.Runtime.Video.Pipeline.Rdp.RdpIntrinsics;
-using static RecompOne.Runtime.Video.Pipeline.Rdp.RdpIntrinsics16;
 using static RecompOne.Runtime.Memory.PSMemory;
 
 namespace Recompiled {

@@ -3,7 +3,6 @@ using System.Runtime;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Executable;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 

@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled;
 
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_801068BC(CpuContext ctx, IMemory memory)

@@ -3,9 +3,7 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Kernel;
 using RecompOne.Runtime.Diagnostics;
-using static RecompOne.Runtime.Intrinsics.EmotionIntrinsics;
 
 namespace Recompiled
 {
@@ -14,7 +12,7 @@ namespace Recompiled
     /// globals live in guest memory. When tracking is on, every register change is mirrored to the
     /// precision tracker using the values captured just before it.
     /// </summary>
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8010A5E0(CpuContext c, IMemory m)

@@ -6,7 +6,7 @@ using Pgxp = RecompOne.Runtime.Pgxp;
 
 namespace Recompiled
 {
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
 
         /// <summary>

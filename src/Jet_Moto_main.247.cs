@@ -1,38 +1,10 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Kernel;
-using RecompOne.Runtime.Overlays;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Config;
-using RecompOne.Runtime.Cop0;
-using RecompOne.Runtime.Cop2;
-using RecompOne.Runtime.Scratchpad;
-using RecompOne.Runtime.Gpu;
-using RecompOne.Runtime.RootCounters;
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Plugins.Renderer;
-using RecompOne.Runtime.Plugins.Ui;
-using static RecompOne.Runtime.Plugins.Renderer.Rdp.Rdp;
-using static RecompOne.Runtime.Plugins.Audio.RspAudioMk1.RspAudioMk1;
-using static RecompOne.Runtime.Plugins.Ultra.Libultra.Libultra;
-using static RecompOne.Runtime.Plugins.Ultra.Libultra.Mcm;
-using static RecompOne.Runtime.Plugins.Ultra.Libultra.Mus.Mus;
-using static RecompOne.Runtime.Plugins.Ultra.Libultra.Mus.DriverSetup;
-using static RecompOne.Runtime.Plugins.Ultra.Libultra.Mus.File;
-using static RecompOne.Runtime.Plugins.Ultra.Libultra.Mus.Player;
-using static RecompOne.Runtime.Plugins.Ultra.Libultra.Mus.Interrupt;
-using static RecompOne.Runtime.Plugins.Gba.Visualboy.Visualboy;
-using RecompOne.Runtime.PsyX;
-using RecompOne.Runtime.Pso;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Patches;
 
-using static Recompiled.Jet_Moto_data;
-using static Recompiled.Jet_Moto_bss;
-using static Recompiled.Jet_Moto_sdata;
-using static Recompiled.Jet_Moto_reloc_data;
-using static Recompiled.Jet_Moto_reloc_bss;
 
 namespace Recompiled
 {
@@ -40,7 +12,7 @@ namespace Recompiled
    /// Routines that chain GTE matrix transforms and test the results against planes to mark objects
    /// visible. All state passes through CpuContext registers and the memory block at S0.
    /// </summary>
-   public static class Jet_Moto_main
+   public static partial class Jet_Moto_main
    {
         /// <summary>
         /// Runs func_8010AFDC once per matrix in the S6 pointer list, S5 times. It then rescales

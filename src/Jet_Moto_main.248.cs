@@ -1,9 +1,6 @@
 using RecompOne.Runtime;
-using RecompOne.Runtime.Core;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Vfs;
-using RecompOne.Runtime.Loader;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Diagnostics;
 using Runtime = RecompOne.Runtime;

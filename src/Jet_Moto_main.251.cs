@@ -1,4 +1,3 @@
-using RecompOne.Runtime.Abi.O32;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
@@ -15,7 +14,7 @@ namespace Recompiled {
 /// call repeats the step just done using MIPS register numbers (2 = v0, 3 = v1, 4 = a0, 5 = a1, 16
 /// = s0, 29 = sp, 31 = ra), and it runs only while tracking is on.
 /// </summary>
-public static class Jet_Moto_main {
+public static partial class Jet_Moto_main {
     /// <summary>
     /// Uses the block at 0x801F0000 − 0x2CD0 = 0x801ED330. It passes that block to func_8010A7CC
     /// and func_8010E898, passes 0x801E84AC together with it to func_8010D054, and passes

@@ -1,4 +1,3 @@
-using Recompiled.Bootstrap;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using PsMemory = RecompOne.Runtime.Memory.PSMemory;

@@ -12,7 +12,7 @@ namespace Recompiled;
 /// did. Each PgxpCpu call receives the register numbers and values of the operation just before it,
 /// so keep it directly after that operation.
 /// </summary>
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     /// <summary>
     /// Advances the 16-bit counter at A0+0xE by the global step. Once the counter passes the limit

@@ -5,8 +5,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Portable;
-using StbImageSharp;
 
 namespace Recompiled
 {

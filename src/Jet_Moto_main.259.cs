@@ -6,7 +6,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled {
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
         /// <summary>
         /// Sets the slot-table state. A0, after redirection, goes to GP+0x780. A1 goes to GP+0x268,
         /// which the push and pop routines use as the table base for slots 35 and above.

@@ -2,7 +2,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 namespace Recompiled;
 
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     /// <summary>
     /// Writes a pair of 16-bit values to the addresses in A0 and A1. If the low half of A3 is

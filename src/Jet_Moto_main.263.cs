@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled
 {
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8010DC5C(CpuContext c, IMemory m)

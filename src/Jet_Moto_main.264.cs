@@ -11,7 +11,7 @@ namespace Recompiled
     /// Recompiled game routine that runs against the shared CPU context and guest memory, as the
     /// other routines in this file do.
     /// </summary>
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>
         /// A0 is the object and A1 the reference point. Calls the handler for the first band with

@@ -6,7 +6,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled
 {
-   public static class Jet_Moto_main // 0x8010E7A4
+   public static partial class Jet_Moto_main // 0x8010E7A4
    {
       #region Functions
       /// <summary>

@@ -1,12 +1,12 @@
 using System.Runtime;
 using System.Runtime.CompilerServices;
-using ZalriVel.Runtime.Context;
-using ZalriVel.Runtime.Memory;
-using ZalriVel.Runtime.Pgxp;
-using static ZalriVel.Runtime.Diagnostics.ExecutionTrace;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Pgxp;
+using static RecompOne.Runtime.Diagnostics.ExecutionTrace;
 
 namespace Recompiled {
-public static class Jet_Moto_main {
+public static partial class Jet_Moto_main {
 /// <summary>
 /// Computes A2, A3 and S4 from S5, S6, S7 and nine signed halfwords at A1. Each result takes
 /// halfwords 6 bytes apart (offsets 0/6/12, 2/8/14 and 4/10/16), so with the nine stored row by row

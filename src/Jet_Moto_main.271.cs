@@ -6,7 +6,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled
 {
-  public static class Jet_Moto_main
+  public static partial class Jet_Moto_main
   {
     /// <summary>
     /// Links one piece's entries into a draw-order slot and builds packets depending on the sign

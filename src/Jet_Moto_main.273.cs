@@ -12,7 +12,7 @@ namespace Recompiled
     /// guest register numbers (29 is the stack pointer, 25 is T9). A changed register number or
     /// value in one of those calls desyncs precision tracking from the real result.
     /// </summary>
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>
         /// Resets the state fields of the object whose address is in A0. When the word at

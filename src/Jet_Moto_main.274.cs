@@ -6,11 +6,8 @@ using System.Runtime.Intrinsics.X86;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Interpreter;
-using RecompOne.Runtime.Jit;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Services;
 public static partial class Jet_Moto_main {
     // AppendRecordIfBelowLimit @ 0x80110778–0x8011079c
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -9,7 +9,7 @@ namespace Recompiled
     /// Static container. The routine here keeps no state of its own and works only through the
     /// register context and memory passed in.
     /// </summary>
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>
         /// Per-frame update on the block passed in A0. A1 points at the divisor word, and A2

@@ -8,7 +8,7 @@ using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Sdk;
 
 namespace Recompiled {
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_800E5908(CpuContext c, IMemory m) {
             var mem = (PSMemory)m;

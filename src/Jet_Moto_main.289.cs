@@ -4,7 +4,6 @@ using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Intrinsics.Alu;
 
 namespace Recompiled {
     public static unsafe partial class Jet_Moto_main {

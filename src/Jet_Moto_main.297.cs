@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled
 {
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>0x80118A68–0x80118A84 · 7 instrs</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

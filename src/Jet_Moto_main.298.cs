@@ -1,8 +1,6 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Execution;
-using RecompOne.Runtime.Host;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Memory;
 

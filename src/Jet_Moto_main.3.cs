@@ -1,6 +1,6 @@
 namespace Recompiled
 {
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_800E0144(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m)

@@ -1,12 +1,10 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Intrinsics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Mmio;
 using RecompOne.Runtime.Pgxp;
 namespace Recompiled {
-public static class Jet_Moto_main {
+public static partial class Jet_Moto_main {
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 public static void func_800E6084(CpuContext c, IMemory m) {
 var mem = (PSMemory)m;

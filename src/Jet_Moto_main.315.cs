@@ -7,7 +7,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled
 {
-	public static class Jet_Moto_main
+	public static partial class Jet_Moto_main
 	{
 		/// <summary>
 		/// Takes a0 as the base of a block (kept in s4) holding two tables of 20 entries, 24 bytes

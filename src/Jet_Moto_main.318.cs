@@ -11,7 +11,7 @@ namespace Recompiled;
 /// Each method runs one guest routine on the shared CpuContext. Arguments arrive in A0-A2, and
 /// S0-S2 and RA are saved on the guest stack and restored before return.
 /// </summary>
-public static class Jet_Moto_main {
+public static partial class Jet_Moto_main {
 
     /// <summary>
     /// Walks 20 entries of 24 bytes from A0+532. For each entry whose word at offset 20 is nonzero,

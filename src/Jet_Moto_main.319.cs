@@ -1,15 +1,12 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Services;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Execution;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.RuntimeJit;
 
 namespace Recompiled;
 
 // Original name: Jet_Moto_main
-public static class Jet_Moto_main {
+public static partial class Jet_Moto_main {
     /// <summary>
     /// Picks a slot from A1 divided by 5 and records a code for the structure at A0 in the word at
     /// +0x410. A counter byte below 2 gives a slot code, and a full counter gives either 8 or

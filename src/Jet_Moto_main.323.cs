@@ -1,12 +1,9 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Cop0;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.ExternalCalls;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Psx;
 using System.Numerics;
 using System.Runtime.CompilerServices;
 namespace Recompiled {

@@ -7,13 +7,7 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Pgxp.Kernel;
-using RecompOne.Runtime.Interpreter;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Os;
-using RecompOne.Runtime.Os.EntryThreading;
-using RecompOne.Runtime.Syscalls;
-using RecompOne.Runtime.Tlb;
 
 public static partial class Jet_Moto_main {
 

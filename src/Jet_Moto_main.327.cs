@@ -1,14 +1,9 @@
 namespace Recompiled;
 
-using RecompOne.Runtime.Execution;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Sync;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Exceptions;
-using RecompOne.Runtime.Modules;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Kernel;
 
 public static partial class Jet_Moto_main
 {

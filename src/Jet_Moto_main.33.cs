@@ -8,7 +8,7 @@ namespace Recompiled;
 /// <summary>
 /// Both entry points pass the CPU context and memory unchanged to LibCdStream, doing nothing else.
 /// </summary>
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void StGetNext(CpuContext c, IMemory m)

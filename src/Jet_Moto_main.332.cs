@@ -7,7 +7,7 @@ using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
 
-public static unsafe class Jet_Moto_main {
+public static unsafe partial class Jet_Moto_main {
     /// <summary>
     /// Fills word slots at A0 + 63196 with group codes, with A1 as the count n: slots 0..n-1 get 0,
     /// n..n+2 get 1, n+3..n+5 get 2, and n+6..19 get 3. For n = 5 that gives slots 0-4 = 0, 5-7 =

@@ -1,10 +1,6 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using static Recompiled.ArmipsKernel;
-using static Recompiled.ArmipsUser;
-using static Recompiled.PsyqLibgs;
-using static Recompiled.PsyqLibsnd;
 
 namespace Recompiled {
     public static partial class Jet_Moto_main {

@@ -1,13 +1,8 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Debug;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Exceptions;
-using RecompOne.Runtime.Jit;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Memory.ResourceManagers;
-using RecompOne.Runtime.Metadata;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;

@@ -4,12 +4,8 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Diagnostics.ExecutionTrace;
 using static RecompOne.Runtime.Interrupts;
-using static RecompOne.Runtime.Memory.MemoryHelper;
 using static RecompOne.Runtime.Pgxp.Pgxp;
-using static RecompOne.Runtime.Pgxp.PgxpCop2;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
-using static RecompOne.Runtime.Pgxp.PgxpFpu;
-using static RecompOne.Runtime.RecompRuntime;
 namespace Recompiled {
     public static partial class Jet_Moto_main {
         /// <summary>

@@ -6,9 +6,6 @@ using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Rsp;
-using RecompOne.Runtime.Syscalls;
-using RecompOne.Runtime.Timing;
 
 namespace Recompiled;
 

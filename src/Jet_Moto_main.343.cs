@@ -5,7 +5,7 @@ using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Memory;
 
 namespace Recompiled {
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_801205F0(CpuContext c, IMemory m) {
             // The cast throws InvalidCastException if the memory passed in is not a PSMemory.

@@ -11,7 +11,7 @@ namespace Recompiled;
 /// Ranks the twenty racer slots reached from the base pointer passed in A0, keeping emulated
 /// registers, memory and the optional PGXP tracker in step.
 /// </summary>
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     /// <summary>
     /// Reads a twenty-word order table at base+0x708C. It bubble-sorts that table by two scores

@@ -5,19 +5,8 @@ using System.Runtime.Intrinsics.X86;
 
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Cpu;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Audio.Rsp;
-using RecompOne.Runtime.Graphics;
-using RecompOne.Runtime.Graphics.Rdp;
-using RecompOne.Runtime.Graphics.Rsp;
-using RecompOne.Runtime.Graphics.Rsp.F3dex;
-using RecompOne.Runtime.Graphics.Rsp.F3dex2;
-using RecompOne.Runtime.Graphics.Rsp.F3ddkr;
-using RecompOne.Runtime.Graphics.Rsp.F3dzex;
-using RecompOne.Runtime.Graphics.Rsp.Fast3d;
-using RecompOne.Runtime.Graphics.Rsp.S2Dex;
 
 namespace Recompiled
 {
@@ -26,7 +15,7 @@ namespace Recompiled
     /// IMemory. Every register or memory update is followed by a PgxpCpu call, but only when
     /// Pgxp.CpuTracking is on.
     /// </summary>
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80127F40(CpuContext c, IMemory m)

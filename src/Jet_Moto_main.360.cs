@@ -3,14 +3,13 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using Recompiled.Runtime;
 
 namespace Recompiled;
 
 /// <summary>
 /// Functions from Jet_Moto_main (set36b.s).
 /// </summary>
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     /// <summary>
     /// Jet_Moto_main

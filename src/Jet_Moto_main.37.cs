@@ -4,8 +4,6 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Runtime;
-using RecompOne.Runtime.Syscalls;
 
 namespace Recompiled;
 

@@ -2,7 +2,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Kernel;
 using RecompOne.Runtime.Diagnostics;
 
 namespace Recompiled;

@@ -6,7 +6,7 @@ namespace Recompiled {
     /// Routines here take all inputs from CpuContext registers and guest memory and leave results
     /// there, not in C# parameters or return values.
     /// </summary>
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_8012BE80(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
             // The typed accessors come from PSMemory, so any other IMemory makes this cast throw.

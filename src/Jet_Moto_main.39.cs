@@ -3,10 +3,8 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.DynRec;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Psx.Bios;
 using RecompOne.Runtime.Sdk;
 
 namespace Recompiled;

@@ -4,11 +4,10 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Memory;
-using static RecompOne.Runtime.Context.GPR;
 
 namespace Recompiled
 {
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>Function at VRAM 0x8012FA98 (MIPS address 0x8012FA98)</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -3,9 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Pgxp;
-using R = RecompOne.Runtime.Util.Math;
-using LDL = RecompOne.Runtime.Util.LoadDelayedLeft;
-using LDR = RecompOne.Runtime.Util.LoadDelayedRight;
 #pragma warning disable CS0162, CS0219, CS0414
 
 namespace Recompiled

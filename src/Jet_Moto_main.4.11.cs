@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
 using static RecompOne.Runtime.Interrupts;
-using static RecompOne.Runtime.StubDispatcher;
 
 namespace Recompiled;
 

@@ -1,12 +1,9 @@
 using System;
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Aot;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.CodeCache;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using R = RecompOne.Runtime.Aot.Recomp;
 namespace Recompiled
 {
     public static partial class Jet_Moto_main

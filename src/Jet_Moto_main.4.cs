@@ -6,7 +6,7 @@ using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Diagnostics;
 
 namespace Recompiled {
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
         /// <summary>
         /// Measures the zero-terminated string, centres it horizontally on A1 and passes it to
         /// func_800E036C for drawing. Uses a 64-byte frame and restores S0-S7, FP, RA and SP before

@@ -1,14 +1,13 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Timing;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Diagnostics;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled;
 
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8013312C(CpuContext c, IMemory m)

@@ -10,7 +10,7 @@ namespace Recompiled;
 /// Each method is a recompiled guest function that works only through the CPU context and guest
 /// memory passed in.
 /// </summary>
-public static class Jet_Moto_main {
+public static partial class Jet_Moto_main {
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_801345D4(CpuContext c, IMemory m) {
 // m must be a PSMemory; any other IMemory throws InvalidCastException here.

@@ -8,7 +8,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
 
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     /// <summary>
     /// Counts down the value at offset 132 of the object in A0. Once that value is no longer

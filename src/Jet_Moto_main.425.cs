@@ -1,12 +1,9 @@
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Exceptions;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Timing;
 using System.Runtime.CompilerServices;
 namespace Recompiled {
-    using static Recompiled.CodeBase;
     using static RecompOne.Runtime.Context.CpuContext;
     public static partial class Jet_Moto_main {
         /// <summary>

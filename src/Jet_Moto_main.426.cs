@@ -4,8 +4,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime;
-using static RecompOne.Runtime.Semantics;
-using static Recompiled.Recomp_Functions;
 
 namespace Recompiled
 {

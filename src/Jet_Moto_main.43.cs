@@ -11,7 +11,7 @@ using static RecompOne.Runtime.Pgxp.PgxpCpu;
 /// Each routine takes its inputs in A0 to A2 and leaves the finished command word in V0. The Pgxp
 /// calls only mirror each register step when CpuTracking is on, so they never change the result.
 /// </summary>
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     /// <summary>
     /// Builds an 0xE1 drawing-mode word. A2 supplies the base field bits, while A1 and A0 each act

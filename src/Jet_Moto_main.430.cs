@@ -7,8 +7,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.UI;
-using static RecompOne.Runtime.Diagnostics.TraceSymbols;
 using static RecompOne.Runtime.Memory.PSMemory;
 
 namespace Recompiled;

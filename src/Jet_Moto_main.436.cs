@@ -1,13 +1,8 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Graphics;
-using RecompOne.Runtime.Intrinsics;
-using RecompOne.Runtime.JumpTable;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.R3000.PsxTiming;
-using static RecompOne.Runtime.R3000.R3000;
 using static System.MathF;
 using System.Runtime.CompilerServices;
 

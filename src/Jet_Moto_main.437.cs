@@ -6,7 +6,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
 namespace Recompiled {
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
 /// <summary>
 /// Resets the record whose base is in A0. It calls func_80140A64(entry, 0) for each eight-byte

@@ -1,10 +1,8 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Executor;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Signals;
 using static RecompOne.Runtime.Interrupts;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using Recompiled;

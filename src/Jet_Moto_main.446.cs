@@ -1,10 +1,7 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Directives;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Threading;
-using static Recompiled.Jet_Moto_ext;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled;

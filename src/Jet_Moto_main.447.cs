@@ -1,7 +1,5 @@
-using RecompOne.Runtime.Call;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Host;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 

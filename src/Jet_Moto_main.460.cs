@@ -1,14 +1,13 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.HostServices;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Pgxp;
 using System.Buffers.Binary;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled {
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8013D300(CpuContext c, IMemory m) {

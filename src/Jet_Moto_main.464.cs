@@ -2,7 +2,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Tasks;
 using System.Runtime.CompilerServices;
 namespace Recompiled {
     public static partial class Jet_Moto_main {

@@ -3,7 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
 using static RecompOne.Runtime.Diagnostics.ExecutionTrace;
-using static RecompOne.Runtime.GteRuntime;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using static RecompOne.Runtime.Interrupts;
 

@@ -3,7 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.RT;
 
 namespace Recompiled {
     /// <summary>
@@ -11,7 +10,7 @@ namespace Recompiled {
     /// A0..A3, results leave in V0, and the stack is in SP, so callers and callees must agree on
     /// those registers.
     /// </summary>
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
         /// <summary>
         /// Advances the object at A0. When the word at +24 is zero, it counts +28 down and, on
         /// reaching zero, calls func_8013ECC8 with func_8013F63C's result. Otherwise it counts +4

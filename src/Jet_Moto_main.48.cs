@@ -10,7 +10,7 @@ using RecompOne.Runtime.Pgxp;
 /// Functions recompiled from the game's main program. Each takes the CPU register context and
 /// memory, and passes its arguments and results through the context registers.
 /// </summary>
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     /// <summary>
     /// Reads a screen rectangle of 16-bit pixels into a buffer. A0 points at the rectangle record,

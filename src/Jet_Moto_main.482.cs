@@ -2,18 +2,12 @@ using System.Numerics;
 using System.Runtime;
 using System.Runtime.CompilerServices;
 using System.Text.Json;
-using RecompOne.Runtime.Accel;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.FastPixel;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Tracing;
 using RecompOne.Runtime;
-using RegisterBits = RecompOne.Runtime.Accel.RegisterFastPaths.ByteIndex;
-using ThreeWordFloats = RecompOne.Runtime.Accel.RegisterFastPaths.ThreeFloats;
-using TwoWordFloats = RecompOne.Runtime.Accel.RegisterFastPaths.TwoFloats;
 namespace Recompiled
 {
     public static partial class Jet_Moto_main

@@ -3,7 +3,6 @@ using global::RecompOne.Runtime;
 using global::RecompOne.Runtime.Context;
 using global::RecompOne.Runtime.Memory;
 using global::RecompOne.Runtime.Diagnostics;
-using Bios = global::RecompOne.Runtime.Hle.BiosHle;
 using global::RecompOne.Runtime.Pgxp;
 
 /// <summary>
@@ -11,7 +10,7 @@ using global::RecompOne.Runtime.Pgxp;
 /// every step is mirrored to PgxpCpu using MIPS register numbers: 2/3 = V0/V1, 4–7 = A0–A3, 8 = T0,
 /// 16/17 = S0/S1, 29 = SP, 31 = RA. Results come back in V0.
 /// </summary>
-public static class Jet_Moto_main {
+public static partial class Jet_Moto_main {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void func_801408B4(CpuContext c, IMemory m) {
         PSMemory mem = (PSMemory)m;

@@ -3,7 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Diagnostics;
-using static RecompOne.Runtime.Common;
 
 namespace Recompiled;
 public static partial class Jet_Moto_main {

@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.HLE;
 using RecompOne.Runtime.Memory;
 
 namespace Recompiled;

@@ -10,7 +10,7 @@ namespace Recompiled;
 /// Static routines that act on a shared CpuContext register file and emulated memory; each one
 /// reads its inputs from and leaves its outputs in those two objects.
 /// </summary>
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     /// <summary>
     /// Multiplies two 3×3 matrices and writes the product over the first: A0 points at the left

@@ -7,7 +7,7 @@ using System;
 
 namespace Recompiled
 {
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>
         /// Computes out = M · v in 2.14 fixed point. A0 points at nine 32-bit matrix words stored

@@ -1,9 +1,7 @@
 using System.Numerics;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Kernels;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Traps;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Pgxp;
 namespace Recompiled

@@ -1,4 +1,3 @@
-using RecompOne.Runtime.Call;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Diagnostics;
@@ -11,7 +10,7 @@ namespace Recompiled;
 /// Holds natively run routines that work on the guest register file in CpuContext and on guest
 /// memory behind IMemory.
 /// </summary>
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     /// <summary>
     /// Computes A1[i] += sum over j of (A0[3*i + j] * A2[j]) &gt;&gt; 14 for i = 0..2. All values

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 namespace Recompiled {
 
     /// <summary>Code segment "Jet_Moto_main".</summary>
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
 
         /// <summary>
         /// Only logs entry; it changes no register and no memory.

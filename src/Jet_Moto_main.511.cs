@@ -9,7 +9,7 @@ namespace Recompiled
     /// Each method takes the object pointer in A0 and keeps it in S0, which callees must preserve;
     /// A0–A3 and V0/V1 may be overwritten by any call.
     /// </summary>
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_8014630C(CpuContext c, IMemory m)

@@ -1,4 +1,4 @@
-using RecompOne.Runtime.Cop2; using RecompOne.Runtime.Diagnostics; using RecompOne.Runtime.Intrinsics; using RecompOne.Runtime.Memory; using RecompOne.Runtime.Pgxp; using RecompOne.Runtime.Pgxp.Precise; using RecompOne.Runtime.Rdp; using RecompOne.Runtime.R3000Gte;using System.Runtime.CompilerServices;using System.Text;using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Diagnostics; using RecompOne.Runtime.Memory; using RecompOne.Runtime.Pgxp; using System.Runtime.CompilerServices;using System.Text;using RecompOne.Runtime.Context;
 namespace Recompiled;
 public static partial class Jet_Moto_main {
 [MethodImpl(MethodImplOptions.NoInlining)]

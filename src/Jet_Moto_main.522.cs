@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled
 {
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8014B628(CpuContext c, IMemory m)

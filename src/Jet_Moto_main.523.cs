@@ -11,7 +11,7 @@ using RecompOne.Runtime.Pgxp;
 /// Translated routines that work on emulated CPU registers and memory. Every operation is mirrored
 /// into PGXP tracking only while CpuTracking is on.
 /// </summary>
-public static class Jet_Moto_main {
+public static partial class Jet_Moto_main {
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static void func_8014B8B8(CpuContext c, IMemory m) {
 		// The cast throws if m is not a PSMemory.

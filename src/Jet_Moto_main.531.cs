@@ -12,7 +12,7 @@ namespace Recompiled
     /// Routines named by their console address; each works on the CPU register state and memory and
     /// keeps the stack and return-address conventions by hand.
     /// </summary>
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>
         /// Picks a table index and acts on the jump-table entry at that index. The index is 1 when

@@ -1,25 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.CodeGen;
-using RecompOne.Runtime.CodeGen.Cop0;
-using RecompOne.Runtime.CodeGen.Intrinsics;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Services.PS;
-using static RecompOne.Runtime.CodeGen.Registers;
-using static RecompOne.Runtime.CodeGen.Hilo;
-using static RecompOne.Runtime.CodeGen.Primitives;
-using static RecompOne.Runtime.CodeGen.Branch;
-using static RecompOne.Runtime.CodeGen.Cop0.Cop0Handler;
-using static RecompOne.Runtime.CodeGen.Avx.AvxIntrinsics;
-using static RecompOne.Runtime.CodeGen.Fpu.FpuIntrinsics;
-using static RecompOne.Runtime.CodeGen.Intrinsics.MsaIntrinsics;
-using static RecompOne.Runtime.CodeGen.Hle;
-using static RecompOne.Runtime.CodeGen.Debugger;
-using static RecompOne.Runtime.Pgxp.PgxpConfigProvider;
 using Func = System.Action<RecompOne.Runtime.Context.CpuContext, RecompOne.Runtime.Memory.IMemory>;
 
 namespace Recompiled;

@@ -3,10 +3,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Kernel;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Cop0;
-using RecompOne.Runtime.Cop2;
 using System.Runtime.CompilerServices;
 namespace Recompiled
 {

@@ -5,7 +5,7 @@ using RecompOne.Runtime.Diagnostics;
 
 namespace Recompiled
 {
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>
         /// Sets up the record at A0. A1, A2 and A3 end up at +3644, +3648 and +3652. The fifth

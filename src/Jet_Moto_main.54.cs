@@ -4,7 +4,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using static Recompiled.Runtime;
 
 namespace Recompiled {
     public static partial class Jet_Moto_main {

@@ -10,7 +10,7 @@ namespace Recompiled {
     /// the memory. Register numbers passed to PgxpCpu use MIPS numbering: 2 is V0, 4 to 7 are A0 to
     /// A3, 16 to 19 are S0 to S3, 29 is SP and 31 is RA.
     /// </summary>
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
         /// <summary>
         /// NoInlining keeps every routine as its own method frame, so stack traces follow the call
         /// chain one routine at a time.

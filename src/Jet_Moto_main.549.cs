@@ -12,7 +12,7 @@ namespace Recompiled
     /// ExecutionTrace.Enter runs first, and each Pgxp call runs only while Pgxp.CpuTracking is set,
     /// after the register it reports has been updated.
     /// </summary>
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>
         /// The word at +0x184 is the count both step routines divide by.

@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 
 namespace Recompiled {
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
         /// <summary>
         /// Fills the block at A0 with defaults and returns A0 in V0. It sets +0 to A1 &amp; 0xFFFF,
         /// +4 to 0, +8 to the low 16 bits of A2, +10 to 1, +12 to 0xFFFF and +16 to 1. Fields +20

@@ -10,7 +10,7 @@ namespace Recompiled
     /// <summary>
     /// Each routine takes its arguments from A0 to A3 and the stack, and leaves its result in V0.
     /// </summary>
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>
         /// Decrements the word at GP+0x7D8. For a non-negative new value n, it stores the address

@@ -1,9 +1,7 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Externals;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Graphics;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Diagnostics;
 namespace Recompiled

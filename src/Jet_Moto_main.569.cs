@@ -6,7 +6,7 @@ using RecompOne.Runtime.Memory;
 using System.Runtime.Intrinsics.X86;
 
 namespace Recompiled {
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
         /// <summary>
         /// Adds two 64-bit values, each held as two 32-bit words. The first value is in A1 (word 0)
         /// and A2 (word 1). The second is in A3 (word 0) and the stack word at SP+40 (word 1). The

@@ -2,7 +2,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 #pragma warning disable CS1718
 namespace Recompiled;
-public static class Jet_Moto_main {
+public static partial class Jet_Moto_main {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void __extendsfdf2(CpuContext c, IMemory m) {
         var h = (PSMemory)m;

@@ -13,7 +13,7 @@ namespace Recompiled;
 /// so precision tracking follows every value. A tracking call has to stay right after the write it
 /// mirrors.
 /// </summary>
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void __floatsidf(CpuContext c, IMemory m)

@@ -1,7 +1,5 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Stubs;
-using RecompOne.Runtime.Exec;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Diagnostics;
 

@@ -4,16 +4,13 @@ using System.Runtime;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using SM = RecompOne.Runtime.StaticMemory;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Pgxp;
-using Dispatch = RecompOne.Runtime.Dispatch.RecompilerDispatch;
-using static RecompOne.Runtime.Platform;
 
 namespace Recompiled
 {
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80154A5C(CpuContext c, IMemory m) {

@@ -1,26 +1,9 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Decode;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Host.Events;
-using RecompOne.Runtime.Host.FileSystem;
-using RecompOne.Runtime.Host.FileSystem.FormatBins;
-using RecompOne.Runtime.Host.FileSystem.Universal;
-using RecompOne.Runtime.Host.Gpu.Render2d;
-using RecompOne.Runtime.Host.Input.DS4;
-using RecompOne.Runtime.Host.Input.DS4.Bindings;
-using RecompOne.Runtime.Host.Input.InputTypes;
-using RecompOne.Runtime.Host.Input.Kb;
-using RecompOne.Runtime.Host.Input.Mouse;
-using RecompOne.Runtime.Host.Input;
-using RecompOne.Runtime.Host.Menus;
-using RecompOne.Runtime.Host.Settings;
-using RecompOne.Runtime.Host.VFS;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Pad;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Spu.Commands;
 
 namespace Recompiled
 {

@@ -1,15 +1,9 @@
 using System.Runtime.CompilerServices;
-using static Recompiled.RspBuiltins;
-using static Recompiled.SimdHelpers;
 using Recompiled;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Native;
-using RecompOne.Runtime.Reloc;
-using RecompOne.Runtime.Rsp;
-using RecompOne.Runtime.Floating;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;

@@ -12,7 +12,7 @@ namespace Recompiled
     /// Hand-translated console routines that run on the emulated CPU state in c and memory m, and
     /// keep every register write mirrored for precision tracking.
     /// </summary>
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>
         /// Calls the firmware with entry address 160 and function number 43. RA is left alone, so

@@ -5,7 +5,7 @@ using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     /// <summary>
     /// This recomputes the object's position into 3264..3272 and copies it to 3276..3284. It

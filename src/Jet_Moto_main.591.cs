@@ -1,11 +1,7 @@
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Control;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Exceptions;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Memory.Allocators;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Register;
 using System.Runtime.CompilerServices;
 namespace Recompiled;
 public static partial class Jet_Moto_main

@@ -9,7 +9,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled
 {
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>
         /// Appends one entry: the three words at A2, each doubled, go into the 12-byte slot at

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Overlays;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Pgxp;
 

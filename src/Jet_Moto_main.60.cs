@@ -1,9 +1,7 @@
-using RecompOne.Runtime.Abi;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Port;
 using System.Numerics;
 using System.Runtime.CompilerServices;
 
@@ -14,7 +12,7 @@ namespace Recompiled;
 /// Arguments arrive in A0..A3, with a fifth on the stack, and results are left in V0, following the
 /// MIPS o32 convention.
 /// </summary>
-public static class Jet_Moto_main {
+public static partial class Jet_Moto_main {
     /// <summary>
     /// Fills the drawing record at a0 and returns its address in V0. Halfwords: +0/+2 = a1/a2, +4 =
     /// a3, +6 = fifth argument, +8/+10 = a1/a2 again, +12..+18 = 0, +20 = 10. Bytes: +22 = 1,

@@ -6,8 +6,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Pgxp;
 
-using static RecompOne.Runtime.Context.Cop2Ext;
-using static RecompOne.Runtime.Context.Cop1Ext;
 using static RecompOne.Runtime.Diagnostics.ExecutionTrace;
 using CpuContext = RecompOne.Runtime.Context.CpuContext;
 

@@ -11,7 +11,7 @@ namespace Recompiled
     /// Two routines that walk one game object's records, spaced 20 bytes apart. Each passes one
     /// record's address in A0 to a handler.
     /// </summary>
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>
         /// Runs func_800F8368 on the 44 table records at offsets 204 to 1064 of the object in A0,

@@ -1,4 +1,3 @@
-using RecompOne.Runtime.Cop2;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 

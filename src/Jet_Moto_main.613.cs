@@ -7,10 +7,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Memory.RamCodec;
-using RecompOne.Runtime.Ntsc;
-using RecompOne.Runtime.Svd;
-using RecompOne.Runtime.Svd.Metal;
 
     public static partial class Jet_Moto_main {
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -3,8 +3,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Dispatch;
-using static RecompOne.Runtime.MipsMath;
-using static RecompOne.Runtime.MipsHelper;
 
 namespace Recompiled {
     public static partial class Jet_Moto_main {

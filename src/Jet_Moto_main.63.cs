@@ -10,7 +10,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled;
 
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     /// <summary>
     /// Writes only the length byte at offset 3 and the code byte at offset 7 of the packet at A0.

@@ -2,12 +2,10 @@ using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Vu;
-using static RecompOne.Runtime.Ps1.MmioAccess;
 
 namespace Recompiled;
 
-public static class Jet_Moto_main {
+public static partial class Jet_Moto_main {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void func_800EB8F8(CpuContext c, IMemory m) {
         var mem = (PSMemory)m;

@@ -4,8 +4,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Services;
-using RecompOne.Runtime.Audio;
 
 namespace Recompiled {
     public static partial class Jet_Moto_main {

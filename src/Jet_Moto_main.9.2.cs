@@ -1,11 +1,7 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Cache;
-using RecompOne.Runtime.Interpreter;
-using RecompOne.Runtime.Math;
 using RecompOne.Runtime.Diagnostics;
-using static RecompOne.Runtime.Pgxp.PgxpMacros;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled {

@@ -3,7 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Lifting;
 using RecompOne.Runtime.Pgxp;
 namespace Recompiled {
     public static partial class Jet_Moto_main {

@@ -4,7 +4,6 @@ using System.Numerics;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Diagnostics;
-using static RecompOne.Runtime.Memory.MemoryAccess;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
@@ -18,7 +17,7 @@ using long2 = System.Int64;
 using ulong2 = System.UInt64;
 
 namespace Recompiled;
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)] [SuppressMessage("CodeQuality", "IDE0060:Remove unused parameter", Justification = "Parameter may be used in the future")]
     public static void func_800EF8B4(CpuContext c, IMemory m)

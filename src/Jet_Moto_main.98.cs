@@ -7,7 +7,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled {
 /// <summary>JetMoto_main</summary>
-public static class Jet_Moto_main {
+public static partial class Jet_Moto_main {
     /// <summary>func_800EFC80</summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void func_800EFC80(ContextNs.CpuContext c, MemoryNs.IMemory m) {

@@ -1,15 +1,9 @@
 using Recompiled;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Diagnostics.Faults;
-using RecompOne.Runtime.Lifting;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Scheduling;
 using System.Numerics;
-using static Recompiled.__Functions;
-using static Recompiled.__Globals;
-using static Recompiled.__Static;
 
 namespace Recompiled;
 

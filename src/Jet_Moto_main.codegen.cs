@@ -2,9 +2,7 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Bus;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Tooling;
 using System.Runtime.CompilerServices;
 using System.Collections.Concurrent;
 

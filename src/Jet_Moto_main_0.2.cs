@@ -1,27 +1,9 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.CodeCache;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Pgxp.Integration;
-using static RecompOne.Runtime.Platform.PsIntrinsics;
-using static RecompOne.Runtime.Platform.PsDma;
-using static RecompOne.Runtime.Platform.PsGpu;
-using static RecompOne.Runtime.Platform.PsTimers;
-using static RecompOne.Runtime.Platform.PsIrq;
-using static RecompOne.Runtime.Platform.PsSio;
-using static RecompOne.Runtime.Platform.PsSpu;
-using static RecompOne.Runtime.Platform.PsCdrom;
-using static RecompOne.Runtime.Platform.PsMemCard;
-using static RecompOne.Runtime.Platform.PsGte;
-using static RecompOne.Runtime.Platform.PsCop0;
-using static RecompOne.Runtime.Platform.PsPad;
-using static RecompOne.Runtime.Platform.PsMdec;
-using static RecompOne.Runtime.Platform.PsLibc;
-using static RecompOne.Runtime.Platform.ConstantTables;
-using static RecompOne.Runtime.Platform.MemoryBank;
 namespace Recompiled;
 public static partial class Jet_Moto_main {
 /// <summary>

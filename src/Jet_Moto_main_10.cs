@@ -3,7 +3,6 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Diagnostics;
-using static RecompOne.Runtime.Intrinsics.MipsIntrinsics;
 using RecompOne.Runtime.Memory;
 
 namespace Recompiled;

@@ -1,8 +1,6 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Graphics;
-using RecompOne.Runtime.Graphics.Renderer;
 using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 

@@ -1,4 +1,3 @@
-using Bios = RecompOne.Runtime.Bios.Kernel;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Pgxp;

@@ -7,7 +7,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Kernels.PsxKernels;
 
 
 public static partial class Jet_Moto_main {

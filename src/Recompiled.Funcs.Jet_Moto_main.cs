@@ -2,8 +2,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Interpreter;
-using RecompOne.Runtime.Indirect;
 using RecompOne.Runtime.Pgxp;
 namespace Recompiled;
 

@@ -10,7 +10,7 @@ namespace Recompiled;
 /// Each method works only through the CpuContext registers and emulated memory, so values pass
 /// between steps in c's fields, and the statement order is the data flow.
 /// </summary>
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_800E4944(CpuContext c, IMemory m) {

@@ -8,7 +8,7 @@ namespace Recompiled;
 /// Routines that work on the emulated registers in CpuContext and memory in IMemory. Each method's
 /// name and its ExecutionTrace.Enter argument give the same routine address.
 /// </summary>
-public static class Jet_Moto_main {
+public static partial class Jet_Moto_main {
 
     /// <summary>
     /// Multiplies the 3-word vector at A2 by the 3×3 matrix at A0 and writes the three dot products

@@ -11,7 +11,7 @@ namespace Recompiled {
     /// Each method here takes the guest register file and guest memory and passes both on to every
     /// call, so all state between calls lives in c and m.
     /// </summary>
-    public static class Jet_Moto_main {
+    public static partial class Jet_Moto_main {
         /// <summary>
         /// Takes a pointer in a0 and reads the word at a0+0x1380, called v below. It makes six
         /// paired calls to func_801132F8 and func_8010A2A4, then five paired calls to func_8010A5E0

@@ -1,5 +1,4 @@
 using RecompOne.Runtime;
-using RecompOne.Runtime.Abi;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;

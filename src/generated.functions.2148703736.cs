@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Registers;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;

@@ -11,7 +11,7 @@ namespace Recompiled;
 /// Each call walks twenty rider slots. For each slot it either marks the rider visible and
 /// refreshes its detail level, pose and linked model, or clears the rider's display word.
 /// </summary>
-public static class Jet_Moto_main {
+public static partial class Jet_Moto_main {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_801213E4(CpuContext c, IMemory m) {
         var p = (PSMemory)m;

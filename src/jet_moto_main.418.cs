@@ -4,7 +4,7 @@ using RecompOne.Runtime;
 
 namespace Recompiled
 {
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         /// <summary>
         /// Calls func_8014D7A0(0, 1) and then func_80134DA4(0x800DF2A4, -1). InitGameStateTwo

@@ -10,7 +10,7 @@ namespace Recompiled
     /// Each method reads its inputs from CpuContext registers and leaves its result in V0. The
     /// other registers it writes (V1, A0, A1, A2) are not restored.
     /// </summary>
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_800E8AAC(CpuContext c, IMemory m)

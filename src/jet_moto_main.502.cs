@@ -11,7 +11,7 @@ namespace Recompiled
     /// in. Each statement must leave registers and memory exactly as the MIPS instruction in the
     /// comment above it defines.
     /// </summary>
-    public static class Jet_Moto_main
+    public static partial class Jet_Moto_main
     {
 // Function: func_80143A14
 // Entry: 80143A14

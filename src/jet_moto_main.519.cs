@@ -3,9 +3,7 @@ namespace Recompiled {
 	using RecompOne.Runtime.Context;
 	using RecompOne.Runtime.Memory;
 	using RecompOne.Runtime.Diagnostics;
-	using RecompOne.Runtime.Natives;
 	using RecompOne.Runtime.Pgxp;
-	using static RecompOne.Runtime.Natives.Natives;
 	public static partial class Jet_Moto_main {
 		/// <summary>
 		/// Updates the racer's section fields. A0 points at the racer record and A1 at the track

@@ -6,7 +6,7 @@ namespace Recompiled;
 /// Holds the routine for address 0x80156EC8. Every register and memory access goes through the
 /// emulated CPU context and memory.
 /// </summary>
-public static class Jet_Moto_main
+public static partial class Jet_Moto_main
 {
     // Function: func_80156EC8 at 0x80156EC8
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,10 +1,8 @@
 using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.GameServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
-using static RecompOne.Runtime.Helpers.Overflow;
 
 namespace Recompiled
 {

@@ -1,4 +1,4 @@
-using JetMoto.Widescreen;
+using JetMoto;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 

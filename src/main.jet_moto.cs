@@ -3,15 +3,11 @@ namespace Recompiled
 {
   using RecompOne.Runtime.Context;
   using RecompOne.Runtime.Diagnostics;
-  using RecompOne.Runtime.GameState;
-  using RecompOne.Runtime.Math;
   using RecompOne.Runtime.Memory;
   using RecompOne.Runtime.Pgxp;
-  using RecompOne.Runtime.Rsp;
   using System.Runtime.CompilerServices;
-  using static RecompOne.Runtime.Math.MipsMath;
 
-  public static class Jet_Moto_main
+  public static partial class Jet_Moto_main
   {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80141A28(CpuContext c, IMemory m)
