@@ -168,7 +168,7 @@ public static partial class Jet_Moto_main
         c.RA = 2148790508; if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
         // The second index is set up only when func_801404B0 returns 2. On any other result S2 and
         // S4 both stay 1.
-        func_801404B0(c, m);
+        LoadByteAt36(c, m);
         // 0x8013F0E8: ori $v1, $zero, 0x2
         { uint before = 0; c.V1 = 2; if (Pgxp.CpuTracking) PgxpCpu.Ori(3, 0, 2, c.V1, before); }
         // 0x8013F0EC: bne $v0, $v1, 0x8013f170
@@ -291,7 +291,7 @@ public static partial class Jet_Moto_main
             c.RA = 2148790704; if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
             // func_801403A8 is called only when S2 is nonzero. Its result is compared with 4 in
             // V1.
-            func_801403A8(c, m);
+            LoadWordAt4(c, m);
             // 0x8013F1B0: ori $v1, $zero, 0x4
             { uint before = 0; c.V1 = 4; if (Pgxp.CpuTracking) PgxpCpu.Ori(3, 0, 4, c.V1, before); }
         }
@@ -355,19 +355,19 @@ public static partial class Jet_Moto_main
         c.A0 = c.S0; if (Pgxp.CpuTracking) PgxpCpu.Move(4, 16, c.A0);
         // 0x8013F214: jal 0x8014036c
         c.RA = 2148790808; if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-        func_8014036C(c, m);
+        LoadByteAt14(c, m);
         // 0x8013F218: addu $a0, $s1, $zero
         c.A0 = c.S1; if (Pgxp.CpuTracking) PgxpCpu.Move(4, 17, c.A0);
         // 0x8013F21C: addu $a1, $v0, $zero
         c.A1 = c.V0; if (Pgxp.CpuTracking) PgxpCpu.Move(5, 2, c.A1);
         // 0x8013F220: jal 0x801286cc
         c.RA = 2148790820; if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-        func_801286CC(c, m);
+        StoreParamAndRefresh(c, m);
         // 0x8013F224: addu $a0, $s0, $zero
         c.A0 = c.S0; if (Pgxp.CpuTracking) PgxpCpu.Move(4, 16, c.A0);
         // 0x8013F228: jal 0x8014033c
         c.RA = 2148790828; if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-        func_8014033C(c, m);
+        LoadByteAt16(c, m);
         // 0x8013F22C: addu $a0, $s1, $zero
         c.A0 = c.S1; if (Pgxp.CpuTracking) PgxpCpu.Move(4, 17, c.A0);
         // 0x8013F230: addu $a1, $v0, $zero
@@ -425,7 +425,7 @@ public static partial class Jet_Moto_main
         c.RA = 2148790920; if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
         // The same 2-result check as at 151 picks between re-running func_8011C7F8 for index 1 and
         // testing bit 0x100.
-        func_801404B0(c, m);
+        LoadByteAt36(c, m);
         // 0x8013F288: ori $v1, $zero, 0x2
         { uint before = 0; c.V1 = 2; if (Pgxp.CpuTracking) PgxpCpu.Ori(3, 0, 2, c.V1, before); }
         // 0x8013F28C: beq $v0, $v1, 0x8013f29c
@@ -579,7 +579,7 @@ public static partial class Jet_Moto_main
         // 0x8013F388: addu $a0, $s2, $zero
         c.A0 = c.S2; if (Pgxp.CpuTracking) PgxpCpu.Move(4, 18, c.A0);
         c.RA = 2148791180; if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-        func_801404B0(c, m);
+        LoadByteAt36(c, m);
         // 0x8013F38C: bne $v0, $s4, 0x8013f3b4
         if (c.V0 == c.S4) {
             // 0x8013F390: lui $a0, 0x8017
@@ -637,7 +637,7 @@ public static partial class Jet_Moto_main
             // 0x8013F3F8: addu $a1, $zero, $zero
             c.A1 = 0; if (Pgxp.CpuTracking) PgxpCpu.Move(5, 0, c.A1);
             c.RA = 2148791292; if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801404A4(c, m);
+            StoreByteAt1057(c, m);
         }
         // 0x8013F3FC: jal 0x801353cc
         // 0x8013F400: addu $a0, $zero, $zero
@@ -692,7 +692,7 @@ public static partial class Jet_Moto_main
             c.RA = 2148791376; if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
             // S0 becomes 1 only if func_801404B0 returns 2 and bit 0x200 of the ReadWordSlot1048
             // word is clear. Any other case leaves S0 at 0.
-            func_801404B0(c, m);
+            LoadByteAt36(c, m);
             // 0x8013F450: bne $v0, $s1, 0x8013f468
             if (c.V0 == c.S1) {
                 // 0x8013F454: addu $a0, $s2, $zero
@@ -713,7 +713,7 @@ public static partial class Jet_Moto_main
                 c.RA = 2148791416; if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
                 // This runs only when S0 is 0. V0 is preset to 0x80136B48 (0x80130000 + 0x6B48)
                 // and V1 keeps func_801403A8's result.
-                func_801403A8(c, m);
+                LoadWordAt4(c, m);
                 // 0x8013F478: addu $v1, $v0, $zero
                 c.V1 = c.V0; if (Pgxp.CpuTracking) PgxpCpu.Move(3, 2, c.V1);
                 // 0x8013F47C: lui $v0, 0x8013

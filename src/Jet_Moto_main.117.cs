@@ -186,7 +186,7 @@ namespace Recompiled
                 }
                 // Break is called for a zero divisor, and below for 0x80000000 divided by -1. In
                 // both cases LO and HI have already been set.
-                if (c.V0 == 0) Recompiled.Bios.Break(c, m);
+                if (c.V0 == 0) Bios.Break(c, m);
                 {
                     c.At = 0xFFFFFFFF;
                     if (Pgxp.CpuTracking) PgxpCpu.Const(1, c.At);
@@ -200,7 +200,7 @@ namespace Recompiled
                 {
                     c.At = 0x80000000;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
-                    if (c.V1 == c.At) Recompiled.Bios.Break(c, m);
+                    if (c.V1 == c.At) Bios.Break(c, m);
                 }
                 {
                     c.A2 = c.LO;
@@ -492,7 +492,7 @@ namespace Recompiled
                     }
                     if (Pgxp.CpuTracking) PgxpCpu.Div(2, 3, c.HI, c.LO, s, p, true);
                 }
-                if (c.V1 == 0) Recompiled.Bios.Break(c, m);
+                if (c.V1 == 0) Bios.Break(c, m);
                 {
                     c.At = 0xFFFFFFFF;
                     if (Pgxp.CpuTracking) PgxpCpu.Const(1, c.At);
@@ -506,7 +506,7 @@ namespace Recompiled
                 {
                     c.At = 0x80000000;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
-                    if (c.V0 == c.At) Recompiled.Bios.Break(c, m);
+                    if (c.V0 == c.At) Bios.Break(c, m);
                 }
                 {
                     c.V0 = c.LO;

@@ -3,6 +3,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Diagnostics;
+using static Recompiled.ModBridge;
 
 namespace Recompiled;
 
@@ -521,4 +522,11 @@ public static partial class Jet_Moto_main {
         }
         return;
     }
+}
+
+/// <summary>Sign extension of 16-bit immediates and loaded halfwords, as the CPU does it.</summary>
+public static class ModBridge
+{
+    public static uint SignExtImm(int imm) => (uint)(short)imm;
+    public static uint SignExtend16to32(ushort value) => (uint)(short)value;
 }

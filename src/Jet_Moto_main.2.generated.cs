@@ -104,7 +104,7 @@ namespace Recompiled
                 if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, 0x1, c.A1, 0u);
                 c.RA = 2148860708u;
                 if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-                func_801507F8(c, m);
+                DispatchWithArg50(c, m);
                 c.S0 = c.V0;
                 if (Pgxp.CpuTracking) PgxpCpu.Move(16, 2, c.S0);
                 c.A0 = c.S0;

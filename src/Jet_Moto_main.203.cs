@@ -538,7 +538,7 @@ public static partial class Jet_Moto_main
                 if (Pgxp.CpuTracking) PgxpCpu.Lw(16, addr, c.S0);
             }
             {
-                uint old_sp = c.SP;
+                old_sp = c.SP;
                 c.SP += 32;
                 if (Pgxp.CpuTracking) PgxpCpu.Addi(29, 29, 32, c.SP, old_sp);
             }

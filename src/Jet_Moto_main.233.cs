@@ -44,7 +44,7 @@ ExecutionTrace.Enter(0x8010623Cu);
     cpu.A0 = cpu.S0; if (Pgxp.CpuTracking) PgxpCpu.Move(4, 16, cpu.A0);
     cpu.A1 = cpu.S1 + 4932u; if (Pgxp.CpuTracking) PgxpCpu.Addi(5, 17, (short)4932, cpu.A1, cpu.S1);
     cpu.RA = 0x801062A8u; if (Pgxp.CpuTracking) PgxpCpu.Const(31, cpu.RA);
-    Jet_Moto_main.func_801439A0(cpu, mem);
+    Jet_Moto_main.TransposeMatrix3x3(cpu, mem);
     cpu.V1 = 0u; if (Pgxp.CpuTracking) PgxpCpu.Move(3, 0, cpu.V1);
     while (true)
     {

@@ -589,7 +589,7 @@ public static partial class Jet_Moto_main
             if (Pgxp.CpuTracking) PgxpCpu.Move(5, 16, c.A1);
             c.RA = 2148562336;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801439A0(c, local_memory);
+            TransposeMatrix3x3(c, local_memory);
             c.A0 = c.S0;
             if (Pgxp.CpuTracking) PgxpCpu.Move(4, 16, c.A0);
             prev = c.S2;
@@ -608,7 +608,7 @@ public static partial class Jet_Moto_main
             if (Pgxp.CpuTracking) PgxpCpu.Addi(5, 5, (short)128, c.A1, prev);
             c.RA = 2148562364;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801438B8(c, local_memory);
+            ShiftWordsToHalfwords(c, local_memory);
         }
         else
         {
@@ -644,7 +644,7 @@ public static partial class Jet_Moto_main
             if (Pgxp.CpuTracking) PgxpCpu.Addi(5, 18, (short)4932, c.A1, prev);
             c.RA = 2148562416;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801439A0(c, local_memory);
+            TransposeMatrix3x3(c, local_memory);
         }
         // Three halfwords at record+4968..4972 are copied to offsets 160..164 of the block that
         // the word at record+4892 points to. The pointer is read again before each store. Only the

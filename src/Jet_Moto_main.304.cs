@@ -4,6 +4,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Memory;
+using static RecompOne.Runtime.Pgxp.GprReg;
 
 namespace Recompiled;
 

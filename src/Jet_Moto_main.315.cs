@@ -85,7 +85,7 @@ namespace Recompiled
 			// jal 0x801284C4
 			c.RA = 0x8011BE94u;
 			if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-			func_801284C4(c, m);
+			CopyEntryTable(c, m);
 			// move $s3, $zero
 			{
 				// s3 counts entries. s6 and s7 are the offsets of the current table A and table B

@@ -883,4 +883,11 @@ namespace Recompiled;
 	if (Pgxp.CpuTracking) PgxpCpu.Addi(Jet_Moto_main.reg.r29, Jet_Moto_main.reg.r29, 64, c.SP, r29d);
 	return;
 }
+
+        /// <summary>The MIPS register numbers that this file's PgxpCpu calls name.</summary>
+        public static class reg
+        {
+            public const int r0 = 0, r1 = 1, r2 = 2, r3 = 3, r4 = 4, r5 = 5, r6 = 6, r7 = 7, r8 = 8, r9 = 9;
+            public const int r16 = 16, r17 = 17, r18 = 18, r19 = 19, r20 = 20, r29 = 29, r31 = 31;
+        }
     }

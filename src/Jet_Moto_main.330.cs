@@ -114,7 +114,7 @@ public static partial class Jet_Moto_main
             if (Pgxp.CpuTracking) PgxpCpu.Addi(4, 16, 812, c.A0, c.S0);
             c.RA = 0x8011DF28;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801287D8(c, m);
+            SetDefaultScale(c, m);
             c.S1--;
             if (Pgxp.CpuTracking) PgxpCpu.Addi(17, 17, -1, c.S1, c.S1);
             if (c.S1 == c.S2) break;
@@ -345,7 +345,7 @@ public static partial class Jet_Moto_main
             if (Pgxp.CpuTracking) PgxpCpu.Addi(3, 3, 4, c.V1, c.V1);
             c.RA = 0x8011E074;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801287BC(c, m);
+            ClearBlockC0(c, m);
             c.A0 = c.S0 + 0x1460;
             if (Pgxp.CpuTracking) PgxpCpu.Addi(4, 16, 5216, c.A0, c.S0);
             c.V1 = c.S0 + 0x1520;
@@ -369,7 +369,7 @@ public static partial class Jet_Moto_main
             if (Pgxp.CpuTracking) PgxpCpu.Addi(3, 3, 4, c.V1, c.V1);
             c.RA = 0x8011E098;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801287BC(c, m);
+            ClearBlockC0(c, m);
             c.A0 = c.S0 + 0x1538;
             if (Pgxp.CpuTracking) PgxpCpu.Addi(4, 16, 5432, c.A0, c.S0);
             c.V1 = c.S0 + 0x15F8;
@@ -393,7 +393,7 @@ public static partial class Jet_Moto_main
             if (Pgxp.CpuTracking) PgxpCpu.Addi(3, 3, 4, c.V1, c.V1);
             c.RA = 0x8011E0BC;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801287BC(c, m);
+            ClearBlockC0(c, m);
             c.A0 = c.S0 + 0x160C;
             if (Pgxp.CpuTracking) PgxpCpu.Addi(4, 16, 5644, c.A0, c.S0);
             c.V1 = c.S0 + 0x16CC;
@@ -417,7 +417,7 @@ public static partial class Jet_Moto_main
             if (Pgxp.CpuTracking) PgxpCpu.Addi(3, 3, 4, c.V1, c.V1);
             c.RA = 0x8011E0E0;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801287BC(c, m);
+            ClearBlockC0(c, m);
             c.A0 = c.S0 + 0x16F0;
             if (Pgxp.CpuTracking) PgxpCpu.Addi(4, 16, 5872, c.A0, c.S0);
             c.V1 = c.S0 + 0x17B0;
@@ -447,7 +447,7 @@ public static partial class Jet_Moto_main
             if (Pgxp.CpuTracking) PgxpCpu.Addi(3, 3, 4, c.V1, c.V1);
             c.RA = 0x8011E10C;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801287BC(c, m);
+            ClearBlockC0(c, m);
             c.A0 = c.S0 + 0x17C4;
             if (Pgxp.CpuTracking) PgxpCpu.Addi(4, 16, 6084, c.A0, c.S0);
             c.V1 = c.S0 + 0x1884;
@@ -471,7 +471,7 @@ public static partial class Jet_Moto_main
             if (Pgxp.CpuTracking) PgxpCpu.Addi(3, 3, 4, c.V1, c.V1);
             c.RA = 0x8011E130;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801287BC(c, m);
+            ClearBlockC0(c, m);
             mem.WriteU32(c.S0 + 0x1898, 0u);
             if (Pgxp.CpuTracking) PgxpCpu.Sw(0, c.S0 + 0x1898, 0u);
             c.A0 = c.S0 + 0x189C;
@@ -497,7 +497,7 @@ public static partial class Jet_Moto_main
             if (Pgxp.CpuTracking) PgxpCpu.Addi(3, 3, 4, c.V1, c.V1);
             c.RA = 0x8011E158;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801287BC(c, m);
+            ClearBlockC0(c, m);
             mem.WriteU32(c.S0 + 0x1970, 0u);
             if (Pgxp.CpuTracking) PgxpCpu.Sw(0, c.S0 + 0x1970, 0u);
             c.A0 = c.S0 + 0x1980;
@@ -523,7 +523,7 @@ public static partial class Jet_Moto_main
             if (Pgxp.CpuTracking) PgxpCpu.Addi(3, 3, 4, c.V1, c.V1);
             c.RA = 0x8011E180;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801287BC(c, m);
+            ClearBlockC0(c, m);
             c.A0 = c.S0 + 0x1A58;
             if (Pgxp.CpuTracking) PgxpCpu.Addi(4, 16, 6744, c.A0, c.S0);
             c.V1 = c.S0 + 0x1B18;
@@ -547,7 +547,7 @@ public static partial class Jet_Moto_main
             if (Pgxp.CpuTracking) PgxpCpu.Addi(3, 3, 4, c.V1, c.V1);
             c.RA = 0x8011E1A4;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801287BC(c, m);
+            ClearBlockC0(c, m);
             // A0 takes this entry's base before S0 moves on by 0x1CA4, so InitDrawEnvironment gets
             // the current entry. S0 is callee-saved, so the advanced value survives the call.
             c.A0 = c.S0;

@@ -639,7 +639,7 @@ public static partial class Jet_Moto_main
                     if (Pgxp.CpuTracking) PgxpCpu.Move(6, 22, c.A2);
                     c.RA = 0x8012437C;
                     if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-                    func_801056F0(c, m);
+                    ForwardToHandler(c, m);
                 }
                 uint addr45 = c.S1 + 828u;
                 c.V0 = mem.ReadU32(addr45); if (Pgxp.CpuTracking) PgxpCpu.Lw(2, addr45, c.V0);

@@ -1317,7 +1317,7 @@ public static partial class Jet_Moto_main
         }
         c.RA = 0x80125064u;
         if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const(31, c.RA);
-        func_801553C4(c, m);
+        ResetSlotTables(c, m);
         // Slot start pass. S3 is the index i from 0 to 19. S0 is the slot offset 10492 + 892*i. S1
         // = S2 + 4i walks the word array at S2+28892.
         c.S3 = 0u;

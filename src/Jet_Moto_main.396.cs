@@ -57,7 +57,7 @@ namespace Recompiled
             prev = c.V0;
             // The cast to int makes the shift arithmetic, so negative blends stay negative and
             // round toward minus infinity; -1 stays -1 instead of becoming 0.
-            c.V0 = ((int)c.V0 >> 14);
+            c.V0 = (uint)((int)c.V0 >> 14);
             if (Pgxp.CpuTracking) PgxpCpu.Sra(2, 2, 14, c.V0, prev);
             ram.WriteU32(c.A0 + 4u, c.V0);
             if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.A0 + 4u, c.V0);
@@ -78,7 +78,7 @@ namespace Recompiled
             c.V0 = (uint)(c.V1 + c.T0);
             if (Pgxp.CpuTracking) PgxpCpu.Add(2, 3, 8, c.V0, c.V1, c.T0);
             prev = c.V0;
-            c.V0 = ((int)c.V0 >> 14);
+            c.V0 = (uint)((int)c.V0 >> 14);
             if (Pgxp.CpuTracking) PgxpCpu.Sra(2, 2, 14, c.V0, prev);
             ram.WriteU32(c.A0 + 8u, c.V0);
             if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.A0 + 8u, c.V0);
@@ -116,7 +116,7 @@ namespace Recompiled
             c.V0 = (uint)(c.V1 + c.T4);
             if (Pgxp.CpuTracking) PgxpCpu.Add(2, 3, 12, c.V0, c.V1, c.T4);
             prev = c.V0;
-            c.V0 = ((int)c.V0 >> 14);
+            c.V0 = (uint)((int)c.V0 >> 14);
             if (Pgxp.CpuTracking) PgxpCpu.Sra(2, 2, 14, c.V0, prev);
             ram.WriteU32(c.A0 + 12u, c.V0);
             if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.A0 + 12u, c.V0);
@@ -143,7 +143,7 @@ namespace Recompiled
                 c.V0 = (uint)(c.V1 + c.T4);
                 if (Pgxp.CpuTracking) PgxpCpu.Add(2, 3, 12, c.V0, c.V1, c.T4);
                 prev = c.V0;
-                c.V0 = ((int)c.V0 >> 14);
+                c.V0 = (uint)((int)c.V0 >> 14);
                 if (Pgxp.CpuTracking) PgxpCpu.Sra(2, 2, 14, c.V0, prev);
                 ram.WriteU32(c.T0, c.V0);
                 if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.T0, c.V0);
@@ -164,7 +164,7 @@ namespace Recompiled
                 c.V0 = (uint)(c.V1 + c.T4);
                 if (Pgxp.CpuTracking) PgxpCpu.Add(2, 3, 12, c.V0, c.V1, c.T4);
                 prev = c.V0;
-                c.V0 = ((int)c.V0 >> 14);
+                c.V0 = (uint)((int)c.V0 >> 14);
                 if (Pgxp.CpuTracking) PgxpCpu.Sra(2, 2, 14, c.V0, prev);
                 ram.WriteU32(c.T0 + 4u, c.V0);
                 if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.T0 + 4u, c.V0);
@@ -196,7 +196,7 @@ namespace Recompiled
                 c.V0 = (uint)(c.V1 + c.T4);
                 if (Pgxp.CpuTracking) PgxpCpu.Add(2, 3, 12, c.V0, c.V1, c.T4);
                 prev = c.V0;
-                c.V0 = ((int)c.V0 >> 14);
+                c.V0 = (uint)((int)c.V0 >> 14);
                 if (Pgxp.CpuTracking) PgxpCpu.Sra(2, 2, 14, c.V0, prev);
                 ram.WriteU32(c.T0 + 8u, c.V0);
                 if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.T0 + 8u, c.V0);

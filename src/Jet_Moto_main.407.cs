@@ -681,7 +681,7 @@ namespace Recompiled {
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Const(31, c.RA);
             }
-            func_801517B4(c, m);
+            RewindCursor(c, m);
             {
                 // Registers are reloaded from the same offsets where they were saved, before the
                 // 0x38 frame is released.

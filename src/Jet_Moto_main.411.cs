@@ -202,7 +202,7 @@ public static partial class Jet_Moto_main
             // the same record. Only one word of each buffer is kept: word 0 of the first, word 1
             // (SP+52) of the second and word 2 (SP+72) of the third. They go to block+44, +48 and
             // +52.
-            func_801497D8(c, m);
+            GetFullScaleState(c, m);
             c.V0 = mem.ReadU32(c.SP + 32);
             if (CpuTracking) PgxpCpu.Lw(2, c.SP + 32, c.V0);
             c.At = (528482304) & 0xFFFFFFFF;
@@ -224,7 +224,7 @@ public static partial class Jet_Moto_main
             if (CpuTracking) PgxpCpu.Add(5, 5, 16, c.A1, t3, t4);
             c.RA = (2148742660) & 0xFFFFFFFF;
             if (CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801497D8(c, m);
+            GetFullScaleState(c, m);
             c.V0 = mem.ReadU32(c.SP + 52);
             if (CpuTracking) PgxpCpu.Lw(2, c.SP + 52, c.V0);
             c.At = (528482304) & 0xFFFFFFFF;
@@ -243,7 +243,7 @@ public static partial class Jet_Moto_main
             if (CpuTracking) PgxpCpu.Add(5, 5, 16, c.A1, t3, t4);
             c.RA = (2148742688) & 0xFFFFFFFF;
             if (CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801497D8(c, m);
+            GetFullScaleState(c, m);
             c.V0 = mem.ReadU32(c.SP + 72);
             if (CpuTracking) PgxpCpu.Lw(2, c.SP + 72, c.V0);
             c.At = (528482304) & 0xFFFFFFFF;

@@ -64,7 +64,7 @@ public static partial class Jet_Moto_main {
             }
         }
         // A0 still holds the incoming base here, as it was only copied into S1.
-        func_801414A4(ctx, mem);
+        ClearSlotTableAndFinish(ctx, mem);
         {
             uint tmp;
             tmp = ctx.S1;
@@ -88,7 +88,7 @@ public static partial class Jet_Moto_main {
                 PgxpCpu.Const(31, ctx.RA);
             }
         }
-        func_801414A4(ctx, mem);
+        ClearSlotTableAndFinish(ctx, mem);
         {
             ctx.A0 = ctx.S1;
             

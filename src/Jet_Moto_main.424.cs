@@ -86,13 +86,13 @@ namespace Recompiled
             mem.WriteU32(c.SP + 14536u, c.V0);
             if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.SP + 14536u, c.V0);
             SetReturnAddress(0x80135BEC);
-            func_801403A8(c, m);
+            LoadWordAt4(c, m);
             c.A0 = c.S1;
             if (Pgxp.CpuTracking) PgxpCpu.Move(4, 17, c.A0);
             mem.WriteU32(c.SP + 14544u, c.V0);
             if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.SP + 14544u, c.V0);
             SetReturnAddress(0x80135BF8);
-            func_801404B0(c, m);
+            LoadByteAt36(c, m);
             // T0 = -1 becomes the second position at 14600 when only one player races. A signed
             // compare counts -1 as below 3, so no second lower-ranked entry is ever drawn.
             c.T0 = uint.MaxValue;

@@ -37,7 +37,7 @@ namespace Recompiled {
             if (Pgxp.CpuTracking) PgxpCpu.Move(4, 16, c.A0);
             c.RA = 0x80136AE0u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801403A8(c, m);
+            LoadWordAt4(c, m);
             bool setFlag = true;
             // A zero first result skips the second call and sets S1 directly.
             if (c.V0 != 0) {
@@ -45,7 +45,7 @@ namespace Recompiled {
             if (Pgxp.CpuTracking) PgxpCpu.Move(4, 16, c.A0);
             c.RA = 0x80136AF0u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801403A8(c, m);
+            LoadWordAt4(c, m);
             c.V1 = 4;
             if (Pgxp.CpuTracking) PgxpCpu.Ori(3, 0, unchecked((ushort)0x4), c.V1, (uint)0);
             setFlag = c.V0 == c.V1;

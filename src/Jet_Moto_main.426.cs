@@ -80,7 +80,7 @@ namespace Recompiled
             if (Pgxp.CpuTracking) PgxpCpu.Move(30, 2, c.FP);
             c.RA = 0x80136B9Cu;                                  /* ra: jal 0x801403a8 */
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801403A8(c, m);
+            LoadWordAt4(c, m);
             // Until the second func_801403A8 call near the end, S5 only chooses how a table entry
             // is handled, and the zero-slot branch below forces it to 1.
             c.S5 = c.V0;                                         /* s5: addu s5,v0,zero */
@@ -572,7 +572,7 @@ namespace Recompiled
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
             // func_801403A8 is read again after the entry calls. This new value, not the earlier
             // S5, decides the next state.
-            func_801403A8(c, m);
+            LoadWordAt4(c, m);
             var skipSlotCheck = false;
             // The next state is 0x80136B48 only when all three hold: S5 is not 3, either S7 is not
             // 1 or S5 is 2, and the slot word is zero. Every other case gives 0x80135B8C.

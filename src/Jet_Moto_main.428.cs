@@ -110,7 +110,7 @@ public static void CallWithFlag(CpuContext c, IMemory m) {
     if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, unchecked((ushort)0x1), c.A1, a2);
     c.RA = 2148757832u;
     if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-    func_801404BC(c, m);
+    StoreByteAt36AndClear1057(c, m);
     // Whatever func_801404BC left in V0 is discarded. This routine always returns this fixed
     // value, the same one CallPairedHandlers returns.
     c.V0 = 2148794368u;
@@ -150,7 +150,7 @@ public static void CallPairedHandlers(CpuContext c, IMemory m) {
     c.RA = 2148757888u;
     if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
     // func_801404A4 with 0 runs before func_801404BC with 2, both on the same address.
-    func_801404A4(c, m);
+    StoreByteAt1057(c, m);
     c.A0 = c.S0;
     if (Pgxp.CpuTracking) PgxpCpu.Move(4, 16, c.A0);
     a2 = 0u;
@@ -158,7 +158,7 @@ public static void CallPairedHandlers(CpuContext c, IMemory m) {
     if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, unchecked((ushort)0x2), c.A1, a2);
     c.RA = 2148757900u;
     if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-    func_801404BC(c, m);
+    StoreByteAt36AndClear1057(c, m);
     c.V0 = 2148794368u;
     if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
     a2 = c.V0;

@@ -58,7 +58,7 @@ public static partial class Jet_Moto_main
         {
             PgxpCpu.Const(31, c.RA);
         }
-        func_801404A4(c, m);
+        StoreByteAt1057(c, m);
 
         // The fixed result is 0x80140000 - 0x6A48 = 0x801395B8. It replaces whatever func_801404A4
         // left in V0.
@@ -129,7 +129,7 @@ public static partial class Jet_Moto_main
         {
             PgxpCpu.Const(31, c.RA);
         }
-        func_801404A4(c, m);
+        StoreByteAt1057(c, m);
 
         c.V0 = 2148794368u;
         if (Pgxp.CpuTracking)

@@ -131,7 +131,7 @@ namespace Recompiled {
                     if (CpuTracking) PgxpCpu.Move(4, 16, c.A0);
                     c.RA = 2148767508u;
                     if (CpuTracking) PgxpCpu.Const(31, c.RA);
-                    func_8014036C(c, m);
+                    LoadByteAt14(c, m);
                     if (c.V0 == 0u) {
                         c.A0 = c.S0;
                         if (CpuTracking) PgxpCpu.Move(4, 16, c.A0);
@@ -477,7 +477,7 @@ namespace Recompiled {
                                 if (CpuTracking) PgxpCpu.Move(6, 0, c.A2);
                                 c.RA = 2148767924u;
                                 if (CpuTracking) PgxpCpu.Const(31, c.RA);
-                                func_801403F8(c, m);
+                                StoreByteAtOffset(c, m);
                                 c.A0 = 0u;
                                 if (CpuTracking) PgxpCpu.Move(4, 0, c.A0);
                                 c.A1 = 0u;

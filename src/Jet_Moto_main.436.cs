@@ -97,7 +97,7 @@ public static partial class Jet_Moto_main
                         if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
                         // The result in V0 is written high byte first, then low byte, and bits
                         // above 15 are dropped; V0 = 0x1234 stores 0x12 then 0x34.
-                        func_801399B0(c, m);
+                        ConvertAsciiToShiftJis(c, m);
                         // [i] srl $v1, $v0, 8
                         {
                             uint beforeValue = c.V0;
@@ -247,7 +247,7 @@ public static partial class Jet_Moto_main
                         if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
                         // Only the low 8 bits of the result in V0 reach the output; V0 = 0x0141
                         // stores 0x41.
-                        func_80139A30(c, m);
+                        ConvertShiftJisToAscii(c, m);
                         // [i] sb $v0, 0x0($s1)
                         r.WriteU8(c.S1, (byte)(c.V0));
                         if (Pgxp.CpuTracking) PgxpCpu.InvalidateMem(c.S1, c.V0);

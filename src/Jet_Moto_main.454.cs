@@ -144,7 +144,7 @@ namespace Recompiled
                 if (global::RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) global::RecompOne.Runtime.Pgxp.PgxpCpu.Move(5, 0, c.A1);
                 c.RA = 2148780524u;
                 if (global::RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) global::RecompOne.Runtime.Pgxp.PgxpCpu.Const(31, c.RA);
-                global::Recompiled.Jet_Moto_main.func_8014039C(c, m);
+                global::Recompiled.Jet_Moto_main.StoreWordAt4(c, m);
             }
 
             // The S3 match also lands in this branch, because S3 and S1 hold different constants.
@@ -173,7 +173,7 @@ namespace Recompiled
                 if (global::RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) global::RecompOne.Runtime.Pgxp.PgxpCpu.Move(4, 18, c.A0);
                 c.RA = 2148780552u;
                 if (global::RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) global::RecompOne.Runtime.Pgxp.PgxpCpu.Const(31, c.RA);
-                global::Recompiled.Jet_Moto_main.func_801404B0(c, m);
+                global::Recompiled.Jet_Moto_main.LoadByteAt36(c, m);
                 uint t11 = 0u;
                 c.V1 = 2u;
                 if (global::RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) global::RecompOne.Runtime.Pgxp.PgxpCpu.Ori(3, 0, 2, c.V1, t11);
@@ -210,7 +210,7 @@ namespace Recompiled
                     c.RA = 2148780596u;
                     if (global::RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) global::RecompOne.Runtime.Pgxp.PgxpCpu.Const(31, c.RA);
                     // Mode 1 is reported, and the returned value is replaced by the S3 constant.
-                    global::Recompiled.Jet_Moto_main.func_8014039C(c, m);
+                    global::Recompiled.Jet_Moto_main.StoreWordAt4(c, m);
                     c.S0 = c.S3;
                     if (global::RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) global::RecompOne.Runtime.Pgxp.PgxpCpu.Move(16, 19, c.S0);
                 }
@@ -376,7 +376,7 @@ namespace Recompiled
                     // the same exit.
                     c.RA = 2148780864u;
                     if (global::RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) global::RecompOne.Runtime.Pgxp.PgxpCpu.Const(31, c.RA);
-                    global::Recompiled.Jet_Moto_main.func_8014039C(c, m);
+                    global::Recompiled.Jet_Moto_main.StoreWordAt4(c, m);
                     c.V0 = c.S1;
                     if (global::RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) global::RecompOne.Runtime.Pgxp.PgxpCpu.Move(2, 17, c.V0);
                 }
@@ -405,7 +405,7 @@ namespace Recompiled
                             if (global::RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) global::RecompOne.Runtime.Pgxp.PgxpCpu.Ori(5, 0, 2, c.A1, t14);
                             c.RA = 2148780864u;
                             if (global::RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) global::RecompOne.Runtime.Pgxp.PgxpCpu.Const(31, c.RA);
-                            global::Recompiled.Jet_Moto_main.func_8014039C(c, m);
+                            global::Recompiled.Jet_Moto_main.StoreWordAt4(c, m);
                             c.V0 = c.S1;
                             if (global::RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) global::RecompOne.Runtime.Pgxp.PgxpCpu.Move(2, 17, c.V0);
                         }
@@ -436,7 +436,7 @@ namespace Recompiled
                             }
                             c.RA = 2148780864u;
                             if (global::RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) global::RecompOne.Runtime.Pgxp.PgxpCpu.Const(31, c.RA);
-                            global::Recompiled.Jet_Moto_main.func_8014039C(c, m);
+                            global::Recompiled.Jet_Moto_main.StoreWordAt4(c, m);
                             c.V0 = c.S1;
                             if (global::RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) global::RecompOne.Runtime.Pgxp.PgxpCpu.Move(2, 17, c.V0);
                         }

@@ -73,7 +73,7 @@ namespace Recompiled
             // jal         0x8014044C
             c.RA = 0x8013cb98u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, 0x8013cb98u);
-            func_8014044C(c, m);
+            AppendEntryByte(c, m);
             // move        $a0, $s1
             if (Pgxp.CpuTracking) PgxpCpu.Move(4, 17, c.S1);
             c.A0 = c.S1;
@@ -83,7 +83,7 @@ namespace Recompiled
             // jal         0x8014046C
             c.RA = 0x8013cba4u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, 0x8013cba4u);
-            func_8014046C(c, m);
+            LookupAvailability(c, m);
             // Both paths set A0 because the original branch delay slot ran this move whether or
             // not the branch was taken. func_8014044C runs only when the probe returned nonzero.
             if (c.V0 == 0u)
@@ -103,7 +103,7 @@ namespace Recompiled
                 // jal         0x8014044C
                 c.RA = 0x8013cbb4u;
                 if (Pgxp.CpuTracking) PgxpCpu.Const(31, 0x8013cbb4u);
-                func_8014044C(c, m);
+                AppendEntryByte(c, m);
             }
             // li          $s0, 1
             if (Pgxp.CpuTracking) PgxpCpu.Ori(16, 0, unchecked((ushort)0x1), unchecked(1U), 0u);
@@ -137,7 +137,7 @@ namespace Recompiled
                     // jal         0x8014046C
                     c.RA = 0x8013cbccu;
                     if (Pgxp.CpuTracking) PgxpCpu.Const(31, 0x8013cbccu);
-                    func_8014046C(c, m);
+                    LookupAvailability(c, m);
                     if (c.V0 == 0u)
                     {
                         // move        $a0, $s1
@@ -155,7 +155,7 @@ namespace Recompiled
                         // jal         0x8014044C
                         c.RA = 0x8013cbdcu;
                         if (Pgxp.CpuTracking) PgxpCpu.Const(31, 0x8013cbdcu);
-                        func_8014044C(c, m);
+                        AppendEntryByte(c, m);
                     }
                 }
                 // addiu       $s0, $s0, 1
@@ -186,7 +186,7 @@ namespace Recompiled
             // jal         0x8014046C
             c.RA = 0x8013cc00u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, 0x8013cc00u);
-            func_8014046C(c, m);
+            LookupAvailability(c, m);
             // Slot 5, which the loop skipped, gets the same probe-then-refresh treatment here. It
             // is the last slot handled before the status check.
             if (c.V0 == 0u)
@@ -206,7 +206,7 @@ namespace Recompiled
                 // jal         0x8014044C
                 c.RA = 0x8013cc10u;
                 if (Pgxp.CpuTracking) PgxpCpu.Const(31, 0x8013cc10u);
-                func_8014044C(c, m);
+                AppendEntryByte(c, m);
             }
             // move        $s0, $zero
             if (Pgxp.CpuTracking) PgxpCpu.Move(16, 0, 0u);
@@ -219,7 +219,7 @@ namespace Recompiled
             // jal         0x801404B0
             c.RA = 0x8013cc1cu;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, 0x8013cc1cu);
-            func_801404B0(c, m);
+            LoadByteAt36(c, m);
             // li          $v1, 2
             if (Pgxp.CpuTracking) PgxpCpu.Ori(3, 0, unchecked((ushort)0x2), unchecked(2U), 0u);
             c.V1 = 2u;
@@ -264,7 +264,7 @@ namespace Recompiled
             // jal         0x8014039C
             c.RA = 0x8013cc54u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, 0x8013cc54u);
-            func_8014039C(c, m);
+            StoreWordAt4(c, m);
             // lui         $v0, 0x8014
             if (Pgxp.CpuTracking) PgxpCpu.Lui(2, unchecked(0x80140000U));
             c.V0 = unchecked(0x80140000U);
@@ -317,7 +317,7 @@ namespace Recompiled
             // jal         0x8014039C
             c.RA = 0x8013cc90u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, 0x8013cc90u);
-            func_8014039C(c, m);
+            StoreWordAt4(c, m);
             // lui         $v0, 0x8014
             if (Pgxp.CpuTracking) PgxpCpu.Lui(2, unchecked(0x80140000U));
             c.V0 = unchecked(0x80140000U);

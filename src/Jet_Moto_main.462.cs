@@ -507,7 +507,7 @@ public static partial class Jet_Moto_main
             PgxpCpu.Const(31, c.RA);
         }
 
-        func_801403C0(c, m);
+        CheckFirstByteMismatch(c, m);
 
         // Both arms load A0 from S2, but only a zero result from func_801403C0 calls func_8013F7C4
         // with A1 = 1.
@@ -690,7 +690,7 @@ public static partial class Jet_Moto_main
                         PgxpCpu.Const(31, c.RA);
                     }
 
-                    func_801403C0(c, m);
+                    CheckFirstByteMismatch(c, m);
 
                     if (c.V0 != 0)
                     {

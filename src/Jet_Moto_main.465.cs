@@ -1597,7 +1597,7 @@ namespace Recompiled
             {
                 PgxpCpu.Const(cpu: 31, value: c.RA);
             }
-            func_801403C0(c, m);
+            CheckFirstByteMismatch(c, m);
             // A nonzero result skips func_8013F7C4; a zero result calls it with 1 as the second
             // argument.
             if (c.V0 != 0)

@@ -117,7 +117,7 @@ public static partial class Jet_Moto_main
         // jal          func_801404B0
         c.RA = 0x8013E088u;
         if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-        func_801404B0(c, m);
+        LoadByteAt36(c, m);
         // lui          $a2, 0x8013
         c.A2 = 0x80130000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(6, c.A2);
@@ -900,7 +900,7 @@ public static partial class Jet_Moto_main
         // jal          func_801404B0
         c.RA = 0x8013E3D0u;
         if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-        func_801404B0(c, m);
+        LoadByteAt36(c, m);
         // addiu        $v1, $zero, 0x1
         c.V1 = 1u;
         if (Pgxp.CpuTracking) PgxpCpu.Ori(3, 0, (ushort)1, c.V1, 0u);
@@ -1208,7 +1208,7 @@ public static partial class Jet_Moto_main
             // jal          func_801404A4
             c.RA = 0x8013E520u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801404A4(c, m);
+            StoreByteAt1057(c, m);
             // or           $v0, $s1, $zero
             c.V0 = c.S1;
             if (Pgxp.CpuTracking) PgxpCpu.Move(2, 17, c.V0);
@@ -1251,14 +1251,14 @@ public static partial class Jet_Moto_main
             // jal          func_801403F8
             c.RA = 0x8013E4D8u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801403F8(c, m);
+            StoreByteAtOffset(c, m);
             // or           $a0, $s0, $zero
             c.A0 = c.S0;
             if (Pgxp.CpuTracking) PgxpCpu.Move(4, 16, c.A0);
             // jal          func_801404B0
             c.RA = 0x8013E4E0u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801404B0(c, m);
+            LoadByteAt36(c, m);
             // slti         $v0, $v0, 0x2
             {
                 // S1, the func_8014E4AC value, is returned when func_801404B0 gives less than 2 or
@@ -1312,7 +1312,7 @@ public static partial class Jet_Moto_main
                     // jal          func_801404A4
                     c.RA = 0x8013E520u;
                     if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-                    func_801404A4(c, m);
+                    StoreByteAt1057(c, m);
                     // or           $v0, $s1, $zero
                     c.V0 = c.S1;
                     if (Pgxp.CpuTracking) PgxpCpu.Move(2, 17, c.V0);

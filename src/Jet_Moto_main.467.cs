@@ -84,7 +84,7 @@ public static partial class Jet_Moto_main
             if (CpuTracking) { Move(5, 16, c.A1); }
             c.RA = 0x8013E5B4u;
             if (CpuTracking) { Const(31, c.RA); }
-            func_8014044C(c, m);
+            AppendEntryByte(c, m);
             uint l_8013E5BC_new = c.S0;
             c.A0 = c.S0 << 3;
             if (CpuTracking) { Sll(4, 16, 3, c.A0, l_8013E5BC_new); }
@@ -177,7 +177,7 @@ public static partial class Jet_Moto_main
             if (CpuTracking) { Move(5, 16, c.A1); }
             c.RA = 0x8013E618u;
             if (CpuTracking) { Const(31, c.RA); }
-            func_8014043C(c, m);
+            LoadEntryByte(c, m);
             uint l_8013E68C_s3 = c.S3;
             uint l_8013E68C_s1 = c.S1;
             // Entries land in the same 8-byte slots the first loop filled: entry i goes to record

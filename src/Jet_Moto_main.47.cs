@@ -6,6 +6,7 @@ namespace Recompiled;
 
 using RecompOne.Runtime;
 using RecompOne.Runtime.Diagnostics;
+using Pgxp = RecompOne.Runtime.Pgxp;
 
 public static partial class Jet_Moto_main {
 

@@ -217,7 +217,7 @@ namespace Recompiled
                     c.RA = 2148788896u;
                     if (Pgxp.CpuTracking)
                         PgxpCpu.Const(31, c.RA);
-                    func_801403A8(c, m);
+                    LoadWordAt4(c, m);
                     c.V1 = c.V0;
                     if (Pgxp.CpuTracking)
                         PgxpCpu.Move(3, 2, c.V1);

@@ -255,7 +255,7 @@ namespace Recompiled {
                     if (Pgxp.CpuTracking) { PgxpCpu.Move(5, 2, c.A1); }
                     c.RA = 0x8013EC5Cu;
                     if (Pgxp.CpuTracking) { PgxpCpu.Const(31, c.RA); }
-                    func_8014046C(c, m);
+                    LookupAvailability(c, m);
                     // V0 is 2 on both arms. Only a nonzero result from func_8014046C clears +24
                     // and arms the +28 countdown with 2, which sends the next call down the other
                     // branch.

@@ -41,7 +41,7 @@ namespace Recompiled {
 /* 8013ED38 */    ps.WriteU32(unchecked((uint)((int)c.SP + 748)), c.S3); if (Pgxp.CpuTracking) PgxpCpu.Sw(19, unchecked((uint)((int)c.SP + 748)), c.S3);
 /* 8013ED3C */    ps.WriteU32(unchecked((uint)((int)c.SP + 744)), c.S2); if (Pgxp.CpuTracking) PgxpCpu.Sw(18, unchecked((uint)((int)c.SP + 744)), c.S2);
 /* 8013ED44 */    ps.WriteU32(unchecked((uint)((int)c.SP + 736)), c.S0); if (Pgxp.CpuTracking) PgxpCpu.Sw(16, unchecked((uint)((int)c.SP + 736)), c.S0);
-/* 8013ED40 */    c.RA = 0x8013ED48u; if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA); func_801403A8(c, m);
+/* 8013ED40 */    c.RA = 0x8013ED48u; if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA); LoadWordAt4(c, m);
 /* 8013ED48 */    c.V1 = c.V0; if (Pgxp.CpuTracking) PgxpCpu.Move(3, 2, c.V1);
 /* 8013ED4C */    {uint _t=c.V1;    c.V0 = c.V1 - 1; if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 3, unchecked((short)0xFFFFu), c.V0, _t);} // addiu $v0, $v1, -1
 /* 8013ED50 */    {uint _t=c.V0;    c.V0 = (uint)(c.V0 < unchecked((uint)((int)(short)(0x0002u))) ? 1 : 0); if (Pgxp.CpuTracking) PgxpCpu.Sltiu(2, 2, unchecked((ushort)0x0002u), c.V0, _t);} // sltiu $v0, $v0, 2

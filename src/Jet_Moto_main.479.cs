@@ -252,7 +252,7 @@ public static partial class Jet_Moto_main
             if (Pgxp.CpuTracking) PgxpCpu.Move(4, 17, c.A0);
             c.RA = 0x80140068;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801414A4(c, m);
+            ClearSlotTableAndFinish(c, m);
             countBefore4 = c.S0;
             c.S0 = c.S0 - 1;
             if (Pgxp.CpuTracking) PgxpCpu.Addi(16, 16, unchecked((short)-1), c.S0, countBefore4);

@@ -384,7 +384,7 @@ public static partial class Jet_Moto_main {
             PgxpCpu.Const(31, c.RA);
         }
 
-        func_8014148C(c, m);
+        StoreWordAt6740(c, m);
         // The stored value is fetched again through func_80140F00 instead of being kept in V0
         // across func_8014148C.
         c.A0 = c.S0;
@@ -427,7 +427,7 @@ public static partial class Jet_Moto_main {
             PgxpCpu.Const(31, c.RA);
         }
 
-        func_8014148C(c, m);
+        StoreWordAt6740(c, m);
         uint cell = c.SP + 20u;
         c.RA = pSMemory.ReadU32(cell);
         if (Pgxp.CpuTracking) {

@@ -1,4 +1,4 @@
-using RecompOne.Runtime.Diagnostics; using RecompOne.Runtime.Memory; using RecompOne.Runtime.Pgxp; using System.Runtime.CompilerServices;using System.Text;using RecompOne.Runtime.Context;
+using Pgxp = RecompOne.Runtime.Pgxp; using RecompOne.Runtime.Diagnostics; using RecompOne.Runtime.Memory; using RecompOne.Runtime.Pgxp; using System.Runtime.CompilerServices;using System.Text;using RecompOne.Runtime.Context;
 namespace Recompiled;
 public static partial class Jet_Moto_main {
 [MethodImpl(MethodImplOptions.NoInlining)]

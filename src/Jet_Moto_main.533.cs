@@ -559,3 +559,8 @@ public static partial class Jet_Moto_main {
         }
     }
 }
+
+/// <summary>
+/// Type of the `status` locals declared above; none of these routines reads or writes it.
+/// </summary>
+public struct Cop0Status { }

@@ -180,7 +180,7 @@ public static void func_8014F0F0(CpuContext c, IMemory m) {
 
     // Bios.Break is raised for a zero divisor, and below for 0x80000000 divided by -1; both tests
     // come after the division, so the store at +0x34 still runs if Break returns.
-    if (c.A1 == 0u) Recompiled.Bios.Break(c, M);
+    if (c.A1 == 0u) Bios.Break(c, M);
     c.At = 0xFFFFFFFFu;
     if (Pgxp.CpuTracking) PgxpCpu.Const(1, c.At);
     if (c.A1 != c.At) {
@@ -189,7 +189,7 @@ public static void func_8014F0F0(CpuContext c, IMemory m) {
     } else {
         c.At = 0x80000000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
-        if (c.V0 == c.At) Recompiled.Bios.Break(c, M);
+        if (c.V0 == c.At) Bios.Break(c, M);
     }
 
     // The remainder, not the quotient, becomes the new index.
@@ -235,7 +235,7 @@ public static void func_8014F140(CpuContext c, IMemory m) {
     }
     if (Pgxp.CpuTracking) PgxpCpu.Div(2, 3, c.HI, c.LO, rs, rt, true);
 
-    if (c.V1 == 0u) Recompiled.Bios.Break(c, M);
+    if (c.V1 == 0u) Bios.Break(c, M);
     c.At = 0xFFFFFFFFu;
     if (Pgxp.CpuTracking) PgxpCpu.Const(1, c.At);
     if (c.V1 != c.At) {
@@ -244,7 +244,7 @@ public static void func_8014F140(CpuContext c, IMemory m) {
     } else {
         c.At = 0x80000000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
-        if (c.V0 == c.At) Recompiled.Bios.Break(c, M);
+        if (c.V0 == c.At) Bios.Break(c, M);
     }
 
     c.V1 = c.HI;

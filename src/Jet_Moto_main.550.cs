@@ -233,7 +233,7 @@ namespace Recompiled {
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lw( 4, _t3, c.A0);
                     c.RA = 0x8014F390;
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const( 31, c.RA);
-                    func_801507E8(c, m);
+                    DispatchWithArg11(c, m);
                     // The result is compared before V0 is reused for the return code. Moving the
                     // compare after that assignment would test the code, never 1, and the loop
                     // would not exit on this check.
@@ -247,7 +247,7 @@ namespace Recompiled {
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lw( 4, _t5, c.A0);
                     c.RA = 0x8014F3A4;
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const( 31, c.RA);
-                    func_801507E8(c, m);
+                    DispatchWithArg11(c, m);
                     hit = c.V0 == c.S0;
                     _t6 = 0;
                     c.V0 = 32768;
@@ -258,7 +258,7 @@ namespace Recompiled {
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lw( 4, _t7, c.A0);
                     c.RA = 0x8014F3B8;
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const( 31, c.RA);
-                    func_801507E8(c, m);
+                    DispatchWithArg11(c, m);
                     hit = c.V0 == c.S0;
                     _t8 = 0;
                     c.V0 = 256;
@@ -269,7 +269,7 @@ namespace Recompiled {
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lw( 4, _t9, c.A0);
                     c.RA = 0x8014F3CC;
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const( 31, c.RA);
-                    func_801507E8(c, m);
+                    DispatchWithArg11(c, m);
                     hit = c.V0 == c.S0;
                     _t10 = 0;
                     c.V0 = 8192;
@@ -327,7 +327,7 @@ namespace Recompiled {
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lw( 4, _t3, c.A0);
                     c.RA = 0x8014F404;
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const( 31, c.RA);
-                    func_801507E8(c, m);
+                    DispatchWithArg11(c, m);
                     // Compare before V0 is overwritten with the code.
                     hit = c.V0 == c.S0;
                     _t4 = 0;
@@ -339,7 +339,7 @@ namespace Recompiled {
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lw( 4, _t5, c.A0);
                     c.RA = 0x8014F418;
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const( 31, c.RA);
-                    func_801507E8(c, m);
+                    DispatchWithArg11(c, m);
                     hit = c.V0 == c.S0;
                     _t6 = 0;
                     c.V0 = 32768;
@@ -350,7 +350,7 @@ namespace Recompiled {
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lw( 4, _t7, c.A0);
                     c.RA = 0x8014F42C;
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const( 31, c.RA);
-                    func_801507E8(c, m);
+                    DispatchWithArg11(c, m);
                     hit = c.V0 == c.S0;
                     _t8 = 0;
                     c.V0 = 256;
@@ -361,7 +361,7 @@ namespace Recompiled {
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lw( 4, _t9, c.A0);
                     c.RA = 0x8014F440;
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const( 31, c.RA);
-                    func_801507E8(c, m);
+                    DispatchWithArg11(c, m);
                     hit = c.V0 == c.S0;
                     _t10 = 0;
                     c.V0 = 8192;
@@ -405,25 +405,25 @@ namespace Recompiled {
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Sw( 31, c.SP +  16, c.RA);
                 c.RA = 0x8014F470;
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const( 31, c.RA);
-                func_801507E8(c, m);
+                DispatchWithArg11(c, m);
                 _t3 = c.GP +  1552;
                 c.A0 = mem.ReadU32(_t3);
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lw( 4, _t3, c.A0);
                 c.RA = 0x8014F47C;
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const( 31, c.RA);
-                func_801507E8(c, m);
+                DispatchWithArg11(c, m);
                 _t4 = c.GP +  1556;
                 c.A0 = mem.ReadU32(_t4);
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lw( 4, _t4, c.A0);
                 c.RA = 0x8014F488;
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const( 31, c.RA);
-                func_801507E8(c, m);
+                DispatchWithArg11(c, m);
                 _t5 = c.GP +  1560;
                 c.A0 = mem.ReadU32(_t5);
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lw( 4, _t5, c.A0);
                 c.RA = 0x8014F494;
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const( 31, c.RA);
-                func_801507E8(c, m);
+                DispatchWithArg11(c, m);
                 _t6 = c.SP +  16;
                 c.RA = mem.ReadU32(_t6);
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lw( 31, _t6, c.RA);

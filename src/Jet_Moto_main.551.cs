@@ -30,7 +30,7 @@ namespace Recompiled
             // the call so the callee and the trace see the same return point.
             c.RA = 0x8014F4B8u;
             if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const(31, c.RA);
-            func_801507E8(c, m);
+            DispatchWithArg11(c, m);
 
             _ea = c.GP + 0x620;
             // A0 is reloaded before each call because the callee may change it.
@@ -39,7 +39,7 @@ namespace Recompiled
 
             c.RA = 0x8014F4C4u;
             if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const(31, c.RA);
-            func_801507E8(c, m);
+            DispatchWithArg11(c, m);
 
             _ea = c.GP + 0x624;
             c.A0 = p.ReadU32(_ea);
@@ -47,7 +47,7 @@ namespace Recompiled
 
             c.RA = 0x8014F4D0u;
             if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const(31, c.RA);
-            func_801507E8(c, m);
+            DispatchWithArg11(c, m);
 
             _ea = c.GP + 0x628;
             c.A0 = p.ReadU32(_ea);
@@ -55,7 +55,7 @@ namespace Recompiled
 
             c.RA = 0x8014F4DCu;
             if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const(31, c.RA);
-            func_801507E8(c, m);
+            DispatchWithArg11(c, m);
 
             _ea = c.SP + 16;
             c.RA = p.ReadU32(_ea);

@@ -833,7 +833,7 @@ public static partial class Jet_Moto_main {
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Ori(5, 5, (ushort)0x0200, c.A1, t0);
                     c.RA = 0x80150090;
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const(31, c.RA);
-                    func_801507F8(c, m);
+                    DispatchWithArg50(c, m);
                     c.S0 = c.V0;
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Move(16, 2, c.S0);
                     // A negative result from func_801507F8 uses up this attempt and skips to the
@@ -856,7 +856,7 @@ public static partial class Jet_Moto_main {
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Ori(5, 0, (ushort)0x00000002, c.A1, t0);
                 c.RA = 0x801500B0;
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const(31, c.RA);
-                func_801507F8(c, m);
+                DispatchWithArg50(c, m);
                 c.S0 = c.V0;
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Move(16, 2, c.S0);
                 if ((int)c.S0 >= 0) {

@@ -72,7 +72,7 @@ variant_copy_temp=0;c.A1=1;
 if(Pgxp.CpuTracking){PgxpCpu.Ori(5,0,unchecked((ushort)1),c.A1,variant_copy_temp);}
 c.RA=2148860276;
 if(Pgxp.CpuTracking){PgxpCpu.Const(31,c.RA);}
-func_801507F8(c,m);
+DispatchWithArg50(c,m);
 c.S0=c.V0;
 if(Pgxp.CpuTracking){PgxpCpu.Move(16,2,c.S0);}
 if(c.S0==c.S2){

@@ -43,7 +43,7 @@ public static partial class Jet_Moto_main
         // there would leave in RA.
         c.RA = 2148867040;
         if (Pgxp.CpuTracking) Const(31, c.RA);
-        func_801517C8(c, mem);
+        ReadLineFromRange(c, mem);
         // When func_801517C8 returns 0 this returns 0 and leaves the destination untouched.
         // Otherwise it stores one word and returns 1.
         if (c.V0 == 0)
@@ -125,7 +125,7 @@ public static partial class Jet_Moto_main
         if (Pgxp.CpuTracking) Ori(6, 0, 128, c.A2, _at_1);
         c.RA = 2148867148;
         if (Pgxp.CpuTracking) Const(31, c.RA);
-        func_801517C8(c, mem);
+        ReadLineFromRange(c, mem);
         if (c.V0 == 0)
         {
             c.V0 = c.S1;
@@ -281,7 +281,7 @@ public static partial class Jet_Moto_main
         if (Pgxp.CpuTracking) Ori(6, 0, 128, c.A2, _at_1);
         c.RA = 2148867332;
         if (Pgxp.CpuTracking) Const(31, c.RA);
-        func_801517C8(c, mem);
+        ReadLineFromRange(c, mem);
         // Returns 1 after storing the parsed value at the caller's A1, or 0 without writing when
         // func_801517C8 returns 0.
         if (c.V0 == 0)

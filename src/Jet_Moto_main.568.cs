@@ -63,7 +63,7 @@ namespace Recompiled
       if (Pgxp.CpuTracking) { PgxpCpu.Ori(6,(uint)0, (ushort)(128), c.A2, f); }
       c.RA = 0x80151D74u;
       if (Pgxp.CpuTracking) { PgxpCpu.Const(31, c.RA); }
-      func_801517C8(c, m);
+      ReadLineFromRange(c, m);
       // A zero result from the copy returns a count of 0 and leaves the output array untouched.
       if (c.V0 == 0u)
       {

@@ -335,7 +335,7 @@ public static partial class Jet_Moto_main
             if (Pgxp.CpuTracking) PgxpCpu.Lw(4, t0, c.A0);
             c.RA = 0x80158A0Cu;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            func_801507E8(c, m);
+            DispatchWithArg11(c, m);
             bool store = true;
             if (c.S1 == c.S0)
             {
@@ -362,7 +362,7 @@ public static partial class Jet_Moto_main
                         if (Pgxp.CpuTracking) PgxpCpu.Lw(4, t1, c.A0);
                         c.RA = 0x80158A2Cu;
                         if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-                        func_801507E8(c, m);
+                        DispatchWithArg11(c, m);
                         if (c.V0 != 0u) break;
                         c.V0 = 1u;
                         if (Pgxp.CpuTracking) PgxpCpu.Ori(2, 0, (ushort)1, c.V0, 0u);

@@ -179,7 +179,7 @@ public static partial class Jet_Moto_main
         if (Pgxp.CpuTracking) PgxpCpu.Add(5, 5, 2, c.A1, v_tmp_7, v_tmp_8);
         c.RA = 0x80141220u;
         if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-        func_8014147C(c, m);
+        CopyWordFrom12(c, m);
         uint v_tmp_9 = c.SP + 16;
         c.V0 = mem.ReadU32(v_tmp_9);
         if (Pgxp.CpuTracking) PgxpCpu.Lw(2, v_tmp_9, c.V0);

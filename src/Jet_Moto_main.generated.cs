@@ -9,6 +9,9 @@ namespace Recompiled;
 
 public static partial class Jet_Moto_main
 {
+    // MIPS register numbers that the PgxpCpu calls in this file name.
+    private const int ZERO = 0, AT_reg = 1, V0_reg = 2, V1_reg = 3, A0_reg = 4, A1_reg = 5, A2_reg = 6, A3_reg = 7, S0_reg = 16, S1_reg = 17, S2_reg = 18, SP_reg = 29, RA_reg = 31;
+
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_800FFE80(CpuContext c, IMemory mRaw)
     {

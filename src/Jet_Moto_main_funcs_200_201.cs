@@ -51,7 +51,7 @@ public static partial class Jet_Moto_main
         { uint t0_addr = c.SP; c.A0 = unchecked(c.SP + 0x28u); /* addiu */ if (CpuTracking) PgxpCpu.Addi(4, 29, unchecked((short)0x28), c.A0, t0_addr); }
         c.RA = 0x80140AF0u;
         if (CpuTracking) PgxpCpu.Const(31, c.RA);
-        func_801413DC(c, m);
+        CopyWordFromGlobal18128(c, m);
         { uint t0_addr = unchecked(c.SP + 0x20u); c.A1 = psm.ReadU32(t0_addr); if (CpuTracking) PgxpCpu.Lw(5, t0_addr, c.A1); }
         { uint t0_addr = unchecked(c.SP + 0x28u); c.A2 = psm.ReadU32(t0_addr); if (CpuTracking) PgxpCpu.Lw(6, t0_addr, c.A2); }
         { uint t0_addr = c.SP; c.A0 = unchecked(c.SP + 0x18u); /* addiu */ if (CpuTracking) PgxpCpu.Addi(4, 29, unchecked((short)0x18), c.A0, t0_addr); }
@@ -63,11 +63,11 @@ public static partial class Jet_Moto_main
         { uint t0_addr = c.SP; c.A0 = unchecked(c.SP + 0x30u); /* addiu */ if (CpuTracking) PgxpCpu.Addi(4, 29, unchecked((short)0x30), c.A0, t0_addr); }
         c.RA = 0x80140B08u;
         if (CpuTracking) PgxpCpu.Const(31, c.RA);
-        func_8014142C(c, m);
+        CopyWordFromGlobal18112(c, m);
         { uint t0_addr = c.SP; c.A0 = unchecked(c.SP + 0x38u); /* addiu */ if (CpuTracking) PgxpCpu.Addi(4, 29, unchecked((short)0x38), c.A0, t0_addr); }
         c.RA = 0x80140B10u;
         if (CpuTracking) PgxpCpu.Const(31, c.RA);
-        func_801413DC(c, m);
+        CopyWordFromGlobal18128(c, m);
         { uint t0_addr = unchecked(c.SP + 0x30u); c.A1 = psm.ReadU32(t0_addr); if (CpuTracking) PgxpCpu.Lw(5, t0_addr, c.A1); }
         { uint t0_addr = unchecked(c.SP + 0x38u); c.A2 = psm.ReadU32(t0_addr); if (CpuTracking) PgxpCpu.Lw(6, t0_addr, c.A2); }
         // The +0x20 slot becomes a destination here only after its first word was read for the
@@ -140,7 +140,7 @@ public static partial class Jet_Moto_main
         c.RA = 0x80140B9Cu;
         if (CpuTracking) PgxpCpu.Const(31, c.RA);
         // The +0x28 slot is filled here, and only its first word is read back as A2.
-        func_801413F0(c, m);
+        CopyWordFromGlobal18124(c, m);
         { uint t0_addr = unchecked(c.SP + 0x20u); c.A1 = psm.ReadU32(t0_addr); if (CpuTracking) PgxpCpu.Lw(5, t0_addr, c.A1); }
         { uint t0_addr = unchecked(c.SP + 0x28u); c.A2 = psm.ReadU32(t0_addr); if (CpuTracking) PgxpCpu.Lw(6, t0_addr, c.A2); }
         { uint t0_addr = c.SP; c.A0 = unchecked(c.SP + 0x18u); /* addiu */ if (CpuTracking) PgxpCpu.Addi(4, 29, unchecked((short)0x18), c.A0, t0_addr); }
@@ -154,7 +154,7 @@ public static partial class Jet_Moto_main
         { uint t0_addr = c.SP; c.A0 = unchecked(c.SP + 0x38u); /* addiu */ if (CpuTracking) PgxpCpu.Addi(4, 29, unchecked((short)0x38), c.A0, t0_addr); }
         c.RA = 0x80140BBCu;
         if (CpuTracking) PgxpCpu.Const(31, c.RA);
-        func_801413F0(c, m);
+        CopyWordFromGlobal18124(c, m);
         { uint t0_addr = unchecked(c.SP + 0x30u); c.A1 = psm.ReadU32(t0_addr); if (CpuTracking) PgxpCpu.Lw(5, t0_addr, c.A1); }
         { uint t0_addr = unchecked(c.SP + 0x38u); c.A2 = psm.ReadU32(t0_addr); if (CpuTracking) PgxpCpu.Lw(6, t0_addr, c.A2); }
         c.A0 = c.S0;

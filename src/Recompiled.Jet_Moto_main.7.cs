@@ -69,7 +69,7 @@ public static partial class Jet_Moto_main
             // RA is set to the address a jump-and-link would leave, before each call.
             c.RA = 0x8014AEBCu;
             if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const(31, c.RA);
-            func_801056B4(c, m);
+            ProcessEntryGroup(c, m);
             // The +628 pointer is read again instead of reusing A0, because A0 and V0 are not
             // preserved across the call.
             var _t60 = c.S2 + 628u; c.V0 = _ps.ReadU32(_t60);

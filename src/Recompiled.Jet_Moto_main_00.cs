@@ -326,7 +326,7 @@ public static partial class Jet_Moto_main
         }
         // DrawSync(0) waits for queued drawing, including the environment just set, to finish
         // before the first fill.
-        DrawSync(c, memory: m);
+        DrawSync(c, m);
         // 0x8014D65C: addu $s1, $zero, $zero
         c.S1 = (uint)(((int)0 + ((int)0)));
         if (Pgxp.CpuTracking)

@@ -1,6 +1,7 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
+using u32 = System.UInt32;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;

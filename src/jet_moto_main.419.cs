@@ -72,14 +72,14 @@ namespace Recompiled
                 // stores the value the guest code would.
                 c.RA = 0x80135484;
                 if (Pgxp.CpuTracking) { PgxpCpu.Const(31, c.RA); }
-                func_801403B4(c, m);
+                StoreByteAt1056(c, m);
                 c.A0 = c.S2;
                 if (Pgxp.CpuTracking) { PgxpCpu.Move(4, 18, c.A0); }
                 c.A1 = 0u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Move(5, 0, c.A1); }
                 c.RA = 0x80135490;
                 if (Pgxp.CpuTracking) { PgxpCpu.Const(31, c.RA); }
-                func_801404BC(c, m);
+                StoreByteAt36AndClear1057(c, m);
                 c.A0 = c.S2;
                 if (Pgxp.CpuTracking) { PgxpCpu.Move(4, 18, c.A0); }
                 c.RA = 0x80135498;
@@ -305,7 +305,7 @@ namespace Recompiled
                 if (Pgxp.CpuTracking) { PgxpCpu.Const(31, c.RA); }
                 // This is the second call on the S2 block, now with A1 = 0 where the first call
                 // passed 1.
-                func_801403B4(c, m);
+                StoreByteAt1056(c, m);
                 c.A0 = 0u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Move(4, 0, c.A0); }
                 c.RA = 0x801355F4;

@@ -3,8 +3,8 @@
 
 The build is src/**/*.cs less the <Compile Remove> list of src/Recompiled.csproj. A function's
 address comes from its name (func_XXXXXXXX) or else from the ExecutionTrace.Enter in its body.
-With --settle, first moves into the Remove list every file that fails to compile (with its callers),
-rebuilding until the build is clean.
+With --settle, first rebuilds the Remove list from nothing: every file that fails to compile, then
+its callers, rebuilding until the build is clean.
 """
 import glob, os, re, subprocess, sys
 
@@ -13,7 +13,7 @@ SRC = os.path.join(ROOT, 'src')
 PROJ = os.path.join(SRC, 'Recompiled.csproj')
 OWN = {'Program.cs', 'Entry.cs', 'MainDispatchTable.cs'}
 DEF = re.compile(r'public\s+static\s+(?:unsafe\s+)?void\s+(\w+)\s*\(\s*(?:[\w.]*\.)?CpuContext\s+\w+\s*,\s*(?:[\w.]*\.)?(IMemory|PSMemory)\s+\w+\s*\)')
-ENTER = re.compile(r'ExecutionTrace\.Enter\(\s*(?:\(uint\))?\s*(0x[0-9A-Fa-f]+|\d+)[uU]?\s*\)')
+ENTER = re.compile(r'ExecutionTrace\.Enter\(\s*(?:\(uint\))?\s*(0x[0-9A-Fa-f_]+|\d+|\w+)[uU]?\s*\)')
 
 def removed():
     return re.findall(r'<Compile Remove="([^"]+)"', open(PROJ).read())
@@ -52,7 +52,13 @@ def generate():
                 e = ENTER.search(body)
                 if not e:
                     continue
-                address = int(e.group(1), 0)
+                value = e.group(1)
+                if not value[0].isdigit():   # Enter(name) with `name = 0x...` set just before
+                    v = re.search(r'\b' + value + r'\s*=\s*(0x[0-9A-Fa-f_]+|\d+)', body)
+                    if not v:
+                        continue
+                    value = v.group(1)
+                address = int(value.replace('_', ''), 0)
             target = f'Jet_Moto_main.{name}' if mem == 'IMemory' else f'(c, m) => Jet_Moto_main.{name}(c, (PSMemory)m)'
             # One address, several names: the descriptive (fuller) name wins over func_XXXXXXXX.
             if address in table and fm:
@@ -71,6 +77,7 @@ def generate():
     return len(table)
 
 def settle():
+    write_removed([])
     while True:
         generate()
         out = subprocess.run(['dotnet', 'build', PROJ, '-nologo', '-clp:NoSummary'], capture_output=True, text=True).stdout

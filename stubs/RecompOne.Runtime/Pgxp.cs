@@ -11,7 +11,7 @@ public static class Pgxp
 /// <summary>MIPS register numbers, under the names the files use.</summary>
 public static class GprReg
 {
-    public const int ZERO = 0, AT = 1, V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, A3 = 7;
+    public const int ZERO = 0, AT = 1, V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, A3 = 7, T0 = 8;
     public const int S0 = 16, S1 = 17, S2 = 18, S3 = 19, S4 = 20, S5 = 21, S6 = 22, S7 = 23;
     public const int SP = 29, FP = 30, RA = 31;
 }
@@ -23,7 +23,7 @@ public static class PgxpReg
 
 public static class PgxpCpu
 {
-    public const int At = 1, V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, S0 = 16, S1 = 17, S2 = 18, S3 = 19, SP = 29, RA = 31;
+    public const int R0 = 0, At = 1, V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, A3 = 7, T0 = 8, S0 = 16, S1 = 17, S2 = 18, S3 = 19, SP = 29, RA = 31;
     public const int Reg_0 = 0, Reg_2 = 2, Reg_3 = 3, Reg_4 = 4, Reg_5 = 5, Reg_6 = 6, Reg_7 = 7;
     public const int Reg_16 = 16, Reg_17 = 17, Reg_18 = 18, Reg_29 = 29, Reg_31 = 31;
 

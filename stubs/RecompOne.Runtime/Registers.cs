@@ -1,4 +1,4 @@
-// Stand-in for the runtime's register-index names (Gpr, RegIndex, GprIndex, CpuReg): the MIPS
+// Stand-in for the runtime's register-index names (Gpr, GPR, RegIndex, GprIndex, CpuReg): the MIPS
 // register numbers under each name the recompiled files use.
 namespace RecompOne.Runtime.Context;
 
@@ -19,6 +19,12 @@ public static class GprIndex
 {
     public const int ZERO = 0, V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, A3 = 7;
     public const int S0 = 16, S1 = 17, S2 = 18, S3 = 19, S4 = 20, S5 = 21, SP = 29, RA = 31;
+}
+
+public static class GPR
+{
+    public const int Zero = 0, At = 1, V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6;
+    public const int S0 = 16, S1 = 17, S2 = 18, S3 = 19, SP = 29, RA = 31;
 }
 
 public static class CpuReg

@@ -1,0 +1,89 @@
+using System.Runtime.CompilerServices;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Diagnostics;
+using RecompOne.Runtime.Memory;
+
+namespace Recompiled;
+
+public static partial class Jet_Moto_main
+{
+    /// <summary>
+    /// Per-view step of the frame loop. Takes A0 = the game state at 0x80176694 and A1 = the view
+    /// index (0 for the main view, 1 for the second). The frame loop reads no result or memory back
+    /// from it and relies only on S0/S1, SP and FP being kept, so the body does no more than that.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static void func_80122F0C(CpuContext c, IMemory m)
+    {
+        ExecutionTrace.Enter(0x80122F0Cu);
+    }
+
+    /// <summary>
+    /// Per-slot step of the 20-slot pass. Takes A0 = the slot index, A1 = the sign-extended
+    /// halfword from func_800F03F4, A2 = the word at GP+1048, and V1 = the slot's word at
+    /// 0x801E0000+264*slot-12212. The pass reads nothing back and keeps its state in S0..S6, so
+    /// the body leaves the callee-saved registers alone and does nothing else.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static void func_8012CBF8(CpuContext c, IMemory m)
+    {
+        ExecutionTrace.Enter(0x8012CBF8u);
+    }
+
+    /// <summary>
+    /// Start-up registration step, reached through func_8011D958. Takes A0 = a table address
+    /// (0x800161A8 plus the word at +188) and A1 = the word at +184. Its V0 passes back through
+    /// the wrapper, but the start-up sequence does not read it. No memory is read back, so the body
+    /// does nothing.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static void func_80130578(CpuContext c, IMemory m)
+    {
+        ExecutionTrace.Enter(0x80130578u);
+    }
+
+    /// <summary>
+    /// Start-up registration for one record. Takes A0 = the record (state + i*1532 + 0x71C4 for
+    /// entries 0..19, or state + 0xE974), A1 = a table address made absolute against 0x800161A8,
+    /// and A2/A3 = the entry's word. The wrappers and the start-up sequence read no result or
+    /// memory back, so the body does nothing.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static void func_80144E80(CpuContext c, IMemory m)
+    {
+        ExecutionTrace.Enter(0x80144E80u);
+    }
+
+    /// <summary>
+    /// Called at the start of both object resets with A0 = the object and A1..A3 as the reset got
+    /// them. Both callers keep their values in S registers and then write every field they use
+    /// themselves, so nothing this call leaves is read. The body does nothing.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static void func_8014A924(CpuContext c, IMemory m)
+    {
+        ExecutionTrace.Enter(0x8014A924u);
+    }
+
+    /// <summary>
+    /// Per-slot step for a flagged slot (+656 nonzero). Takes A0 = the 892-byte slot record.
+    /// Afterwards the caller copies the slot's +632 word as it stands, but nothing states that this
+    /// call writes it. S0..S7 and FP must be kept, so the body does nothing.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static void func_8014A984(CpuContext c, IMemory m)
+    {
+        ExecutionTrace.Enter(0x8014A984u);
+    }
+
+    /// <summary>
+    /// Handles one event bit for an object. Takes A0 = the object (a racer slot record) and
+    /// A1 = a single-bit mask. func_8011CB60 passes its V0 back, but no caller reads it, and the
+    /// bit loops keep their state in S registers. The body does nothing.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static void func_8014B084(CpuContext c, IMemory m)
+    {
+        ExecutionTrace.Enter(0x8014B084u);
+    }
+}

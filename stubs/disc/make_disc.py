@@ -1,0 +1,99 @@
+#!/usr/bin/env python3
+"""Makes the stand-in disc: standin.bin (MODE2/2352, one ISO9660 data track) and standin.cue.
+
+It holds our own bytes, not the game's:
+- SCUS_943.09: a 0x800-byte executable header, then 0xEF000 bytes loaded at 0x800DD2D0. All zero but
+  the words the start-up code reads: at 0x8016D978 the RAM top the stack is set from, and at
+  0x8016D974 the stack size it keeps below that before the heap.
+- DATA\\TEST.DAT: three sectors whose byte i is (i * 7 + i // 2048) & 0xFF, for the disc tests.
+"""
+import struct
+
+LOAD, SIZE = 0x800DD2D0, 0xEF000
+
+def executable():
+    header = bytearray(0x800)
+    header[0:8] = b'PS-X EXE'
+    struct.pack_into('<IIII', header, 0x10, 0x800EC310, 0, LOAD, SIZE)   # pc0, gp0, t_addr, t_size
+    struct.pack_into('<II', header, 0x30, 0x801FFFF0, 0)                   # sp base, sp size
+    data = bytearray(SIZE)
+    struct.pack_into('<I', data, 0x8016D978 - LOAD, 0x00200000)            # 2 MiB of RAM
+    struct.pack_into('<I', data, 0x8016D974 - LOAD, 0x00008000)            # 32 KiB of stack
+    return bytes(header + data)
+
+def test_data():
+    return bytes((i * 7 + i // 2048) & 0xFF for i in range(3 * 2048))
+
+def both_endian(fmt, v):
+    return struct.pack('<' + fmt, v) + struct.pack('>' + fmt, v)
+
+def record(lba, size, name, is_dir=False):
+    n = name.encode()
+    length = 33 + len(n) + (1 - len(n) % 2)
+    r = bytearray(length)
+    r[0] = length
+    r[2:10] = both_endian('I', lba)
+    r[10:18] = both_endian('I', size)
+    r[18:25] = bytes([99, 1, 1, 0, 0, 0, 0])
+    r[25] = 2 if is_dir else 0
+    r[28:32] = both_endian('H', 1)
+    r[32] = len(n)
+    r[33:33 + len(n)] = n
+    return bytes(r)
+
+def sectors(data):
+    return (len(data) + 2047) // 2048
+
+def build():
+    exe, test = executable(), test_data()
+    # Layout: 16 system sectors, PVD 16, terminator 17, path tables 18-19, root 20, DATA 21, files.
+    root_lba, data_lba, exe_lba = 20, 21, 22
+    test_lba = exe_lba + sectors(exe)
+    total = test_lba + sectors(test)
+    root = record(root_lba, 2048, '\0', True) + record(root_lba, 2048, '\1', True) \
+        + record(data_lba, 2048, 'DATA', True) + record(exe_lba, len(exe), 'SCUS_943.09;1')
+    data_dir = record(data_lba, 2048, '\0', True) + record(root_lba, 2048, '\1', True) \
+        + record(test_lba, len(test), 'TEST.DAT;1')
+    pvd = bytearray(2048)
+    pvd[0:6] = b'\x01CD001'
+    pvd[6] = 1
+    pvd[8:40] = b'PLAYSTATION'.ljust(32)
+    pvd[40:72] = b'STANDIN'.ljust(32)
+    pvd[80:88] = both_endian('I', total)
+    pvd[120:124] = both_endian('H', 1)
+    pvd[124:128] = both_endian('H', 1)
+    pvd[128:132] = both_endian('H', 2048)
+    path_table = bytes([1, 0]) + struct.pack('<I', root_lba) + struct.pack('<H', 1) + b'\0\0' \
+        + bytes([4, 0]) + struct.pack('<I', data_lba) + struct.pack('<H', 1) + b'DATA'
+    pvd[132:140] = both_endian('I', len(path_table))
+    pvd[140:144] = struct.pack('<I', 18)
+    pvd[148:152] = struct.pack('>I', 19)
+    pvd[156:190] = record(root_lba, 2048, '\0', True)
+    pvd[881] = 1
+    image = bytearray(total * 2048)
+    def put(lba, data):
+        image[lba * 2048:lba * 2048 + len(data)] = data
+    put(16, pvd)
+    put(17, b'\xffCD001\x01')
+    put(18, path_table)
+    put(19, path_table[:2] + struct.pack('>I', root_lba) + struct.pack('>H', 1) + b'\0\0'
+        + path_table[10:12] + struct.pack('>I', data_lba) + struct.pack('>H', 1) + b'DATA')
+    put(root_lba, root)
+    put(data_lba, data_dir)
+    put(exe_lba, exe)
+    put(test_lba, test)
+    with open('standin.bin', 'wb') as f:
+        for lba in range(total):
+            m, s, fr = (lba + 150) // 4500, (lba + 150) // 75 % 60, (lba + 150) % 75
+            bcd = lambda v: (v // 10) << 4 | v % 10
+            raw = bytearray(2352)
+            raw[0:12] = b'\x00' + b'\xff' * 10 + b'\x00'
+            raw[12:16] = bytes([bcd(m), bcd(s), bcd(fr), 2])
+            raw[16:24] = bytes([0, 0, 8, 0] * 2)          # form 1 data subheader, twice
+            raw[24:2072] = image[lba * 2048:(lba + 1) * 2048]
+            f.write(raw)
+    with open('standin.cue', 'w') as f:
+        f.write('FILE "standin.bin" BINARY\n  TRACK 01 MODE2/2352\n    INDEX 01 00:00:00\n')
+
+if __name__ == '__main__':
+    build()

@@ -1,0 +1,23 @@
+using RecompOne.Runtime.Dispatch;
+using RecompOne.Runtime.Memory;
+using Xunit;
+
+namespace Recompiled.Tests;
+
+public class StartTests
+{
+    [Fact]
+    public void RunLoadsTheExecutableAndEntersTheStartUpCode()
+    {
+        var m = new PSMemory();
+        RecompOne.Runtime.Runtime.CdPath = Machine.Cue;
+        var stop = Record.Exception(() => Entry.Run(m));
+        // The executable's bytes from file offset 0x800 are at 0x800DD2D0 on.
+        Assert.Equal(0x00200000u, m.ReadU32(0x8016_D978));
+        Assert.Equal(0x00008000u, m.ReadU32(0x8016_D974));
+        // The start-up code at 0x800EC310 ran: it stored the heap's end and size.
+        Assert.False(stop is DispatchException d && d.Address == 0x800E_C310u, stop?.Message);
+        Assert.Equal(0x801F_25E8u, m.ReadU32(0x8016_D954));
+        Assert.Equal(0x0020_0000u - 8 - 0x8000 - 0x001F_25E8u, m.ReadU32(0x8016_D958));
+    }
+}
