@@ -1,6 +1,7 @@
 // The recompiled files call the BIOS as Bios.*; its class lives in the runtime's Bios namespace.
 global using RecompOne.Runtime.Bios;
 using System;
+using System.Linq;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
 
@@ -19,8 +20,9 @@ public static class Program
         }
         catch (Exception e)
         {
-            Console.Error.WriteLine($"The run stopped in the function at 0x{ExecutionTrace.LastFunction:X8} " +
-                                    $"(block 0x{ExecutionTrace.LastBlock:X8}): {e.Message}");
+            Console.Error.WriteLine($"The run stopped: {e.Message}");
+            Console.Error.WriteLine($"Last block run: 0x{ExecutionTrace.LastBlock:X8}, in the function at 0x{ExecutionTrace.LastFunction:X8}. " +
+                                    "Functions entered last: " + string.Join(" ", ExecutionTrace.Recent.Select(a => $"{a:X8}")));
             return 1;
         }
     }

@@ -4,8 +4,13 @@
 It holds our own bytes, not the game's:
 - SCUS_943.09: a 0x800-byte executable header, then 0xEF000 bytes loaded at 0x800DD2D0. All zero but
   the words the start-up code reads: at 0x8016D978 the RAM top the stack is set from, and at
-  0x8016D974 the stack size it keeps below that before the heap.
+  0x8016D974 the stack size it keeps below that before the heap; and the four start-up handler
+  entries at 0x800DD2D0 that __main calls, each pointing at __main itself (0x800EC3B8), which finds
+  its run flag set and returns, so the stand-in registers no handlers of its own.
 - DATA\\TEST.DAT: three sectors whose byte i is (i * 7 + i // 2048) & 0xFF, for the disc tests.
+- DATA\\MOVIE.STR: two stream frames of two sectors; each sector starts with a 32-byte stream header
+  (halfword +4 the sector's number in its frame, +6 the frame's sector count, word +8 the frame
+  number), then 2016 bytes all equal to frame * 16 + sector + 1.
 """
 import struct
 
@@ -19,10 +24,19 @@ def executable():
     data = bytearray(SIZE)
     struct.pack_into('<I', data, 0x8016D978 - LOAD, 0x00200000)            # 2 MiB of RAM
     struct.pack_into('<I', data, 0x8016D974 - LOAD, 0x00008000)            # 32 KiB of stack
+    struct.pack_into('<4I', data, 0, *[0x800EC3B8] * 4)                    # start-up handlers
     return bytes(header + data)
 
 def test_data():
     return bytes((i * 7 + i // 2048) & 0xFF for i in range(3 * 2048))
+
+def stream():
+    out = bytearray()
+    for frame in range(2):
+        for sector in range(2):
+            header = struct.pack('<HHHHI', 0x0160, 0x8001, sector, 2, frame + 1).ljust(32, b'\0')
+            out += header + bytes([frame * 16 + sector + 1]) * 2016
+    return bytes(out)
 
 def both_endian(fmt, v):
     return struct.pack('<' + fmt, v) + struct.pack('>' + fmt, v)
@@ -45,15 +59,16 @@ def sectors(data):
     return (len(data) + 2047) // 2048
 
 def build():
-    exe, test = executable(), test_data()
+    exe, test, movie = executable(), test_data(), stream()
     # Layout: 16 system sectors, PVD 16, terminator 17, path tables 18-19, root 20, DATA 21, files.
     root_lba, data_lba, exe_lba = 20, 21, 22
     test_lba = exe_lba + sectors(exe)
-    total = test_lba + sectors(test)
+    movie_lba = test_lba + sectors(test)
+    total = movie_lba + sectors(movie)
     root = record(root_lba, 2048, '\0', True) + record(root_lba, 2048, '\1', True) \
         + record(data_lba, 2048, 'DATA', True) + record(exe_lba, len(exe), 'SCUS_943.09;1')
     data_dir = record(data_lba, 2048, '\0', True) + record(root_lba, 2048, '\1', True) \
-        + record(test_lba, len(test), 'TEST.DAT;1')
+        + record(test_lba, len(test), 'TEST.DAT;1') + record(movie_lba, len(movie), 'MOVIE.STR;1')
     pvd = bytearray(2048)
     pvd[0:6] = b'\x01CD001'
     pvd[6] = 1
@@ -82,6 +97,7 @@ def build():
     put(data_lba, data_dir)
     put(exe_lba, exe)
     put(test_lba, test)
+    put(movie_lba, movie)
     with open('standin.bin', 'wb') as f:
         for lba in range(total):
             m, s, fr = (lba + 150) // 4500, (lba + 150) // 75 % 60, (lba + 150) % 75
