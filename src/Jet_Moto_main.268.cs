@@ -2193,7 +2193,8 @@ Block_64:
     }
 
     // S7 is the highest slot taken so far. A new slot for this node's matrices is taken only when
-    // AllowMatrixIncrement returns nonzero.
+    // AllowMatrixIncrement returns nonzero. Its test is `< 200`; this walk's own is `< 198`, so it
+    // is asked about S7 + 2.
     JetMoto.RiderDetail.ObserveMatrixSlot(c.S7);
     lhs = c.S7;
     c.S2 = (int)c.S7 < 198 ? 1u : 0u;
@@ -2201,7 +2202,7 @@ Block_64:
         PgxpCpu.Slti(18, 23, 198, c.S2, lhs);
     }
 
-    c.S2 = JetMoto.RenderArena.AllowMatrixIncrement(c.S7);
+    c.S2 = JetMoto.RenderArena.AllowMatrixIncrement(c.S7 + 2u);
     if (Pgxp.CpuTracking) {
         PgxpCpu.Invalidate(18);
     }

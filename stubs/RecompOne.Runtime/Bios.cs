@@ -49,7 +49,7 @@ public static class Bios
         uint fn = c.T1 & 0xFF;
         switch (vector << 8 | fn)
         {
-            case 0xA00E: c.V0 = (uint)Math.Abs((int)c.A0); break;
+            case 0xA00E: c.V0 = (int)c.A0 < 0 ? 0u - c.A0 : c.A0; break;
             case 0xA013: c.V0 = SetJmp(c, m, c.A0); break;
             case 0xA017: c.V0 = (uint)Math.Sign(string.CompareOrdinal(ReadString(m, c.A0), ReadString(m, c.A1))); break;
             case 0xA018: c.V0 = (uint)Math.Sign(string.CompareOrdinal(ReadString(m, c.A0, (int)c.A2), ReadString(m, c.A1, (int)c.A2))); break;
@@ -85,6 +85,10 @@ public static class Bios
                 break;
             case 0xB00C: Enable(c.A0, true); c.V0 = 1; break;                // EnableEvent
             case 0xB00D: Enable(c.A0, false); c.V0 = 1; break;               // DisableEvent
+            case 0xB00B:                                                     // TestEvent
+                c.V0 = events.TryGetValue(c.A0, out var t) && t.ready ? 1u : 0u;
+                if (c.V0 == 1) events[c.A0] = t with { ready = false };
+                break;
             case 0xB012: padBuffers[0] = c.A0; padBuffers[1] = c.A2; c.V0 = 1; break; // InitPAD
             case 0xB013: NoButtons(m); break;                                // StartPAD
             case 0xB014: break;                                              // StopPAD
@@ -94,7 +98,15 @@ public static class Bios
             case 0xB038:                                                     // exit
                 throw new InvalidOperationException($"The program called exit({(int)c.A0}) from RA 0x{c.RA:X8}.");
             case 0xB03F: Console.WriteLine(ReadString(m, c.A0)); break;      // puts
-            case 0xB045: c.V0 = 0; break;                                    // delete: no memory card
+            // Memory cards and their files: no card is inserted. A card request ends in the card
+            // event's timeout (class 0xF4000001, spec 0x0100), and a file call finds nothing.
+            case 0xA070: case 0xB04A: case 0xB04B: case 0xB04C: c.V0 = 1; break;  // _bu_init, Init/Start/StopCard
+            case 0xA0AB: case 0xA0AC: case 0xB04E: case 0xB050:                  // _card_info/_load/_write, _new_card
+                Deliver(0xF400_0001, 0x0100);
+                c.V0 = 1;
+                break;
+            case 0xB032: case 0xB034: case 0xB035: case 0xB036: c.V0 = 0xFFFF_FFFF; break; // open/read/write/close
+            case 0xB041: case 0xB042: case 0xB043: case 0xB045: c.V0 = 0; break;  // format, firstfile, nextfile, delete
             case 0xB056: c.V0 = C0Table; break;                              // GetC0Table
             case 0xB05B: break;                                              // ChangeClearPad
             case 0xC00A: c.V0 = 1; break;                                    // ChangeClearRCnt: old flag

@@ -21,6 +21,8 @@ public static class LibCd
 
     static uint position, mode, lastCommand, readCallback, syncCallback, readyCallback, dataCallback;
     static bool reading;
+    /// <summary>The status the drive gave with the last data sector of the last CdRead.</summary>
+    static byte readStatus = StatMotorOn;
     static readonly byte[] sector = new byte[DiscFs.SectorSize];
     static int sectorOffset;
 
@@ -36,6 +38,7 @@ public static class LibCd
     {
         position = mode = lastCommand = 0;
         reading = false;
+        readStatus = StatMotorOn;
         readCallback = syncCallback = readyCallback = dataCallback = 0;
         c.V0 = 1;
     }
@@ -110,6 +113,7 @@ public static class LibCd
         Drive(m).ReadSectors(position, count, c.A1);
         position += (uint)count;
         reading = false;
+        readStatus = StatMotorOn | StatReading;
         if (readCallback != 0) Interrupts.Schedule(0, (cc, mm) => Interrupts.RunHandler(cc, mm, readCallback, Complete, 0));
         c.V0 = 1;
     }
@@ -117,7 +121,7 @@ public static class LibCd
     /// <summary>CdReadSync(mode, result): sectors still to read, 0 when the read is done.</summary>
     public static void CdReadSync(CpuContext c, IMemory m)
     {
-        if (c.A1 != 0) m.WriteU8(c.A1, (byte)Status);
+        if (c.A1 != 0) m.WriteU8(c.A1, readStatus);
         c.V0 = 0;
     }
 

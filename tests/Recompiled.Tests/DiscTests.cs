@@ -5,7 +5,8 @@ using Xunit;
 
 namespace Recompiled.Tests;
 
-/// <summary>The CD library on the stand-in disc, through the game's own callers of its wrappers.</summary>
+/// <summary>The CD library on the stand-in disc. Its wrappers (CdSearchFile, CdRead, StGetNext, ...)
+/// carry no address in MainDispatchTable, so each is reached through the game's function that calls it.</summary>
 public sealed class DiscTests : IDisposable
 {
     // stubs/disc/make_disc.py: the executable (0x800 + 0xEF000 bytes = 479 sectors) starts at LBA 22,

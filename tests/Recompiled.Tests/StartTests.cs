@@ -1,6 +1,11 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using Xunit;
+using Runtime = RecompOne.Runtime.Runtime;
 
 namespace Recompiled.Tests;
 
@@ -10,7 +15,7 @@ public class StartTests
     public void RunLoadsTheExecutableAndEntersTheStartUpCode()
     {
         var m = new PSMemory();
-        RecompOne.Runtime.Runtime.CdPath = Machine.Cue;
+        Runtime.CdPath = Machine.Cue;
         var stop = Record.Exception(() => Entry.Run(m));
         // The executable's bytes from file offset 0x800 are at 0x800DD2D0 on.
         Assert.Equal(0x00200000u, m.ReadU32(0x8016_D978));
@@ -19,5 +24,31 @@ public class StartTests
         Assert.False(stop is DispatchException d && d.Address == 0x800E_C310u, stop?.Message);
         Assert.Equal(0x801F_25E8u, m.ReadU32(0x8016_D954));
         Assert.Equal(0x0020_0000u - 8 - 0x8000 - 0x001F_25E8u, m.ReadU32(0x8016_D958));
+    }
+
+    [Fact]
+    public void StartWaitsForADiscSayingWhyAndLoadsNoMods()
+    {
+        var output = new StringWriter();
+        var console = Console.Out;
+        Console.SetOut(TextWriter.Synchronized(output));
+        try
+        {
+            Runtime.DiscPollInterval = TimeSpan.FromMilliseconds(20);
+            // A file that exists but is no disc image: the test assembly itself.
+            Runtime.CdPath = typeof(StartTests).Assembly.Location;
+            var run = Task.Run(() => Record.Exception(() => Entry.Run(new PSMemory())));
+            for (int i = 0; i < 250 && !output.ToString().Contains("Waiting for a disc"); i++) Thread.Sleep(20);
+            Assert.Contains("is not a disc image", output.ToString());
+            Assert.False(run.IsCompleted);
+
+            Runtime.CdPath = Machine.Cue;
+            Assert.True(run.Wait(TimeSpan.FromSeconds(60)));
+            Assert.Contains("no mods folder", output.ToString());
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
     }
 }
