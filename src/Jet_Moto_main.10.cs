@@ -37,7 +37,7 @@ public static partial class Jet_Moto_main {
         if (Pgxp.CpuTracking) { PgxpCpu.Const(31, c.RA); }
         // The wait's result in V0 is not checked, so the writes below run even after a timeout.
         func_800E23F0(c, m);
-        c.V1 = 0x8075_0000u;
+        c.V1 = 0x8016_0000u;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(3, c.V1); }
         {
             uint __psT3 = c.V1 - 26968u;
@@ -71,7 +71,7 @@ public static partial class Jet_Moto_main {
         }
         mem.WriteU32(c.V1, c.V0);
         if (Pgxp.CpuTracking) { PgxpCpu.Sw(2, c.V1, c.V0); }
-        c.V1 = 0x8075_0000u;
+        c.V1 = 0x8016_0000u;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(3, c.V1); }
         {
             uint __psT8 = c.V1 - 27024u;
@@ -87,7 +87,7 @@ public static partial class Jet_Moto_main {
         }
         mem.WriteU32(c.V1, c.V0);
         if (Pgxp.CpuTracking) { PgxpCpu.Sw(2, c.V1, c.V0); }
-        c.V0 = 0x8075_0000u;
+        c.V0 = 0x8016_0000u;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(2, c.V0); }
         {
             uint __psT10 = c.V0 - 27020u;
@@ -101,7 +101,7 @@ public static partial class Jet_Moto_main {
         }
         mem.WriteU32(c.V0, c.S0);
         if (Pgxp.CpuTracking) { PgxpCpu.Sw(16, c.V0, c.S0); }
-        c.V1 = 0x8075_0000u;
+        c.V1 = 0x8016_0000u;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(3, c.V1); }
         {
             uint __psT12 = c.V1 - 26976u;
@@ -111,7 +111,7 @@ public static partial class Jet_Moto_main {
         {
             uint __psT13 = c.S1;
             // A0 must point at readable memory, because its first word is copied to the location
-            // behind 0x8075_0000 - 26976.
+            // behind 0x8016_0000 - 26976.
             c.V0 = mem.ReadU32(__psT13);
             if (Pgxp.CpuTracking) { PgxpCpu.Lw(2, __psT13, c.V0); }
         }
@@ -119,7 +119,7 @@ public static partial class Jet_Moto_main {
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(4, c.A0); }
         mem.WriteU32(c.V1, c.V0);
         if (Pgxp.CpuTracking) { PgxpCpu.Sw(2, c.V1, c.V0); }
-        c.V0 = 0x8075_0000u;
+        c.V0 = 0x8016_0000u;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(2, c.V0); }
         {
             uint __psT14 = c.V0 - 27016u;

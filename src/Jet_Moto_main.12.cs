@@ -109,10 +109,10 @@ namespace Recompiled {
         public static void func_800E26E4(CpuContext c, IMemory m) {
             PSMemory ps = (PSMemory)m;
             ExecutionTrace.Enter(2148411108);
-            // lui         $v1, 0x8009
-            c.V1 = (uint)(((uint)0x00008009 >> 0) << 16);
+            // lui         $v1, 0x8016
+            c.V1 = (uint)(((uint)0x00008016 >> 0) << 16);
             if (Pgxp.Pgxp.CpuTracking) { PgxpCpu.Lui(3, c.V1); }
-            // lw          $v1, -0x694c($v1)
+            // lw          $v1, -0x6954($v1)
             {
               uint __pred = c.V1 - 26964;
               c.V1 = ps.ReadU32(__pred);
@@ -140,10 +140,10 @@ namespace Recompiled {
                   if (Pgxp.Pgxp.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Ori(2, 2, 65535, c.V0, __pred); }
                 }
             }
-            // lui         $at, 0x8009
-            c.At = (uint)(((uint)0x00008009 >> 0) << 16);
+            // lui         $at, 0x8016
+            c.At = (uint)(((uint)0x00008016 >> 0) << 16);
             if (Pgxp.Pgxp.CpuTracking) { PgxpCpu.Lui(1, c.At); }
-            // sw $v0, -0x694c($at)
+            // sw $v0, -0x6954($at)
             ps.WriteU32(c.At - 26964, c.V0);
             if (Pgxp.Pgxp.CpuTracking) { PgxpCpu.Sw(2, c.At - 26964, c.V0); }
             // move        $v0, $v1

@@ -20,37 +20,37 @@ public static partial class Jet_Moto_main
         if (c.A0 == 0)
         {
             // Resume from the saved decoder state
-            c.A1 = 0x80260000u;
+            c.A1 = 0x80160000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(5, c.A1);
             var addrA1 = c.A1 - 0x6950u;
             c.A1 = a.ReadU32(addrA1);
             if (Pgxp.CpuTracking) PgxpCpu.Lw(5, addrA1, c.A1);
-            c.T2 = 0x80260000u;
+            c.T2 = 0x80160000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(10, c.T2);
             var addrT2 = c.T2 - 0x694Cu;
             c.T2 = a.ReadU32(addrT2);
             if (Pgxp.CpuTracking) PgxpCpu.Lw(10, addrT2, c.T2);
-            c.T0 = 0x80260000u;
+            c.T0 = 0x80160000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(8, c.T0);
             var addrT0 = c.T0 - 0x6948u;
             c.T0 = a.ReadU32(addrT0);
             if (Pgxp.CpuTracking) PgxpCpu.Lw(8, addrT0, c.T0);
-            c.A0 = 0x80260000u;
+            c.A0 = 0x80160000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(4, c.A0);
             var addrA0 = c.A0 - 0x6944u;
             c.A0 = a.ReadU32(addrA0);
             if (Pgxp.CpuTracking) PgxpCpu.Lw(4, addrA0, c.A0);
-            c.V0 = 0x80260000u;
+            c.V0 = 0x80160000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
             var addrV0 = c.V0 - 0x6954u;
             c.V0 = a.ReadU32(addrV0);
             if (Pgxp.CpuTracking) PgxpCpu.Lw(2, addrV0, c.V0);
-            c.A2 = 0x80260000u;
+            c.A2 = 0x80160000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(6, c.A2);
             var addrA2 = c.A2 - 0x6940u;
             c.A2 = a.ReadU32(addrA2);
             if (Pgxp.CpuTracking) PgxpCpu.Lw(6, addrA2, c.A2);
-            // The chunk size at 0x80260000 - 0x6954 is in halfwords, and T3 is the byte limit.
+            // The chunk size at 0x80160000 - 0x6954 is in halfwords, and T3 is the byte limit.
             // Example: 0x800 halfwords gives T3 = A1 + 0x1000, one chunk beyond the saved pointer.
             var origV0_2 = c.V0; c.V0 = (c.V0 << 1);
             if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 2, 1, c.V0, origV0_2);
@@ -60,7 +60,7 @@ public static partial class Jet_Moto_main
         else
         {
             // Start from the stream header
-            c.V0 = 0x80260000u;
+            c.V0 = 0x80160000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
             var addrV0 = c.V0 - 0x6954u;
             c.V0 = a.ReadU32(addrV0);
@@ -183,10 +183,10 @@ public static partial class Jet_Moto_main
                 // Each table entry is 8 bytes: a bit length at +0 and up to three output values at
                 // +2, +4 and +6. The first-level table is indexed by the top 13 bits of A0, which
                 // gives 8192 entries or 0x10000 bytes. It therefore ends exactly where the
-                // second-level table at 0x80270000 - 22844 begins.
+                // second-level table at 0x80170000 - 22844 begins.
                 var origV0 = c.V0; c.V0 = (c.V0 << 3);
                 if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 2, 3, c.V0, origV0);
-                c.V1 = 0x80260000u;
+                c.V1 = 0x80160000u;
                 if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
                 var origV1 = c.V1; c.V1 = (c.V1 - 22844u);
                 if (Pgxp.CpuTracking) PgxpCpu.Addi(3, 3, (short)-22844, c.V1, origV1);
@@ -209,7 +209,7 @@ public static partial class Jet_Moto_main
                     if (Pgxp.CpuTracking) PgxpCpu.Srl(2, 4, 15, c.V0, c.A0);
                     var origV0c = c.V0; c.V0 = (c.V0 << 3);
                     if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 2, 3, c.V0, origV0c);
-                    c.V1 = 0x80270000u;
+                    c.V1 = 0x80170000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
                     var origV1_2 = c.V1; c.V1 = (c.V1 - 22844u);
                     if (Pgxp.CpuTracking) PgxpCpu.Addi(3, 3, (short)-22844, c.V1, origV1_2);
@@ -446,23 +446,23 @@ public static partial class Jet_Moto_main
                     // Save the decoder state into the same slots the resume path reads: output
                     // pointer, T2, input pointer, bit buffer and consumed-bit count. Return value
                     // 1 means the chunk filled, and a later call with A0 = 0 continues from here.
-                    c.At = 0x80260000u;
+                    c.At = 0x80160000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                     a.WriteU32((c.At - 0x6950u), c.A1);
                     if (Pgxp.CpuTracking) PgxpCpu.Sw(5, (c.At - 0x6950u), c.A1);
-                    c.At = 0x80260000u;
+                    c.At = 0x80160000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                     a.WriteU32((c.At - 0x694Cu), c.T2);
                     if (Pgxp.CpuTracking) PgxpCpu.Sw(10, (c.At - 0x694Cu), c.T2);
-                    c.At = 0x80260000u;
+                    c.At = 0x80160000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                     a.WriteU32((c.At - 0x6948u), c.T0);
                     if (Pgxp.CpuTracking) PgxpCpu.Sw(8, (c.At - 0x6948u), c.T0);
-                    c.At = 0x80260000u;
+                    c.At = 0x80160000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                     a.WriteU32((c.At - 0x6944u), c.A0);
                     if (Pgxp.CpuTracking) PgxpCpu.Sw(4, (c.At - 0x6944u), c.A0);
-                    c.At = 0x80260000u;
+                    c.At = 0x80160000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                     a.WriteU32((c.At - 0x6940u), c.A2);
                     if (Pgxp.CpuTracking) PgxpCpu.Sw(6, (c.At - 0x6940u), c.A2);

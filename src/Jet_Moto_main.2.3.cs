@@ -36,7 +36,7 @@ public static partial class Jet_Moto_main {
         if (Pgxp.CpuTracking) { PgxpCpu.Const(31, c.RA); }
         // The value this call leaves in V0 is overwritten below without being tested.
         func_800E2488(c, m);
-        c.V1 = 0x8075_0000u;
+        c.V1 = 0x8016_0000u;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(3, c.V1); }
         {
             uint __psT3 = c.V1 - 26968u;
@@ -63,7 +63,7 @@ public static partial class Jet_Moto_main {
         }
         mem.WriteU32(c.V1, c.V0);
         if (Pgxp.CpuTracking) { PgxpCpu.Sw(2, c.V1, c.V0); }
-        c.V0 = 0x8075_0000u;
+        c.V0 = 0x8016_0000u;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(2, c.V0); }
         {
             uint __psT7 = c.V0 - 27004u;
@@ -79,7 +79,7 @@ public static partial class Jet_Moto_main {
         // last, so both writes to it must keep that order.
         mem.WriteU32(c.V0, 0u);
         if (Pgxp.CpuTracking) { PgxpCpu.Sw(0, c.V0, 0u); }
-        c.V0 = 0x8075_0000u;
+        c.V0 = 0x8016_0000u;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(2, c.V0); }
         {
             uint __psT9 = c.V0 - 27012u;
@@ -94,7 +94,7 @@ public static partial class Jet_Moto_main {
         // Unlike func_800E22CC, A0 is written unchanged, with no +4 offset.
         mem.WriteU32(c.V0, c.S1);
         if (Pgxp.CpuTracking) { PgxpCpu.Sw(17, c.V0, c.S1); }
-        c.V0 = 0x8075_0000u;
+        c.V0 = 0x8016_0000u;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(2, c.V0); }
         {
             uint __psT11 = c.V0 - 27008u;
@@ -105,7 +105,7 @@ public static partial class Jet_Moto_main {
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(3, c.V1); }
         mem.WriteU32(c.V0, c.S0);
         if (Pgxp.CpuTracking) { PgxpCpu.Sw(16, c.V0, c.S0); }
-        c.V0 = 0x8075_0000u;
+        c.V0 = 0x8016_0000u;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(2, c.V0); }
         {
             uint __psT12 = c.V0 - 27004u;

@@ -16,7 +16,7 @@ public static partial class Jet_Moto_main {
             c.SP = c.SP - 32u;
             if (Pgxp.CpuTracking) { PgxpCpu.Addi(29, 29, (short)(-32), c.SP, __psT0); }
         }
-        c.V1 = 0x8075_0000u;
+        c.V1 = 0x8016_0000u;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(3, c.V1); }
         {
             uint __psT1 = c.V1 - 26972u;
@@ -79,9 +79,9 @@ public static partial class Jet_Moto_main {
                     if (Pgxp.CpuTracking) { PgxpCpu.Lw(2, __psT9, c.V0); }
                 }
                 if (c.V0 == c.A0) {
-                    // The value 0x806D_0000 - 8248 is passed in A0 to func_800E2520, and then -1
+                    // The value 0x800E_0000 - 8248 is passed in A0 to func_800E2520, and then -1
                     // is returned.
-                    c.A0 = 0x806D_0000u;
+                    c.A0 = 0x800E_0000u;
                     if (Pgxp.CpuTracking) { PgxpCpu.Lui(4, c.A0); }
                     {
                         uint __psT12 = c.A0;
@@ -96,7 +96,7 @@ public static partial class Jet_Moto_main {
                     __timedOut = true;
                     break;
                 }
-                c.V0 = 0x8075_0000u;
+                c.V0 = 0x8016_0000u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Lui(2, c.V0); }
                 {
                     // Both the pointer and the status word are reread on every pass instead of

@@ -126,9 +126,9 @@ namespace Recompiled
                     uint id3u = c.S0;
                     c.V0 = c.S0 << 2;
                     if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 16, 2, c.V0, id3u);
-                    // The table at 0x80090000-0x1E0C holds one word per mode. That word goes to
+                    // The table at 0x80170000-0x1E0C holds one word per mode. That word goes to
                     // func_800F7280, and a nonzero V0 from it makes the request fail.
-                    c.At = 0x80090000u;
+                    c.At = 0x80170000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                     uint idu1u = c.At;
                     c.At = c.At - 0x1E0Cu;
@@ -140,7 +140,7 @@ namespace Recompiled
                     uint ida3u = c.At;
                     c.A0 = ps.ReadU32(ida3u);
                     if (Pgxp.CpuTracking) PgxpCpu.Lw(4, ida3u, c.A0);
-                    c.S1 = 0x80090000u;
+                    c.S1 = 0x80170000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(17, c.S1);
                     uint idu2u = c.S1;
                     c.S1 = c.S1 - 0x1E0Cu;
@@ -169,12 +169,12 @@ namespace Recompiled
                     uint t3u = 0x0u;
                     c.A1 = 0x43u;
                     if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, 0x43, c.A1, t3u);
-                    c.At = 0x80090000u;
+                    c.At = 0x80170000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                     // The mode is stored only after func_800F7280 returned zero.
                     ps.WriteU32(c.At - 0x2268u, c.S0);
                     if (Pgxp.CpuTracking) PgxpCpu.Sw(16, c.At - 0x2268u, c.S0);
-                    c.V1 = 0x80090000u;
+                    c.V1 = 0x80170000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
                     uint v1i = c.V1 - 0x2268u;
                     c.V1 = ps.ReadU32(v1i);
@@ -192,7 +192,7 @@ namespace Recompiled
                     if (Pgxp.CpuTracking) PgxpCpu.Add(4, 4, 17, c.A0, idu4u, ids1v);
                     uint idu1w = c.V1;
                     // Preset entries are 68 bytes: mode*16 + mode = 17*mode, shifted left by 2.
-                    // Mode 3 starts 204 bytes past the table at 0x80090000-0x1DBC.
+                    // Mode 3 starts 204 bytes past the table at 0x80170000-0x1DBC.
                     c.V0 = c.V1 << 4;
                     if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 3, 4, c.V0, idu1w);
                     uint idu3u = c.V0;
@@ -202,7 +202,7 @@ namespace Recompiled
                     uint idu6u = c.V0;
                     c.V0 = c.V0 << 2;
                     if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 2, 2, c.V0, idu6u);
-                    c.V1 = 0x80090000u;
+                    c.V1 = 0x80170000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
                     uint idu1x = c.V1;
                     c.V1 = c.V1 - 0x1DBCu;
@@ -214,7 +214,7 @@ namespace Recompiled
                     uint idv1w = c.V1;
                     c.V1 = idu2v + idv1w;
                     if (Pgxp.CpuTracking) PgxpCpu.Add(3, 2, 3, c.V1, idu2v, idv1w);
-                    c.At = 0x80090000u;
+                    c.At = 0x80170000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                     ps.WriteU32(c.At - 0x2258u, c.A0);
                     if (Pgxp.CpuTracking) PgxpCpu.Sw(4, c.At - 0x2258u, c.A0);
@@ -245,7 +245,7 @@ namespace Recompiled
                     uint t6v = c.A2;
                     c.A2 = c.A2 + 0x1u;
                     if (Pgxp.CpuTracking) PgxpCpu.Addi(6, 6, 0x1, c.A2, t6v);
-                    c.V1 = 0x80090000u;
+                    c.V1 = 0x80170000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
                     uint v1u = c.V1 - 0x2268u;
                     c.V1 = ps.ReadU32(v1u);
@@ -263,11 +263,11 @@ namespace Recompiled
                         uint t8w = 0x0u;
                         c.V0 = 0x7Fu;
                         if (Pgxp.CpuTracking) PgxpCpu.Ori(2, 0, 0x7F, c.V0, t8w);
-                        c.At = 0x80090000u;
+                        c.At = 0x80170000u;
                         if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                         ps.WriteU32(c.At - 0x225Cu, c.V0);
                         if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.At - 0x225Cu, c.V0);
-                        c.At = 0x80090000u;
+                        c.At = 0x80170000u;
                         if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                         ps.WriteU32(c.At - 0x2260u, c.V0);
                         if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.At - 0x2260u, c.V0);
@@ -282,11 +282,11 @@ namespace Recompiled
                             uint t8v = 0x0u;
                             c.V0 = 0x7Fu;
                             if (Pgxp.CpuTracking) PgxpCpu.Ori(2, 0, 0x7F, c.V0, t8v);
-                            c.At = 0x80090000u;
+                            c.At = 0x80170000u;
                             if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                             ps.WriteU32(c.At - 0x225Cu, 0x0u);
                             if (Pgxp.CpuTracking) PgxpCpu.Sw(0, c.At - 0x225Cu, 0x0u);
-                            c.At = 0x80090000u;
+                            c.At = 0x80170000u;
                             if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                             ps.WriteU32(c.At - 0x2260u, c.V0);
                             if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.At - 0x2260u, c.V0);
@@ -296,11 +296,11 @@ namespace Recompiled
                             uint t9v = 0x0u;
                             c.V0 = 0x7Fu;
                             if (Pgxp.CpuTracking) PgxpCpu.Ori(2, 0, 0x7F, c.V0, t9v);
-                            c.At = 0x80090000u;
+                            c.At = 0x80170000u;
                             if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                             ps.WriteU32(c.At - 0x225Cu, 0x0u);
                             if (Pgxp.CpuTracking) PgxpCpu.Sw(0, c.At - 0x225Cu, 0x0u);
-                            c.At = 0x80090000u;
+                            c.At = 0x80170000u;
                             if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                             ps.WriteU32(c.At - 0x2260u, 0x0u);
                             if (Pgxp.CpuTracking) PgxpCpu.Sw(0, c.At - 0x2260u, 0x0u);
@@ -317,7 +317,7 @@ namespace Recompiled
                 if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 19, 0x8, c.V0, t0v);
                 if (c.S5 != 0u || c.V0 != 0u)
                 {
-                    c.V1 = 0x80090000u;
+                    c.V1 = 0x80170000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
                     uint v1v = c.V1 - 0x2268u;
                     c.V1 = ps.ReadU32(v1v);
@@ -353,7 +353,7 @@ namespace Recompiled
                             uint a0t6u = 0x0u;
                             c.A0 = 0x43u;
                             if (Pgxp.CpuTracking) PgxpCpu.Ori(4, 0, 0x43, c.A0, a0t6u);
-                            c.V0 = 0x80090000u;
+                            c.V0 = 0x80170000u;
                             if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
                             uint v0v = c.V0 - 0x2268u;
                             c.V0 = ps.ReadU32(v0v);
@@ -370,7 +370,7 @@ namespace Recompiled
                             uint idu1v1 = c.V1;
                             c.V1 = c.V1 << 2;
                             if (Pgxp.CpuTracking) PgxpCpu.Sll(3, 3, 2, c.V1, idu1v1);
-                            c.V0 = 0x80090000u;
+                            c.V0 = 0x80170000u;
                             if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
                             uint idu2w = c.V0;
                             c.V0 = c.V0 - 0x1DBCu;
@@ -451,7 +451,7 @@ namespace Recompiled
                             c.LO = (uint)idm; c.HI = (uint)(idm >> 32);
                         }
                         if (Pgxp.CpuTracking) PgxpCpu.Mult(5, 6, c.HI, c.LO, idu5u, idv2v, true);
-                        c.At = 0x80090000u;
+                        c.At = 0x80170000u;
                         if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                         // The raw level is saved to the global before A0 is reused for the buffer
                         // read below.
@@ -549,7 +549,7 @@ namespace Recompiled
                     }
                     else
                     {
-                        c.At = 0x80090000u;
+                        c.At = 0x80170000u;
                         if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                         ps.WriteU32(c.At - 0x2260u, 0x0u);
                         if (Pgxp.CpuTracking) PgxpCpu.Sw(0, c.At - 0x2260u, 0x0u);
@@ -560,7 +560,7 @@ namespace Recompiled
                 if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 19, 0x10, c.V0, t0u2);
                 if (c.S5 != 0u || c.V0 != 0u)
                 {
-                    c.V1 = 0x80090000u;
+                    c.V1 = 0x80170000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
                     uint wdv1u = c.V1 - 0x2268u;
                     c.V1 = ps.ReadU32(wdv1u);
@@ -610,7 +610,7 @@ namespace Recompiled
                                 uint a0u1 = 0x0u;
                                 c.A0 = 0x43u;
                                 if (Pgxp.CpuTracking) PgxpCpu.Ori(4, 0, 0x43, c.A0, a0u1);
-                                c.V0 = 0x80090000u;
+                                c.V0 = 0x80170000u;
                                 if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
                                 uint v0v1 = c.V0 - 0x2268u;
                                 c.V0 = ps.ReadU32(v0v1);
@@ -627,7 +627,7 @@ namespace Recompiled
                                 uint idu1v2 = c.V1;
                                 c.V1 = c.V1 << 2;
                                 if (Pgxp.CpuTracking) PgxpCpu.Sll(3, 3, 2, c.V1, idu1v2);
-                                c.V0 = 0x80090000u;
+                                c.V0 = 0x80170000u;
                                 if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
                                 uint idu2u2 = c.V0;
                                 c.V0 = c.V0 - 0x1DBCu;
@@ -694,7 +694,7 @@ namespace Recompiled
                             c.LO = (uint)idm; c.HI = (uint)(idm >> 32);
                         }
                         if (Pgxp.CpuTracking) PgxpCpu.Mult(3, 4, c.HI, c.LO, idu3v, idt2v, true);
-                        c.At = 0x80090000u;
+                        c.At = 0x80170000u;
                         if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                         // The raw level is stored before V0 takes HI below.
                         ps.WriteU32(c.At - 0x225Cu, c.V0);
@@ -720,7 +720,7 @@ namespace Recompiled
                     }
                     else
                     {
-                        c.At = 0x80090000u;
+                        c.At = 0x80170000u;
                         if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                         ps.WriteU32(c.At - 0x225Cu, 0x0u);
                         if (Pgxp.CpuTracking) PgxpCpu.Sw(0, c.At - 0x225Cu, 0x0u);
@@ -733,7 +733,7 @@ namespace Recompiled
                 // _spu_setReverbAttr, func_801295C8 and _spu_FsetRXX.
                 if (c.S4 != 0u)
                 {
-                    c.A0 = 0x80090000u;
+                    c.A0 = 0x80170000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(4, c.A0);
                     uint v0u21 = c.A0 - 0x267Cu;
                     c.A0 = ps.ReadU32(v0u21);
@@ -765,7 +765,7 @@ namespace Recompiled
                         ps.WriteU32(c.SP + 0x58u, c.V0);
                         if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.SP + 0x58u, c.V0);
                     }
-                    c.V0 = 0x80090000u;
+                    c.V0 = 0x80170000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
                     uint idt4w = c.V0 - 0x267Cu;
                     c.V0 = ps.ReadU32(idt4w);
@@ -774,11 +774,11 @@ namespace Recompiled
                     if (Pgxp.CpuTracking) PgxpCpu.Sh(0, c.V0 + 0x184u, 0x0u);
                     ps.WriteU16(c.V0 + 0x186u, (ushort)0x0);
                     if (Pgxp.CpuTracking) PgxpCpu.Sh(0, c.V0 + 0x186u, 0x0u);
-                    c.At = 0x80090000u;
+                    c.At = 0x80170000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                     ps.WriteU16(c.At - 0x2264u, (ushort)0x0);
                     if (Pgxp.CpuTracking) PgxpCpu.Sh(0, c.At - 0x2264u, 0x0u);
-                    c.At = 0x80090000u;
+                    c.At = 0x80170000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                     ps.WriteU16(c.At - 0x2262u, (ushort)0x0);
                     if (Pgxp.CpuTracking) PgxpCpu.Sh(0, c.At - 0x2262u, 0x0u);
@@ -790,7 +790,7 @@ namespace Recompiled
                     if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 19, 0x2, c.V0, t0u4);
                     if (c.S5 != 0u || c.V0 != 0u)
                     {
-                        c.V0 = 0x80090000u;
+                        c.V0 = 0x80170000u;
                         if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
                         uint v0v21 = c.V0 - 0x267Cu;
                         c.V0 = ps.ReadU32(v0v21);
@@ -804,7 +804,7 @@ namespace Recompiled
                         uint v0x1 = c.S2 + 0x8u;
                         c.V0 = ps.ReadU16(v0x1);
                         if (Pgxp.CpuTracking) PgxpCpu.Lh(2, v0x1, c.V0);
-                        c.At = 0x80090000u;
+                        c.At = 0x80170000u;
                         if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                         ps.WriteU16(c.At - 0x2264u, (ushort)c.V0);
                         if (Pgxp.CpuTracking) PgxpCpu.Sh(2, c.At - 0x2264u, c.V0);
@@ -814,7 +814,7 @@ namespace Recompiled
                     if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 19, 0x4, c.V0, t0u6);
                     if (c.S5 != 0u || c.V0 != 0u)
                     {
-                        c.V0 = 0x80090000u;
+                        c.V0 = 0x80170000u;
                         if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
                         uint v0v22 = c.V0 - 0x267Cu;
                         c.V0 = ps.ReadU32(v0v22);
@@ -827,7 +827,7 @@ namespace Recompiled
                         uint v0x2 = c.S2 + 0xAu;
                         c.V0 = ps.ReadU16(v0x2);
                         if (Pgxp.CpuTracking) PgxpCpu.Lh(2, v0x2, c.V0);
-                        c.At = 0x80090000u;
+                        c.At = 0x80170000u;
                         if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                         ps.WriteU16(c.At - 0x2262u, (ushort)c.V0);
                         if (Pgxp.CpuTracking) PgxpCpu.Sh(2, c.At - 0x2262u, c.V0);
@@ -845,7 +845,7 @@ namespace Recompiled
                 }
                 if (c.FP != 0u)
                 {
-                    c.A0 = 0x80090000u;
+                    c.A0 = 0x80170000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(4, c.A0);
                     uint v0u6 = c.A0 - 0x2268u;
                     c.A0 = ps.ReadU32(v0u6);
@@ -868,7 +868,7 @@ namespace Recompiled
                     uint a0u4 = 0x0u;
                     c.A0 = 0xD1u;
                     if (Pgxp.CpuTracking) PgxpCpu.Ori(4, 0, 0xD1, c.A0, a0u4);
-                    c.A1 = 0x80090000u;
+                    c.A1 = 0x80170000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(5, c.A1);
                     uint a1v2 = c.A1 - 0x2258u;
                     c.A1 = ps.ReadU32(a1v2);
@@ -889,7 +889,7 @@ namespace Recompiled
                     // ends as 0 on both branches.
                     if (c.T0 != 0u)
                     {
-                        c.V0 = 0x80090000u;
+                        c.V0 = 0x80170000u;
                         if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
                         uint v0v23 = c.V0 - 0x267Cu;
                         c.V0 = ps.ReadU32(v0v23);

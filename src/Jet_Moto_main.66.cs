@@ -86,4 +86,17 @@ public static partial class Jet_Moto_main {
         { uint ___oldSP_800EBA8C = c.SP; c.SP = c.SP + 24u; if (Pgxp.CpuTracking) PgxpCpu.Addi(29, 29, 24, c.SP, ___oldSP_800EBA8C); }
         return;
     }
+
+    /// <summary>
+    /// 0x800EB960, the return point of the setjmp (func_800EBE74) above. The kernel's custom
+    /// exception exit, which func_800EC2C0 points at that setjmp buffer, resumes here with setjmp
+    /// returning nonzero, so the interrupt dispatcher func_800EB9D4 runs.
+    /// </summary>
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public static void func_800EB960(CpuContext c, IMemory m) {
+        ExecutionTrace.Enter(0x800EB960u);
+        c.V0 = 1u;
+        c.RA = 2148448624u;
+        func_800EB9D4(c, m);
+    }
 }

@@ -12,10 +12,10 @@ namespace Recompiled {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_800EC000(CpuContext c, IMemory m) {
             var _m = (PSMemory)m;
-            ExecutionTrace.Enter(0x800EC000u); c.V0 = 0x80E00000u;
+            ExecutionTrace.Enter(0x800EC000u); c.V0 = 0x80170000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
             {
-                // The word at 0x80E00000 - 0x26DC = 0x80DFD924 holds a pointer to the status word.
+                // The word at 0x80170000 - 0x26DC = 0x8016D924 holds a pointer to the status word.
                 // Every later read and write goes through this pointer.
                 uint addr = c.V0 - 0x26DC;
                 c.V0 = _m.ReadU32(addr);
@@ -76,11 +76,11 @@ namespace Recompiled {
                     c.S3 = c.S3 | 0xFFFF;
                     if (Pgxp.CpuTracking) PgxpCpu.Ori(19, 19, (ushort)0xFFFF, c.S3, prev);
                 }
-                c.S5 = 0x80E00000u;
+                c.S5 = 0x80170000u;
                 if (Pgxp.CpuTracking) PgxpCpu.Lui(21, c.S5);
                 {
                     uint prev = c.S5;
-                    // The handler table starts at 0x80DFD928, the word just after the status
+                    // The handler table starts at 0x8016D928, the word just after the status
                     // pointer. It holds one 4-byte entry per event.
                     c.S5 = c.S5 - 0x26D8;
                     if (Pgxp.CpuTracking) PgxpCpu.Addi(21, 21, (short)-0x26D8, c.S5, prev);
@@ -132,7 +132,7 @@ namespace Recompiled {
                                     c.V0 = c.S0 + 24;
                                     if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 16, (short)24, c.V0, prev);
                                 }
-                                c.A0 = 0x80E00000u;
+                                c.A0 = 0x80170000u;
                                 if (Pgxp.CpuTracking) PgxpCpu.Lui(4, c.A0);
                                 {
                                     uint addr = c.A0 - 0x26DC;
@@ -208,7 +208,7 @@ namespace Recompiled {
                             }
                         }
                     }
-                    c.V0 = 0x80E00000u;
+                    c.V0 = 0x80170000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
                     {
                         uint addr = c.V0 - 0x26DC;
@@ -232,7 +232,7 @@ namespace Recompiled {
                     }
                 } while (c.S1 != unchecked((uint)(0)));
             }
-            c.A1 = 0x80E00000u;
+            c.A1 = 0x80170000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(5, c.A1);
             {
                 uint addr = c.A1 - 0x26DC;
@@ -302,10 +302,10 @@ namespace Recompiled {
                     }
                     c.A1 = c.S0;
                     if (Pgxp.CpuTracking) PgxpCpu.Move(5, 16, c.A1);
-                    c.V0 = 0x80E00000u;
+                    c.V0 = 0x80170000u;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
                     {
-                        // The channel table base pointer is stored at 0x80DFD948. It is reloaded
+                        // The channel table base pointer is stored at 0x8016D948. It is reloaded
                         // on every pass because the callee may change V0.
                         uint addr = c.V0 - 0x26B8;
                         c.V0 = _m.ReadU32(addr);

@@ -12,7 +12,7 @@ ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
 SRC = os.path.join(ROOT, 'src')
 PROJ = os.path.join(SRC, 'Recompiled.csproj')
 OWN = {'Program.cs', 'Entry.cs', 'MainDispatchTable.cs'}
-DEF = re.compile(r'public\s+(?:(?:static|unsafe)\s+)+void\s+(\w+)\s*\(\s*(?:[\w.]*\.)?CpuContext\s+\w+\s*,\s*(?:[\w.]*\.)?(IMemory|PSMemory)\s+\w+\s*\)')
+DEF = re.compile(r'public\s+(?:(?:static|unsafe)\s+)+void\s+(\w+)\s*\(\s*(?:[\w.:]*\.)?CpuContext\s+\w+\s*,\s*(?:[\w.:]*\.)?(IMemory|PSMemory)\s+\w+\s*\)')
 ENTER = re.compile(r'ExecutionTrace\.Enter\(\s*(?:\(uint\))?\s*(0x[0-9A-Fa-f_]+|\d+|\w+)[uU]?\s*\)')
 
 def removed():

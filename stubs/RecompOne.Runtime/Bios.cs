@@ -18,8 +18,13 @@ public static class Bios
 
     static uint randSeed, strtokNext, nextEvent;
     static readonly uint[] padBuffers = new uint[2];
-    /// <summary>Open events by handle: class, spec, enabled, delivered.</summary>
-    static readonly Dictionary<uint, (uint cls, uint spec, bool enabled, bool ready)> events = new();
+    /// <summary>Open events by handle: class, spec, mode, handler, enabled, delivered.</summary>
+    static readonly Dictionary<uint, Event> events = new();
+
+    record struct Event(uint cls, uint spec, uint mode, uint handler, bool enabled, bool ready);
+
+    /// <summary>Event mode: deliver by calling the handler (else the event is marked ready).</summary>
+    const uint EvMdIntr = 0x1000;
     static readonly HashSet<uint> breaksReported = new();
 
     public static uint HeapStart { get; private set; }
@@ -73,10 +78,10 @@ public static class Bios
             case 0xA044: break;                                              // FlushCache: no cache here
             case 0xA049: m.WriteU32(0x1F80_1810, c.A0); break;                // GPU_cw: a GP0 word
             case 0xA072: break;                                              // CdRemove
-            case 0xB007: Deliver(c.A0, c.A1); break;                         // DeliverEvent
+            case 0xB007: Deliver(c, m, c.A0, c.A1); break;                   // DeliverEvent
             case 0xB008:                                                     // OpenEvent
                 c.V0 = 0xF100_0000 | nextEvent++;
-                events[c.V0] = (c.A0, c.A1, false, false);
+                events[c.V0] = new Event(c.A0, c.A1, c.A2, c.A3, false, false);
                 break;
             case 0xB009: events.Remove(c.A0); c.V0 = 1; break;               // CloseEvent
             case 0xB00A:                                                     // WaitEvent
@@ -102,7 +107,7 @@ public static class Bios
             // event's timeout (class 0xF4000001, spec 0x0100), and a file call finds nothing.
             case 0xA070: case 0xB04A: case 0xB04B: case 0xB04C: c.V0 = 1; break;  // _bu_init, Init/Start/StopCard
             case 0xA0AB: case 0xA0AC: case 0xB04E: case 0xB050:                  // _card_info/_load/_write, _new_card
-                Deliver(0xF400_0001, 0x0100);
+                Deliver(c, m, 0xF400_0001, 0x0100);
                 c.V0 = 1;
                 break;
             case 0xB032: case 0xB034: case 0xB035: case 0xB036: c.V0 = 0xFFFF_FFFF; break; // open/read/write/close
@@ -171,13 +176,26 @@ public static class Bios
         return 0;
     }
 
-    static void Deliver(uint cls, uint spec)
+    /// <summary>Delivers an event: each enabled one of that class and spec runs its handler (EvMdINTR)
+    /// or is marked ready for WaitEvent/TestEvent.</summary>
+    static void Deliver(CpuContext c, IMemory m, uint cls, uint spec)
     {
         foreach (uint handle in new List<uint>(events.Keys))
         {
             var e = events[handle];
-            if (e.cls == cls && e.spec == spec && e.enabled) events[handle] = e with { ready = true };
+            if (e.cls != cls || e.spec != spec || !e.enabled) continue;
+            if (e.mode == EvMdIntr && e.handler != 0) Interrupts.RunHandler(c, m, e.handler, 0, 0);
+            else events[handle] = e with { ready = true };
         }
+    }
+
+    /// <summary>The kernel's root-counter events for interrupt bits: VBlank (bit 0) is counter 3,
+    /// bits 4-6 counters 0-2 (class 0xF2000000 + n, spec EvSpINT 2).</summary>
+    public static void RootCounterEvents(CpuContext c, IMemory m, uint irq)
+    {
+        if ((irq & 1) != 0) Deliver(c, m, 0xF200_0003, 2);
+        for (uint n = 0; n < 3; n++)
+            if ((irq & 1u << (int)(4 + n)) != 0) Deliver(c, m, 0xF200_0000 + n, 2);
     }
 
     static void Enable(uint handle, bool on)

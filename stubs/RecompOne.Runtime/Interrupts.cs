@@ -2,6 +2,7 @@
 // that each Poll advances, raising VBlank 60 times a second of it, and the completions that the
 // stand-in devices schedule (CD, DMA). Each runs the handler the game installed, as an interrupt
 // would: between two blocks of the running code, with every register saved and restored around it.
+// The kernel's part (root-counter events) runs first, then the game's exit: its setjmp point, resumed.
 using System;
 using System.Collections.Generic;
 using RecompOne.Runtime.Context;
@@ -29,12 +30,23 @@ public static class Interrupts
 
     public static void Poll(CpuContext c, IMemory m)
     {
+        long before = Cycles;
         Cycles += CyclesPerPoll;
+        uint irq = 0;
         if (Cycles >= (VBlanks + 1) * CyclesPerVBlank)
         {
             VBlanks++;
-            m.WriteU32(IStat, m.ReadU32(IStat) | 1);
-            RaiseException(c, m);
+            irq = 1;
+        }
+        if (m is PSMemory ps)
+        {
+            irq |= Devices.TimerInterrupts(ps, before, Cycles);
+            if (irq != 0)
+            {
+                ps.SetIoWord(IStat, ps.IoWord(IStat) | irq);
+                if (!inHandler && !Bios.Bios.InCriticalSection) Bios.Bios.RootCounterEvents(c, m, irq);
+                RaiseException(c, m);
+            }
         }
         if (inHandler || pending.Count == 0) return;
         for (int i = 0; i < pending.Count; i++)
@@ -69,6 +81,7 @@ public static class Interrupts
             for (int i = 0; i < 8; i++) c[16 + i] = m.ReadU32(exit + 12 + (uint)i * 4);
             c.GP = m.ReadU32(exit + 44);
             c.RA = 0;
+            c.V0 = 1;                                  // setjmp returns 1 at the exit
             Dispatcher.Call(c, m, m.ReadU32(exit));
         }
         finally

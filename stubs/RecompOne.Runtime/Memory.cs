@@ -77,22 +77,25 @@ public class PSMemory : IMemory
     public void WriteU8(uint address, byte value)
     {
         var b = Map(address, out int o);
+        uint old = b == Io ? IoWord(address) : 0;
         if (b != null) b[o] = value;
-        if (b == Io) Devices.Written(this, address & 0x1FFF_FFFC);
+        if (b == Io) Devices.Written(this, address & 0x1FFF_FFFC, old);
     }
 
     public void WriteU16(uint address, ushort value)
     {
         var b = Map(address, out int o);
+        uint old = b == Io ? IoWord(address) : 0;
         if (b != null) BinaryPrimitives.WriteUInt16LittleEndian(b.AsSpan(o), value);
-        if (b == Io) Devices.Written(this, address & 0x1FFF_FFFC);
+        if (b == Io) Devices.Written(this, address & 0x1FFF_FFFC, old);
     }
 
     public void WriteU32(uint address, uint value)
     {
         var b = Map(address, out int o);
+        uint old = b == Io ? IoWord(address) : 0;
         if (b != null) BinaryPrimitives.WriteUInt32LittleEndian(b.AsSpan(o), value);
-        if (b == Io) Devices.Written(this, address & 0x1FFF_FFFC);
+        if (b == Io) Devices.Written(this, address & 0x1FFF_FFFC, old);
     }
 
     public uint ReadWordLeft(uint register, uint address)
