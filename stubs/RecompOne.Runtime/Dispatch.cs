@@ -26,15 +26,15 @@ public sealed class DispatchException : Exception
 public static class Dispatcher
 {
     static readonly Dictionary<string, IDispatchTable> registered = new();
-    static readonly List<IDispatchTable> loaded = new();
+    static readonly List<string> loaded = new();
 
     public static void Register(string name, IDispatchTable table) => registered[name] = table;
 
     public static void Load(string name)
     {
-        if (!registered.TryGetValue(name, out var table))
+        if (!registered.ContainsKey(name))
             throw new InvalidOperationException($"No dispatch table registered as '{name}'.");
-        if (!loaded.Contains(table)) loaded.Add(table);
+        if (!loaded.Contains(name)) loaded.Add(name);
     }
 
     public static void Call(CpuContext c, IMemory m, uint address)
@@ -47,9 +47,9 @@ public static class Dispatcher
         // KUSEG, KSEG0 and KSEG1 name the same RAM; tables hold the KSEG0 address.
         uint key = address < 0x0080_0000 || (address >= 0xA000_0000 && address < 0xA080_0000)
             ? 0x8000_0000 | (address & 0x1FFF_FFFF) : address;
-        foreach (var table in loaded)
+        foreach (var name in loaded)
         {
-            if (table.TryGet(key, out var function))
+            if (registered[name].TryGet(key, out var function))
             {
                 function(c, m);
                 return;

@@ -15,11 +15,11 @@ public static class LibCd
     // Interrupt kinds the library reports (CdlNoIntr .. CdlDiskError).
     public const uint NoIntr = 0, DataReady = 1, Complete = 2, DiskError = 5;
     // Commands that move the head.
-    const uint Setloc = 0x02, ReadN = 0x06, Stop = 0x08, Pause = 0x09, Init = 0x0A, Setmode = 0x0E,
+    const uint Setloc = 0x02, ReadN = 0x06, Stop = 0x08, Pause = 0x09, Init = 0x0A,
         GetlocL = 0x10, GetlocP = 0x11, GetTN = 0x13, GetTD = 0x14, SeekL = 0x15, SeekP = 0x16, ReadS = 0x1B;
     const byte StatMotorOn = 0x02, StatReading = 0x20;
 
-    static uint position, mode, lastCommand, readCallback, syncCallback, readyCallback, dataCallback;
+    static uint position, lastCommand, readCallback, syncCallback, readyCallback, dataCallback;
     static bool reading;
     /// <summary>The status the drive gave with the last data sector of the last CdRead.</summary>
     static byte readStatus = StatMotorOn;
@@ -36,7 +36,7 @@ public static class LibCd
 
     public static void CdInit(CpuContext c, IMemory m)
     {
-        position = mode = lastCommand = 0;
+        position = lastCommand = 0;
         reading = false;
         readStatus = StatMotorOn;
         readCallback = syncCallback = readyCallback = dataCallback = 0;
@@ -88,9 +88,6 @@ public static class LibCd
                 break;
             case Pause: case Stop: case Init:
                 reading = false;
-                break;
-            case Setmode:
-                if (param != 0) mode = m.ReadU8(param);
                 break;
         }
         if (result != 0)
