@@ -13,7 +13,7 @@ SRC = os.path.join(ROOT, 'src')
 PROJ = os.path.join(SRC, 'Recompiled.csproj')
 OWN = {'Program.cs', 'Entry.cs', 'MainDispatchTable.cs'}
 DEF = re.compile(r'public\s+(?:(?:static|unsafe)\s+)+void\s+(\w+)\s*\(\s*(?:[\w.:]*\.)?CpuContext\s+\w+\s*,\s*(?:[\w.:]*\.)?(IMemory|PSMemory)\s+\w+\s*\)')
-ENTER = re.compile(r'ExecutionTrace\.Enter\(\s*(?:\(uint\))?\s*(0x[0-9A-Fa-f_]+|\d+|\w+)[uU]?\s*\)')
+ENTER = re.compile(r'(?<![\w.])(?:[\w.:]*ExecutionTrace\.)?Enter\(\s*(?:\(uint\))?\s*(0x[0-9A-Fa-f_]+|\d+|\w+)[uU]?\s*\)')
 
 def removed():
     return re.findall(r'<Compile Remove="([^"]+)"', open(PROJ).read())
@@ -36,7 +36,7 @@ def in_build():
 def generate():
     table, seen = {}, {}
     for rel, text in in_build():
-        if 'class Jet_Moto_main' not in text:
+        if not re.search(r'class\s+Jet_Moto_main\b', text):
             continue
         matches = list(DEF.finditer(text))
         for i, m in enumerate(matches):
