@@ -21,7 +21,7 @@ public static class Bios
     /// <summary>Open events by handle: class, spec, mode, handler, enabled, delivered.</summary>
     static readonly Dictionary<uint, Event> events = new();
 
-    record struct Event(uint cls, uint spec, uint mode, uint handler, bool enabled, bool ready);
+    record struct Event(uint Class, uint Spec, uint Mode, uint Handler, bool Enabled, bool Ready);
 
     /// <summary>Event mode: deliver by calling the handler (else the event is marked ready).</summary>
     const uint EvMdIntr = 0x1000;
@@ -85,14 +85,14 @@ public static class Bios
                 break;
             case 0xB009: events.Remove(c.A0); c.V0 = 1; break;               // CloseEvent
             case 0xB00A:                                                     // WaitEvent
-                c.V0 = events.TryGetValue(c.A0, out var e) && e.enabled ? 1u : 0u;
-                if (c.V0 == 1) events[c.A0] = e with { ready = false };
+                c.V0 = events.TryGetValue(c.A0, out var e) && e.Enabled ? 1u : 0u;
+                if (c.V0 == 1) events[c.A0] = e with { Ready = false };
                 break;
             case 0xB00C: Enable(c.A0, true); c.V0 = 1; break;                // EnableEvent
             case 0xB00D: Enable(c.A0, false); c.V0 = 1; break;               // DisableEvent
             case 0xB00B:                                                     // TestEvent
-                c.V0 = events.TryGetValue(c.A0, out var t) && t.ready ? 1u : 0u;
-                if (c.V0 == 1) events[c.A0] = t with { ready = false };
+                c.V0 = events.TryGetValue(c.A0, out var t) && t.Ready ? 1u : 0u;
+                if (c.V0 == 1) events[c.A0] = t with { Ready = false };
                 break;
             case 0xB012: padBuffers[0] = c.A0; padBuffers[1] = c.A2; c.V0 = 1; break; // InitPAD
             case 0xB013: NoButtons(m); break;                                // StartPAD
@@ -183,9 +183,9 @@ public static class Bios
         foreach (uint handle in new List<uint>(events.Keys))
         {
             var e = events[handle];
-            if (e.cls != cls || e.spec != spec || !e.enabled) continue;
-            if (e.mode == EvMdIntr && e.handler != 0) Interrupts.RunHandler(c, m, e.handler, 0, 0);
-            else events[handle] = e with { ready = true };
+            if (e.Class != cls || e.Spec != spec || !e.Enabled) continue;
+            if (e.Mode == EvMdIntr && e.Handler != 0) Interrupts.RunHandler(c, m, e.Handler, 0, 0);
+            else events[handle] = e with { Ready = true };
         }
     }
 
@@ -200,7 +200,7 @@ public static class Bios
 
     static void Enable(uint handle, bool on)
     {
-        if (events.TryGetValue(handle, out var e)) events[handle] = e with { enabled = on };
+        if (events.TryGetValue(handle, out var e)) events[handle] = e with { Enabled = on };
     }
 
     /// <summary>The pad buffers StartPAD keeps filled: a digital pad with no button pressed (active low).</summary>
