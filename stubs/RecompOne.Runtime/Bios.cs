@@ -143,7 +143,8 @@ public static class Bios
             Console.Error.WriteLine($"BIOS: break trap in the code at 0x{at:X8} (function 0x{ExecutionTrace.LastFunction:X8}); continuing.");
     }
 
-    static string ReadString(IMemory m, uint address)
+    /// <summary>The zero-ended string at an address in guest memory.</summary>
+    internal static string ReadString(IMemory m, uint address)
     {
         var sb = new StringBuilder();
         for (byte b; (b = m.ReadU8(address)) != 0; address++) sb.Append((char)b);

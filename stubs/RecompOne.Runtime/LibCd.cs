@@ -48,7 +48,7 @@ public static class LibCd
     /// <summary>CdSearchFile(CdlFILE *fp, char *name): fills fp and returns it, or 0 when absent.</summary>
     public static void CdSearchFile(CpuContext c, IMemory m)
     {
-        string name = ReadString(m, c.A1);
+        string name = Bios.Bios.ReadString(m, c.A1);
         var file = Drive(m).Disc.Find(name);
         if (file == null) { c.V0 = 0; return; }
         WriteLocation(m, c.A0, file.Value.Lba);
@@ -192,13 +192,6 @@ public static class LibCd
         m.WriteU8(address + 1, Bcd(msf / 75 % 60));
         m.WriteU8(address + 2, Bcd(msf % 75));
         m.WriteU8(address + 3, 0);
-    }
-
-    static string ReadString(IMemory m, uint address)
-    {
-        var chars = new System.Text.StringBuilder();
-        for (byte b; (b = m.ReadU8(address)) != 0; address++) chars.Append((char)b);
-        return chars.ToString();
     }
 }
 
