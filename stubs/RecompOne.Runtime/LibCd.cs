@@ -12,8 +12,8 @@ namespace RecompOne.Runtime.Sdk;
 
 public static class LibCd
 {
-    // Interrupt kinds the library reports (CdlNoIntr .. CdlDiskError).
-    public const uint NoIntr = 0, DataReady = 1, Complete = 2, DiskError = 5;
+    // Interrupt kinds the library reports (CdlNoIntr, CdlDataReady, CdlComplete).
+    public const uint NoIntr = 0, DataReady = 1, Complete = 2;
     // Commands that move the head.
     const uint Setloc = 0x02, ReadN = 0x06, Stop = 0x08, Pause = 0x09, Init = 0x0A,
         GetlocL = 0x10, GetlocP = 0x11, GetTN = 0x13, GetTD = 0x14, SeekL = 0x15, SeekP = 0x16, ReadS = 0x1B;
@@ -95,7 +95,8 @@ public static class LibCd
             m.WriteU8(result, (byte)Status);
             switch (lastCommand)
             {
-                case GetlocL: case GetlocP: WriteLocation(m, result + (lastCommand == GetlocP ? 5u : 0u), position); break;
+                case GetlocL: WriteLocation(m, result, position, false); break;
+                case GetlocP: WriteLocation(m, result + 5, position, false); break;   // absolute mm:ss:ff
                 case GetTN: m.WriteU8(result + 1, 1); m.WriteU8(result + 2, 1); break;
                 case GetTD: m.WriteU8(result + 1, 0); m.WriteU8(result + 2, 2); break;
             }
@@ -184,14 +185,15 @@ public static class LibCd
         return msf - 150;
     }
 
-    static void WriteLocation(IMemory m, uint address, uint lba)
+    /// <summary>A CdlLOC (BCD minute, second, sector, and the track byte when withTrack).</summary>
+    static void WriteLocation(IMemory m, uint address, uint lba, bool withTrack = true)
     {
         static byte Bcd(uint v) => (byte)((v / 10) << 4 | v % 10);
         uint msf = lba + 150;
         m.WriteU8(address, Bcd(msf / 4500));
         m.WriteU8(address + 1, Bcd(msf / 75 % 60));
         m.WriteU8(address + 2, Bcd(msf % 75));
-        m.WriteU8(address + 3, 0);
+        if (withTrack) m.WriteU8(address + 3, 0);
     }
 }
 
