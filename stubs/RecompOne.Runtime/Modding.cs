@@ -9,7 +9,7 @@ public static class ModLoader
 {
     public const string DefaultFolder = "mods";
 
-    /// <summary>Loads the mods in a folder (null: ./mods) and returns how many it loaded.</summary>
+    /// <summary>Loads the mods in a folder (null: the mods folder beside the program) and returns how many it loaded.</summary>
     public static int LoadAll(string folder)
     {
         folder ??= Path.Combine(AppContext.BaseDirectory, DefaultFolder);
