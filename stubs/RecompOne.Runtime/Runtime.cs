@@ -1,7 +1,6 @@
-// Stand-in for the runtime's host side (RecompOne.Runtime.Runtime): the title, the disc image path
+// Stand-in for the runtime's host side (RecompOne.Runtime.Runtime): start-up, the disc image path
 // taken from the program's argument, and the context the run uses.
 using System;
-using System.IO;
 using System.Threading;
 using RecompOne.Runtime.Cdrom;
 using RecompOne.Runtime.Context;
@@ -11,7 +10,6 @@ namespace RecompOne.Runtime;
 
 public static class Runtime
 {
-    public static string Title { get; private set; }
     /// <summary>The disc image (.cue) to run; the program sets it from its argument.</summary>
     public static string CdPath { get; set; }
     public static CpuContext Context { get; private set; }
@@ -21,7 +19,6 @@ public static class Runtime
 
     public static void Initialize(string title)
     {
-        Title = title;
         Console.WriteLine($"{title}: runtime initialised.");
     }
 
