@@ -44,7 +44,7 @@ public static partial class Jet_Moto_main {
         if ((int)ctx.A0 < 0) {
             ctx.V1 = 0u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Move(3, 0, ctx.V1);
         } else {
-            ctx.A1 = 0x800E0000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(5, ctx.A1);
+            ctx.A1 = 0x80170000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(5, ctx.A1);
             var t1 = ctx.A1;
             ctx.A1 = ctx.A1 - 17500u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Addi(5, 5, -17500, ctx.A1, t1);
             var t2 = ctx.A1;
@@ -72,7 +72,7 @@ public static partial class Jet_Moto_main {
         if ((int)ctx.A1 < 0) {
             ctx.A0 = 0u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Move(4, 0, ctx.A0);
         } else {
-            ctx.A2 = 0x800E0000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(6, ctx.A2);
+            ctx.A2 = 0x80170000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(6, ctx.A2);
             var t9 = ctx.A2;
             ctx.A2 = ctx.A2 - 17498u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Addi(6, 6, -17498, ctx.A2, t9);
             var t10 = ctx.A2;
@@ -129,7 +129,7 @@ public static partial class Jet_Moto_main {
             var t31 = ctx.A0;
             var t32 = ctx.V0;
             ctx.S0 = t31 - t32; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Sub(16, 4, 2, ctx.S0, t31, t32);
-            ctx.V0 = 0x800E0000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(2, ctx.V0);
+            ctx.V0 = 0x80170000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(2, ctx.V0);
             var t33 = ctx.V0 - 17292u;
             ctx.V0 = m.ReadU32((t33)); if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lw(2, ((t33)), ctx.V0);
             ctx.S4 = ctx.V1; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Move(20, 3, ctx.S4);
@@ -159,7 +159,7 @@ public static partial class Jet_Moto_main {
                         break;
                     }
                     ctx.V0 = 0xFFFFFFFFu; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Const(2, ctx.V0);
-                    ctx.V0 = 0x800E0000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(2, ctx.V0);
+                    ctx.V0 = 0x80170000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(2, ctx.V0);
                     var t37 = ctx.V0 - 17292u;
                     ctx.V0 = m.ReadU32((t37)); if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lw(2, ((t37)), ctx.V0);
                     var t38 = ctx.V0;
@@ -176,33 +176,33 @@ public static partial class Jet_Moto_main {
             }
             if (!aborted) {
                 // The bit 0x04000000 value is written to the status port before the packet starts.
-                ctx.V1 = 0x800E0000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(3, ctx.V1);
+                ctx.V1 = 0x80170000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(3, ctx.V1);
                 var t41 = ctx.V1 - 17292u;
                 ctx.V1 = m.ReadU32((t41)); if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lw(3, ((t41)), ctx.V1);
                 ctx.V0 = 0x04000000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(2, ctx.V0);
                 m.WriteU32((ctx.V1 + 0), ctx.V0); if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Sw(2, ((ctx.V1 + 0)), ctx.V0);
-                ctx.V1 = 0x800E0000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(3, ctx.V1);
+                ctx.V1 = 0x80170000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(3, ctx.V1);
                 var t42 = ctx.V1 - 17296u;
                 ctx.V1 = m.ReadU32((t42)); if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lw(3, ((t42)), ctx.V1);
                 ctx.V0 = 0x01000000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(2, ctx.V0);
                 // The order into the data port is 0x01000000, the command word, the word at A0,
                 // the clamped size word, and then the leftover pixel words.
                 m.WriteU32((ctx.V1 + 0), ctx.V0); if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Sw(2, ((ctx.V1 + 0)), ctx.V0);
-                ctx.V0 = 0x800E0000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(2, ctx.V0);
+                ctx.V0 = 0x80170000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(2, ctx.V0);
                 var t43 = ctx.V0 - 17296u;
                 ctx.V0 = m.ReadU32((t43)); if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lw(2, ((t43)), ctx.V0);
                 if (ctx.S5 != 0u) {
                     ctx.A0 = 0xB0000000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(4, ctx.A0);
                 }
                 m.WriteU32((ctx.V0 + 0), ctx.A0); if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Sw(4, ((ctx.V0 + 0)), ctx.A0);
-                ctx.V1 = 0x800E0000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(3, ctx.V1);
+                ctx.V1 = 0x80170000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(3, ctx.V1);
                 var t44 = ctx.V1 - 17296u;
                 ctx.V1 = m.ReadU32((t44)); if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lw(3, ((t44)), ctx.V1);
                 var t45 = ctx.S1;
                 // The first word of the record is sent unchanged. Only the size word was clamped.
                 ctx.V0 = m.ReadU32((t45)); if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lw(2, ((t45)), ctx.V0);
                 m.WriteU32((ctx.V1 + 0), ctx.V0); if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Sw(2, ((ctx.V1 + 0)), ctx.V0);
-                ctx.V1 = 0x800E0000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(3, ctx.V1);
+                ctx.V1 = 0x80170000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(3, ctx.V1);
                 var t46 = ctx.V1 - 17296u;
                 ctx.V1 = m.ReadU32((t46)); if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lw(3, ((t46)), ctx.V1);
                 var t47 = ctx.S1 + 4u;
@@ -226,7 +226,7 @@ public static partial class Jet_Moto_main {
                         // S2 advances past each word sent, which leaves it at the first word of
                         // the whole blocks.
                         ctx.S2 = ctx.S2 + 4u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Addi(18, 18, 4, ctx.S2, t50);
-                        ctx.V0 = 0x800E0000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(2, ctx.V0);
+                        ctx.V0 = 0x80170000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(2, ctx.V0);
                         var t51 = ctx.V0 - 17296u;
                         ctx.V0 = m.ReadU32((t51)); if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lw(2, ((t51)), ctx.V0);
                         var t52 = ctx.S0;
@@ -239,7 +239,7 @@ public static partial class Jet_Moto_main {
                 // This runs only after the leftover words, because the source address is S2 as the
                 // loop left it.
                 if (ctx.S4 != 0u) {
-                    ctx.V0 = 0x800E0000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(2, ctx.V0);
+                    ctx.V0 = 0x80170000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(2, ctx.V0);
                     var t53 = ctx.V0 - 17292u;
                     ctx.V0 = m.ReadU32((t53)); if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lw(2, ((t53)), ctx.V0);
                     var t54 = ctx.V1;
@@ -247,7 +247,7 @@ public static partial class Jet_Moto_main {
                     // are written.
                     ctx.V1 = ctx.V1 | 2u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Ori(3, 3, 2, ctx.V1, t54);
                     m.WriteU32((ctx.V0 + 0), ctx.V1); if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Sw(3, ((ctx.V0 + 0)), ctx.V1);
-                    ctx.V0 = 0x800E0000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(2, ctx.V0);
+                    ctx.V0 = 0x80170000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(2, ctx.V0);
                     var t55 = ctx.V0 - 17288u;
                     ctx.V0 = m.ReadU32((t55)); if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lw(2, ((t55)), ctx.V0);
                     ctx.A0 = 0x01000000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(4, ctx.A0);
@@ -256,13 +256,13 @@ public static partial class Jet_Moto_main {
                     // Block count goes in the upper half and block size 16 in the lower half. For
                     // example, 4 blocks gives 0x00040010.
                     ctx.V0 = ctx.S4 << 16; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Sll(2, 20, 16, ctx.V0, t56);
-                    ctx.V1 = 0x800E0000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(3, ctx.V1);
+                    ctx.V1 = 0x80170000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(3, ctx.V1);
                     var t57 = ctx.V1 - 17284u;
                     ctx.V1 = m.ReadU32((t57)); if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lw(3, ((t57)), ctx.V1);
                     var t58 = ctx.V0;
                     ctx.V0 = ctx.V0 | 16u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Ori(2, 2, 16, ctx.V0, t58);
                     m.WriteU32((ctx.V1 + 0), ctx.V0); if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Sw(2, ((ctx.V1 + 0)), ctx.V0);
-                    ctx.V0 = 0x800E0000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(2, ctx.V0);
+                    ctx.V0 = 0x80170000u; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(2, ctx.V0);
                     var t59 = ctx.V0 - 17280u;
                     ctx.V0 = m.ReadU32((t59)); if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lw(2, ((t59)), ctx.V0);
                     var t60 = ctx.A0;

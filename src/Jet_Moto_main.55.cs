@@ -12,7 +12,7 @@ public static partial class Jet_Moto_main
 {
     /// <summary>
     /// Returns a code from 0 to 4 in V0 and chooses it from A0 bit 3 (value 8) and from words read
-    /// through the pointers stored at 0x8010BC74 and 0x8010BC70. The cast to PSMemory throws if m
+    /// through the pointers stored at 0x8016BC74 and 0x8016BC70. The cast to PSMemory throws if m
     /// is another IMemory.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -22,18 +22,18 @@ public static partial class Jet_Moto_main
         ExecutionTrace.Enter(0x800E9FA4u);
         c.V1 = 0x10000000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
-        c.V0 = 0x80110000u;
+        c.V0 = 0x80170000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
         { uint ea = (uint)((int)c.V0 + unchecked((short)(0xBC74))); c.V0 = ps.ReadU32(ea); if (Pgxp.CpuTracking) PgxpCpu.Lw(2, ea, c.V0); }
         { uint orig_v1 = c.V1; c.V1 = c.V1 | 0x7u; if (Pgxp.CpuTracking) PgxpCpu.Ori(3, 3, unchecked((ushort)(0x7u)), c.V1, orig_v1); }
-        // This write of 0x10000007 through the pointer at 0x8010BC74 happens on every path, before
+        // This write of 0x10000007 through the pointer at 0x8016BC74 happens on every path, before
         // anything is read back.
         ps.WriteU32(c.V0, c.V1);
         if (Pgxp.CpuTracking) PgxpCpu.Sw(3, c.V0, c.V1);
-        c.A1 = 0x80110000u;
+        c.A1 = 0x80170000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(5, c.A1);
         { uint ea = (uint)((int)c.A1 + unchecked((short)(0xBC70))); c.A1 = ps.ReadU32(ea); if (Pgxp.CpuTracking) PgxpCpu.Lw(5, ea, c.A1); }
-        // Keeps only the low 24 bits of the word read through the pointer at 0x8010BC70. The
+        // Keeps only the low 24 bits of the word read through the pointer at 0x8016BC70. The
         // branch below depends on whether those bits equal exactly 2.
         c.V1 = 0x00FF0000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
@@ -46,21 +46,21 @@ public static partial class Jet_Moto_main
         {
             c.V1 = 0xE1000000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
-            c.V0 = 0x80110000u;
+            c.V0 = 0x80170000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
             { uint ea = (uint)((int)c.V0 + unchecked((short)(0xBC74))); c.V0 = ps.ReadU32(ea); if (Pgxp.CpuTracking) PgxpCpu.Lw(2, ea, c.V0); }
             { uint ea = (uint)c.V0; c.V0 = ps.ReadU32(ea); if (Pgxp.CpuTracking) PgxpCpu.Lw(2, ea, c.V0); }
             { uint orig_v1 = c.V1; c.V1 = c.V1 | 0x1000u; if (Pgxp.CpuTracking) PgxpCpu.Ori(3, 3, unchecked((ushort)(0x1000u)), c.V1, orig_v1); }
             { uint ea = (uint)c.V0; c.V0 = c.V0 & 0x3FFFu; if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 2, unchecked((ushort)(0x3FFFu)), c.V0, ea); }
             { uint orig_v0 = c.V0; c.V0 = c.V0 | c.V1; if (Pgxp.CpuTracking) PgxpCpu.Bitwise(2, 2, 3, c.V0, orig_v0, c.V1); }
-            // Stores (word at the 0x8010BC74 target & 0x3FFF) | 0xE1001000 through the 0x8010BC70
+            // Stores (word at the 0x8016BC74 target & 0x3FFF) | 0xE1001000 through the 0x8016BC70
             // pointer. For example, 0x12345 gives 0xE1003345.
             ps.WriteU32(c.A1, c.V0);
             if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.A1, c.V0);
-            c.V0 = 0x80110000u;
+            c.V0 = 0x80170000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
             { uint ea = (uint)((int)c.V0 + unchecked((short)(0xBC70))); c.V0 = ps.ReadU32(ea); if (Pgxp.CpuTracking) PgxpCpu.Lw(2, ea, c.V0); }
-            c.V1 = 0x80110000u;
+            c.V1 = 0x80170000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
             { uint ea = (uint)((int)c.V1 + unchecked((short)(0xBC74))); c.V1 = ps.ReadU32(ea); if (Pgxp.CpuTracking) PgxpCpu.Lw(3, ea, c.V1); }
             { uint ea = (uint)c.V0; c.V0 = ps.ReadU32(ea); if (Pgxp.CpuTracking) PgxpCpu.Lw(2, ea, c.V0); }
@@ -85,7 +85,7 @@ public static partial class Jet_Moto_main
                 if (Pgxp.CpuTracking) PgxpCpu.Ori(2, 0, unchecked((ushort)(1)), c.V0, 0);
                 return;
             }
-            // Both bits are set, so 0x20000504 goes through the 0x8010BC74 pointer and the result
+            // Both bits are set, so 0x20000504 goes through the 0x8016BC74 pointer and the result
             // is 2.
             c.V0 = 0x20000000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
@@ -103,7 +103,7 @@ public static partial class Jet_Moto_main
             c.A0 = 0x09000000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(4, c.A0);
             { uint orig_a0 = c.A0; c.A0 = c.A0 | 0x1u; if (Pgxp.CpuTracking) PgxpCpu.Ori(4, 4, unchecked((ushort)(0x1u)), c.A0, orig_a0); }
-            c.V1 = 0x80110000u;
+            c.V1 = 0x80170000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
             { uint ea = (uint)((int)c.V1 + unchecked((short)(0xBC74))); c.V1 = ps.ReadU32(ea); if (Pgxp.CpuTracking) PgxpCpu.Lw(3, ea, c.V1); }
             c.V0 = unchecked((uint)((int)0 | 4));
@@ -176,7 +176,7 @@ public static partial class Jet_Moto_main
     }
 
     /// <summary>
-    /// Selects stream A0 only when 0 &lt;= A0 &lt;= the signed word at 0x8010BE40. An out-of-range
+    /// Selects stream A0 only when 0 &lt;= A0 &lt;= the signed word at 0x8016BE40. An out-of-range
     /// id leaves both stored words unchanged.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -186,22 +186,22 @@ public static partial class Jet_Moto_main
         ExecutionTrace.Enter(0x800EA0C0u);
         // The signed test rejects ids of 0x80000000 and above.
         if ((int)c.A0 < 0) return;
-        c.V0 = 0x80110000u;
+        c.V0 = 0x80170000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
         { uint ea = (uint)((int)c.V0 + unchecked((short)(0xBE40))); c.V0 = ps.ReadU32(ea); if (Pgxp.CpuTracking) PgxpCpu.Lw(2, ea, c.V0); }
         { uint orig_v0 = c.V0; uint orig_a0 = c.A0; c.V0 = unchecked((uint)((int)c.V0 < (int)c.A0 ? 1 : 0)); if (Pgxp.CpuTracking) PgxpCpu.Slt(2, 2, 4, c.V0, orig_v0, orig_a0); }
         // The limit is inclusive: a limit of 0 still accepts id 0.
         if (c.V0 != 0) return;
-        // 0x800F0000 - 22624 = 0x800EA7A0. This value goes into the word at 0x8010BB9C next to the
+        // 0x800F0000 - 22624 = 0x800EA7A0. This value goes into the word at 0x8016BB9C next to the
         // chosen id.
         c.V0 = 0x800F0000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
         { uint orig_v0 = c.V0; c.V0 = c.V0 + unchecked((uint)(-22624)); if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 2, unchecked((short)(-22624)), c.V0, orig_v0); }
-        c.At = 0x80110000u;
+        c.At = 0x80170000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
         ps.WriteU32(unchecked((uint)((int)c.At + (int)unchecked((short)(0xBE44)))), c.A0);
         if (Pgxp.CpuTracking) PgxpCpu.Sw(4, unchecked((uint)((int)c.At + (int)unchecked((short)(0xBE44)))), c.A0);
-        c.At = 0x80110000u;
+        c.At = 0x80170000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
         ps.WriteU32(unchecked((uint)((int)c.At + (int)unchecked((short)(0xBB9C)))), c.V0);
         if (Pgxp.CpuTracking) PgxpCpu.Sw(2, unchecked((uint)((int)c.At + (int)unchecked((short)(0xBB9C)))), c.V0);
@@ -224,9 +224,9 @@ public static partial class Jet_Moto_main
         c.S1 = c.A1;
         if (Pgxp.CpuTracking) PgxpCpu.Move(17, 5, c.S1);
         { uint ea = (uint)(c.SP + 32); ps.WriteU32(ea, c.S0); if (Pgxp.CpuTracking) PgxpCpu.Sw(16, ea, c.S0); }
-        // 0x80110000 - 16824 = 0x8010BE48. The data for LoadClut starts here and the data for
+        // 0x80170000 - 16824 = 0x8016BE48. The data for LoadClut starts here and the data for
         // LoadTPage starts 512 bytes later.
-        c.S0 = 0x80110000u;
+        c.S0 = 0x80170000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(16, c.S0);
         { uint orig_s0 = c.S0; c.S0 = c.S0 + unchecked((uint)(-16824)); if (Pgxp.CpuTracking) PgxpCpu.Addi(16, 16, unchecked((short)(-16824)), c.S0, orig_s0); }
         c.A0 = c.S0;
@@ -263,8 +263,8 @@ public static partial class Jet_Moto_main
         c.RA = 0x800EA164u;
         if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
         LoadTPage(c, m);
-        // 0x80110000 - 17216 = 0x8010BCC0.
-        c.A0 = 0x80110000u;
+        // 0x80170000 - 17216 = 0x8016BCC0.
+        c.A0 = 0x80170000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(4, c.A0);
         { uint orig_a0 = c.A0; c.A0 = c.A0 + unchecked((uint)(-17216)); if (Pgxp.CpuTracking) PgxpCpu.Addi(4, 4, unchecked((short)(-17216)), c.A0, orig_a0); }
         c.A1 = unchecked((uint)((int)0 | 0));
@@ -274,7 +274,7 @@ public static partial class Jet_Moto_main
         // Keeps the low 16 bits of the LoadTPage result at 0x801725D8.
         ps.WriteU16(unchecked((uint)((int)c.At + (int)unchecked((short)(0x25d8)))), unchecked((ushort)(c.V0)));
         if (Pgxp.CpuTracking) PgxpCpu.Sh(2, unchecked((uint)((int)c.At + (int)unchecked((short)(0x25d8)))), c.V0);
-        c.At = 0x80110000u;
+        c.At = 0x80170000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
         // Zeroes the limit that SetDumpFnt checks, before func_800EAB88 runs with A1 = 0 and A2 =
         // 384.

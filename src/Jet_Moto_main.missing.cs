@@ -165,4 +165,20 @@ public static partial class Jet_Moto_main
     {
         ExecutionTrace.Enter(0x8014B084u);
     }
+
+    /// <summary>
+    /// The print routine SetDumpFnt stores in the graphics library's print pointer (0x8016BB9C).
+    /// SetDispMask and its neighbours call it with A0 = a format string and the values it shows
+    /// from A1 on, and keep their own state in S0/S1 across the call. It hands them on unchanged
+    /// to the BIOS printf, A(3Fh), whose count is left in V0; SP, RA and the callee-saved
+    /// registers are kept.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static void func_800EA7A0(CpuContext c, IMemory m)
+    {
+        ExecutionTrace.Enter(0x800EA7A0u);
+        c.T2 = 0xA0u;
+        c.T1 = 0x3Fu;
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.T2);
+    }
 }

@@ -1,4 +1,5 @@
 using RecompOne.Runtime;
+using RecompOne.Runtime.Bios;
 using RecompOne.Runtime.Sdk;
 using Xunit;
 
@@ -78,6 +79,23 @@ public class DeviceTests
         Assert.Equal(30740u, t.Call(0x800E_AC84, clut, 320, 480));
         t.Call(0x800E_E228, back, 336, 480, 8);         // StoreImage of 8 pixels from x = 336, then DrawSync
         for (uint i = 0; i < 8; i++) Assert.Equal(t.M.ReadU16(clut + 2 * (16 + i)), t.M.ReadU16(back + 2 * i));
+    }
+
+    [Fact]
+    public void DumpStreamChosenAmongOpenedFontStreamsSetsThePrintPointerSetDispMaskReportsThrough()
+    {
+        var t = new Machine();
+        LibGpuData(t);
+        t.Call(0x800E_A100, 960, 256);                  // FntLoad: empties the stream table and its count
+        Words(t, t.C.SP + 16, 0, 64);                   // FntOpen's stack arguments: no tile, 64 characters
+        Assert.Equal(0u, t.Call(0x800E_A1A4, 16, 16, 256, 200));
+        Assert.Equal(1u, t.Call(0x800E_A1A4, 16, 120, 256, 100));
+        t.Call(0x800E_A0C0, 1);                         // SetDumpFnt(1): within the count, so 0x8016BB9C = 0x800EA7A0
+        t.M.WriteU8(0x8016_BBA2, 2);                    // the library's report level
+        t.WriteString(0x800D_E600, "mask %d\n");       // stands for the format SetDispMask passes
+        Bios.Output.Clear();
+        t.Call(0x800E_7890, 1);                         // SetDispMask(1) reports through the print pointer
+        Assert.Equal("mask 1\n", Bios.Output.ToString());
     }
 
     [Fact]
