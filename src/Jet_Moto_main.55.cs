@@ -244,9 +244,9 @@ public static partial class Jet_Moto_main
         if (Pgxp.CpuTracking) PgxpCpu.Move(5, 0, c.A1);
         c.A2 = unchecked((uint)((int)0 | 0));
         if (Pgxp.CpuTracking) PgxpCpu.Move(6, 0, c.A2);
-        c.At = 0x80170000u;
+        c.At = 0x801D0000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
-        // Keeps the low 16 bits of the LoadClut result at 0x801725DC.
+        // Keeps the low 16 bits of the LoadClut result at 0x801D25DC.
         ps.WriteU16(unchecked((uint)((int)c.At + (int)unchecked((short)(0x25dc)))), unchecked((ushort)(c.V0)));
         if (Pgxp.CpuTracking) PgxpCpu.Sh(2, unchecked((uint)((int)c.At + (int)unchecked((short)(0x25dc)))), c.V0);
         // The fifth to seventh arguments of LoadTPage go in stack slots SP+16, 20 and 24: the
@@ -269,9 +269,9 @@ public static partial class Jet_Moto_main
         { uint orig_a0 = c.A0; c.A0 = c.A0 + unchecked((uint)(-17216)); if (Pgxp.CpuTracking) PgxpCpu.Addi(4, 4, unchecked((short)(-17216)), c.A0, orig_a0); }
         c.A1 = unchecked((uint)((int)0 | 0));
         if (Pgxp.CpuTracking) PgxpCpu.Move(5, 0, c.A1);
-        c.At = 0x80170000u;
+        c.At = 0x801D0000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
-        // Keeps the low 16 bits of the LoadTPage result at 0x801725D8.
+        // Keeps the low 16 bits of the LoadTPage result at 0x801D25D8.
         ps.WriteU16(unchecked((uint)((int)c.At + (int)unchecked((short)(0x25d8)))), unchecked((ushort)(c.V0)));
         if (Pgxp.CpuTracking) PgxpCpu.Sh(2, unchecked((uint)((int)c.At + (int)unchecked((short)(0x25d8)))), c.V0);
         c.At = 0x80170000u;

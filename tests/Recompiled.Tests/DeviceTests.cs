@@ -90,6 +90,7 @@ public class DeviceTests
         Words(t, t.C.SP + 16, 0, 64);                   // FntOpen's stack arguments: no tile, 64 characters
         Assert.Equal(0u, t.Call(0x800E_A1A4, 16, 16, 256, 200));
         Assert.Equal(1u, t.Call(0x800E_A1A4, 16, 120, 256, 100));
+        Assert.Equal(384 << 6 | 960 >> 4, t.M.ReadU16(0x801C_E5D8 + 14));  // stream 0's first glyph has FntLoad's CLUT (at y + 128)
         t.Call(0x800E_A0C0, 1);                         // SetDumpFnt(1): within the count, so 0x8016BB9C = 0x800EA7A0
         t.M.WriteU8(0x8016_BBA2, 2);                    // the library's report level
         t.WriteString(0x800D_E600, "mask %d\n");       // stands for the format SetDispMask passes
