@@ -47,10 +47,10 @@ namespace Recompiled
                 // Each PgxpCpu call mirrors the operation just before it while tracking is on.
                 // Keep every pair together and in order.
                 if (Pgxp.CpuTracking) { PgxpCpu.Addi((byte)29, (byte)29, (short)-24, c.SP, temp_v0); }
-                c.V0 = 0x800E0000u;
+                c.V0 = 0x80170000u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Lui((byte)2, c.V0); }
                 temp_v0_2 = c.V0;
-                // 0x800E0000 - 0x45BC = 0x800DBA44, the slot that holds the mode from A2.
+                // 0x80170000 - 0x45BC = 0x8016BA44, the slot that holds the mode from A2.
                 c.V0 = c.V0 - 0x45BCu;
                 if (Pgxp.CpuTracking) { PgxpCpu.Addi((byte)2, (byte)2, (short)-17852, c.V0, temp_v0_2); }
                 mem.WriteU32(c.SP + 0x10u, c.RA);
@@ -66,7 +66,7 @@ namespace Recompiled
                 temp_v1 = c.V0 & 0x30u;
                 c.V1 = temp_v1;
                 if (Pgxp.CpuTracking) { PgxpCpu.Andi((byte)3, (byte)2, (ushort)48, c.V1, temp_v0_4); }
-                // Bits 0x30 clear: the speed word at 0x800E0000 - 0x45B8 becomes 0x200.
+                // Bits 0x30 clear: the speed word at 0x80170000 - 0x45B8 becomes 0x200.
                 if (c.V1 == 0u)
                 {
                     temp_a1 = 0u;
@@ -75,7 +75,7 @@ namespace Recompiled
                     uint empty_25 = 0;
                     c.V0 = empty_25 | 0x200u;
                     if (Pgxp.CpuTracking) { PgxpCpu.Ori((byte)2, (byte)0, (ushort)512, c.V0, empty_25); }
-                    c.At = 0x800E0000u;
+                    c.At = 0x80170000u;
                     if (Pgxp.CpuTracking) { PgxpCpu.Lui((byte)1, c.At); }
                     mem.WriteU32(c.At - 0x45B8u, c.V0);
                     if (Pgxp.CpuTracking) { PgxpCpu.Sw((byte)2, c.At - 0x45B8u, c.V0); }
@@ -92,7 +92,7 @@ namespace Recompiled
                         temp_a3 = 0u;
                         c.V0 = (0x249u | (temp_a3 & 0xFFFFu));
                         if (Pgxp.CpuTracking) { PgxpCpu.Ori((byte)2, (byte)0, (ushort)585, c.V0, temp_a3); }
-                        c.At = 0x800E0000u;
+                        c.At = 0x80170000u;
                         if (Pgxp.CpuTracking) { PgxpCpu.Lui((byte)1, c.At); }
                         mem.WriteU32(c.At - 0x45B8u, c.V0);
                         if (Pgxp.CpuTracking) { PgxpCpu.Sw((byte)2, c.At - 0x45B8u, c.V0); }
@@ -105,7 +105,7 @@ namespace Recompiled
                         uint empty_20 = 0;
                         c.V0 = empty_20 | 0x246u;
                         if (Pgxp.CpuTracking) { PgxpCpu.Ori((byte)2, (byte)0, (ushort)582, c.V0, empty_20); }
-                        c.V1 = 0x800E0000u;
+                        c.V1 = 0x80170000u;
                         if (Pgxp.CpuTracking) { PgxpCpu.Lui((byte)3, c.V1); }
                         temp_v1_2 = c.V1;
                         c.V1 = c.V1 - 0x45B8u;
@@ -115,7 +115,7 @@ namespace Recompiled
                     }
                 }
                 {
-                    c.V0 = 0x800E0000u;
+                    c.V0 = 0x80170000u;
                     if (Pgxp.CpuTracking) { PgxpCpu.Lui((byte)2, c.V0); }
                     temp_v0_5 = c.V0;
                     c.V0 = c.V0 - 0x45C4u;
@@ -124,21 +124,21 @@ namespace Recompiled
                     // loads.
                     mem.WriteU32(c.V0, c.A0);
                     if (Pgxp.CpuTracking) { PgxpCpu.Sw((byte)4, c.V0, c.A0); }
-                    c.A0 = 0x800E0000u;
+                    c.A0 = 0x80170000u;
                     if (Pgxp.CpuTracking) { PgxpCpu.Lui((byte)4, c.A0); }
                     temp_a0 = c.A0 - 0x48ACu;
                     c.A0 = mem.ReadU32(temp_a0) + 0;
                     if (Pgxp.CpuTracking) { PgxpCpu.Lw((byte)4, temp_a0, c.A0); }
-                    c.At = 0x800E0000u;
+                    c.At = 0x80170000u;
                     if (Pgxp.CpuTracking) { PgxpCpu.Lui((byte)1, c.At); }
                     mem.WriteU32(c.At - 0x45C8u, c.A1);
                     if (Pgxp.CpuTracking) { PgxpCpu.Sw((byte)5, c.At - 0x45C8u, c.A1); }
-                    c.A1 = 0x800E0000u;
+                    c.A1 = 0x80170000u;
                     if (Pgxp.CpuTracking) { PgxpCpu.Lui((byte)5, c.A1); }
                     temp_a1_2 = c.A1 - 0x48A8u;
                     c.A1 = mem.ReadU32(temp_a1_2) + 0;
                     if (Pgxp.CpuTracking) { PgxpCpu.Lw((byte)5, temp_a1_2, c.A1); }
-                    c.V1 = 0x800E0000u;
+                    c.V1 = 0x80170000u;
                     if (Pgxp.CpuTracking) { PgxpCpu.Lui((byte)3, c.V1); }
                     temp_v1_6 = c.V1 - 0x489Cu;
                     c.V1 = mem.ReadU32(temp_v1_6) + 0;
@@ -146,27 +146,27 @@ namespace Recompiled
                     uint empty_20 = 0;
                     c.V0 = empty_20 | 8u;
                     if (Pgxp.CpuTracking) { PgxpCpu.Ori((byte)2, (byte)0, (ushort)8, c.V0, empty_20); }
-                    c.At = 0x800E0000u;
+                    c.At = 0x80170000u;
                     if (Pgxp.CpuTracking) { PgxpCpu.Lui((byte)1, c.At); }
-                    // The slot at 0x800E0000 - 0x45CC is set to 8 on every call, whatever the
+                    // The slot at 0x80170000 - 0x45CC is set to 8 on every call, whatever the
                     // mode.
                     mem.WriteU32(c.At - 0x45CCu, c.V0);
                     if (Pgxp.CpuTracking) { PgxpCpu.Sw((byte)2, c.At - 0x45CCu, c.V0); }
                     temp_v1_3 = c.V1;
                     c.V1 = c.V1 & 0xE0u;
                     if (Pgxp.CpuTracking) { PgxpCpu.Andi((byte)3, (byte)3, (ushort)224, c.V1, temp_v1_3); }
-                    c.At = 0x800E0000u;
+                    c.At = 0x80170000u;
                     if (Pgxp.CpuTracking) { PgxpCpu.Lui((byte)1, c.At); }
-                    // Copies the words read from 0x800E0000 - 0x48AC and - 0x48A8 into 0x800E0000
+                    // Copies the words read from 0x80170000 - 0x48AC and - 0x48A8 into 0x80170000
                     // - 0x45AC and - 0x45A8.
                     mem.WriteU32(c.At - 0x45ACu, c.A0);
                     if (Pgxp.CpuTracking) { PgxpCpu.Sw((byte)4, c.At - 0x45ACu, c.A0); }
-                    c.At = 0x800E0000u;
+                    c.At = 0x80170000u;
                     if (Pgxp.CpuTracking) { PgxpCpu.Lui((byte)1, c.At); }
                     mem.WriteU32(c.At - 0x45A8u, c.A1);
                     if (Pgxp.CpuTracking) { PgxpCpu.Sw((byte)5, c.At - 0x45A8u, c.A1); }
                     // The drive command goes out only when any of bits 0xE0 are set in the word at
-                    // 0x800E0000 - 0x489C. Otherwise no call is made.
+                    // 0x80170000 - 0x489C. Otherwise no call is made.
                     if (c.V1 == 0u)
                     {
                         uint empty_23 = 0;

@@ -17,12 +17,12 @@ public static partial class Jet_Moto_main
         // m must be a PSMemory; any other IMemory makes this cast throw InvalidCastException.
         PSMemory mem = (PSMemory)m;
         ExecutionTrace.Enter(0x800E4944);
-        c.V1 = 0x80150000;
+        c.V1 = 0x80170000;
         // Each tracker call copies the operation beside it, using register numbers 1 = At, 2 = V0,
         // 3 = V1 and 29 = SP. It must stay next to that operation.
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(3, c.V1); }
         {
-            // 0x80150000 - 17896 = 0x8014BA18. The word there is a pointer, and 1 is written to
+            // 0x80170000 - 17896 = 0x8016BA18. The word there is a pointer, and 1 is written to
             // the byte it points at.
             uint ea = c.V1 - 17896;
             c.V1 = mem.ReadU32(ea);
@@ -35,7 +35,7 @@ public static partial class Jet_Moto_main
         }
         mem.WriteU8(c.V1, (byte)c.V0);
         if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.V1, c.V0); }
-        c.V0 = 0x80150000;
+        c.V0 = 0x80170000;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(2, c.V0); }
         {
             uint ea = c.V0 - 17884;
@@ -70,7 +70,7 @@ public static partial class Jet_Moto_main
                 if (Pgxp.CpuTracking) { PgxpCpu.Ori(4, 0, 1, c.A0, _imm); }
             }
             // The loop has no pass limit and ends only when those three bits read back as zero.
-            // Each pass writes 1 again, then 7 through the pointers at 0x8014BA24 and 0x8014BA20,
+            // Each pass writes 1 again, then 7 through the pointers at 0x8016BA24 and 0x8016BA20,
             // then reads the byte again.
             do
             {
@@ -78,7 +78,7 @@ public static partial class Jet_Moto_main
                 // Interrupts are polled on every pass, so they keep being handled while this
                 // waits.
                 Interrupts.Poll(c, mem);
-                c.V0 = 0x80150000;
+                c.V0 = 0x80170000;
                 if (Pgxp.CpuTracking) { PgxpCpu.Lui(2, c.V0); }
                 {
                     uint ea = c.V0 - 17896;
@@ -87,7 +87,7 @@ public static partial class Jet_Moto_main
                 }
                 mem.WriteU8(c.V0, (byte)c.A0);
                 if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.V0, c.A0); }
-                c.V0 = 0x80150000;
+                c.V0 = 0x80170000;
                 if (Pgxp.CpuTracking) { PgxpCpu.Lui(2, c.V0); }
                 {
                     uint ea = c.V0 - 17884;
@@ -96,7 +96,7 @@ public static partial class Jet_Moto_main
                 }
                 mem.WriteU8(c.V0, (byte)c.V1);
                 if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.V0, c.V1); }
-                c.V0 = 0x80150000;
+                c.V0 = 0x80170000;
                 if (Pgxp.CpuTracking) { PgxpCpu.Lui(2, c.V0); }
                 {
                     uint ea = c.V0 - 17888;
@@ -105,7 +105,7 @@ public static partial class Jet_Moto_main
                 }
                 mem.WriteU8(c.V0, (byte)c.V1);
                 if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.V0, c.V1); }
-                c.V0 = 0x80150000;
+                c.V0 = 0x80170000;
                 if (Pgxp.CpuTracking) { PgxpCpu.Lui(2, c.V0); }
                 {
                     uint ea = c.V0 - 17884;
@@ -121,31 +121,31 @@ public static partial class Jet_Moto_main
                 }
             } while (c.V0 != 0u);
         }
-        c.At = 0x80150000;
+        c.At = 0x80170000;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(1, c.At); }
-        // 0x80150000 - 17870 = 0x8014BA32. This byte is cleared and then read back, and 0x8014BA31
+        // 0x80170000 - 17870 = 0x8016BA32. This byte is cleared and then read back, and 0x8016BA31
         // gets whatever that read returns.
         mem.WriteU8(c.At - 17870, (byte)c.Zero);
         if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.At - 17870, c.Zero); }
-        c.V1 = 0x80150000;
+        c.V1 = 0x80170000;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(3, c.V1); }
         c.V1 = mem.ReadU8(c.V1 - 17870);
         if (Pgxp.CpuTracking) { PgxpCpu.Invalidate(3); }
-        c.V0 = 0x80150000;
+        c.V0 = 0x80170000;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(2, c.V0); }
         {
             uint __prev = c.V0;
             c.V0 = c.V0 - 17871;
             if (Pgxp.CpuTracking) { PgxpCpu.Addi(2, 2, -17871, c.V0, __prev); }
         }
-        c.At = 0x80150000;
+        c.At = 0x80170000;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(1, c.At); }
-        // 0x8014B774 is cleared between the read above and the copy below.
+        // 0x8016B774 is cleared between the read above and the copy below.
         mem.WriteU8(c.At - 18572, (byte)c.Zero);
         if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.At - 18572, c.Zero); }
         mem.WriteU8(c.V0, (byte)c.V1);
         if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.V0, c.V1); }
-        c.V1 = 0x80150000;
+        c.V1 = 0x80170000;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(3, c.V1); }
         {
             uint ea = c.V1 - 17896;
@@ -157,16 +157,16 @@ public static partial class Jet_Moto_main
             c.V0 = (uint)((_imm | 2u) & 0xFFFFFFFFu);
             if (Pgxp.CpuTracking) { PgxpCpu.Ori(2, 0, 2, c.V0, _imm); }
         }
-        c.At = 0x80150000;
+        c.At = 0x80170000;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(1, c.At); }
-        // 0x8014BA30 (0x80150000 - 17872) is written directly, not through a stored pointer.
+        // 0x8016BA30 (0x80170000 - 17872) is written directly, not through a stored pointer.
         mem.WriteU8(c.At - 17872, (byte)c.V0);
         if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.At - 17872, c.V0); }
-        // This puts 0 behind the 0x8014BA18 pointer, replacing the 1 written at entry, before the
+        // This puts 0 behind the 0x8016BA18 pointer, replacing the 1 written at entry, before the
         // last two writes.
         mem.WriteU8(c.V1, (byte)c.Zero);
         if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.V1, c.Zero); }
-        c.V0 = 0x80150000;
+        c.V0 = 0x80170000;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(2, c.V0); }
         {
             uint ea = c.V0 - 17884;
@@ -175,7 +175,7 @@ public static partial class Jet_Moto_main
         }
         mem.WriteU8(c.V0, (byte)c.Zero);
         if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.V0, c.Zero); }
-        c.V1 = 0x80150000;
+        c.V1 = 0x80170000;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(3, c.V1); }
         {
             uint ea = c.V1 - 17880;
@@ -187,20 +187,20 @@ public static partial class Jet_Moto_main
             c.V0 = (uint)((_imm | 4901u) & 0xFFFFFFFFu);
             if (Pgxp.CpuTracking) { PgxpCpu.Ori(2, 0, 4901, c.V0, _imm); }
         }
-        // This is a full 32-bit store through the pointer at 0x8014BA28, unlike the byte stores
+        // This is a full 32-bit store through the pointer at 0x8016BA28, unlike the byte stores
         // above.
         mem.WriteU32(c.V1, c.V0);
         if (Pgxp.CpuTracking) { PgxpCpu.Sw(2, c.V1, c.V0); }
     }
     /// <summary>
-    /// Fills volume fields in the block pointed to by the word at 0x8014BA2C, then sends four local
+    /// Fills volume fields in the block pointed to by the word at 0x8016BA2C, then sends four local
     /// bytes through the stored pointers.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void CD_initvol(CpuContext c, IMemory m) {
         PSMemory mem = (PSMemory)m;
         ExecutionTrace.Enter(0x800E4A2C);
-        c.V1 = 0x80150000;
+        c.V1 = 0x80170000;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(3, c.V1); }
         {
             uint ea = c.V1 - 17876;
@@ -234,7 +234,7 @@ public static partial class Jet_Moto_main
                 if (Pgxp.CpuTracking) { PgxpCpu.Sh(2, c.V1 + 384, c.V0); }
                 mem.WriteU16(c.V1 + 386, (ushort)c.V0);
                 if (Pgxp.CpuTracking) { PgxpCpu.Sh(2, c.V1 + 386, c.V0); }
-                c.V1 = 0x80150000;
+                c.V1 = 0x80170000;
                 if (Pgxp.CpuTracking) { PgxpCpu.Lui(3, c.V1); }
                 {
                     uint ea = c.V1 - 17876;
@@ -260,7 +260,7 @@ public static partial class Jet_Moto_main
         }
         mem.WriteU16(c.V1 + 426, (ushort)c.V0);
         if (Pgxp.CpuTracking) { PgxpCpu.Sh(2, c.V1 + 426, c.V0); }
-        c.V1 = 0x80150000;
+        c.V1 = 0x80170000;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(3, c.V1); }
         {
             uint ea = c.V1 - 17896;
@@ -286,11 +286,11 @@ public static partial class Jet_Moto_main
         if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.SP + 3, c.Zero); }
         mem.WriteU8(c.SP + 1, (byte)c.Zero);
         if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.SP + 1, c.Zero); }
-        // 2 through 0x8014BA18 comes before the two writes that follow it, and 3 comes before the
+        // 2 through 0x8016BA18 comes before the two writes that follow it, and 3 comes before the
         // next two. Keep each value ahead of its pair.
         mem.WriteU8(c.V1, (byte)c.V0);
         if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.V1, c.V0); }
-        c.V1 = 0x80150000;
+        c.V1 = 0x80170000;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(3, c.V1); }
         {
             uint ea = c.V1 - 17888;
@@ -301,7 +301,7 @@ public static partial class Jet_Moto_main
         if (Pgxp.CpuTracking) { PgxpCpu.Invalidate(2); }
         mem.WriteU8(c.V1, (byte)c.V0);
         if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.V1, c.V0); }
-        c.V1 = 0x80150000;
+        c.V1 = 0x80170000;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(3, c.V1); }
         {
             uint ea = c.V1 - 17884;
@@ -312,7 +312,7 @@ public static partial class Jet_Moto_main
         if (Pgxp.CpuTracking) { PgxpCpu.Invalidate(2); }
         mem.WriteU8(c.V1, (byte)c.V0);
         if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.V1, c.V0); }
-        c.V1 = 0x80150000;
+        c.V1 = 0x80170000;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(3, c.V1); }
         {
             uint ea = c.V1 - 17896;
@@ -326,7 +326,7 @@ public static partial class Jet_Moto_main
         }
         mem.WriteU8(c.V1, (byte)c.V0);
         if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.V1, c.V0); }
-        c.V1 = 0x80150000;
+        c.V1 = 0x80170000;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(3, c.V1); }
         {
             uint ea = c.V1 - 17892;
@@ -337,7 +337,7 @@ public static partial class Jet_Moto_main
         if (Pgxp.CpuTracking) { PgxpCpu.Invalidate(2); }
         mem.WriteU8(c.V1, (byte)c.V0);
         if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.V1, c.V0); }
-        c.V1 = 0x80150000;
+        c.V1 = 0x80170000;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(3, c.V1); }
         {
             uint ea = c.V1 - 17888;
@@ -348,7 +348,7 @@ public static partial class Jet_Moto_main
         if (Pgxp.CpuTracking) { PgxpCpu.Invalidate(2); }
         mem.WriteU8(c.V1, (byte)c.V0);
         if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.V1, c.V0); }
-        c.V1 = 0x80150000;
+        c.V1 = 0x80170000;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(3, c.V1); }
         {
             uint ea = c.V1 - 17884;
@@ -360,7 +360,7 @@ public static partial class Jet_Moto_main
             c.V0 = (uint)((_imm | 32u) & 0xFFFFFFFFu);
             if (Pgxp.CpuTracking) { PgxpCpu.Ori(2, 0, 32, c.V0, _imm); }
         }
-        // 32 through the 0x8014BA24 pointer is the last hardware write.
+        // 32 through the 0x8016BA24 pointer is the last hardware write.
         mem.WriteU8(c.V1, (byte)c.V0);
         if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.V1, c.V0); }
         // V0 is left at 0 as the return value.

@@ -1,6 +1,8 @@
 using System;
 using System.Threading;
+using RecompOne.Runtime;
 using RecompOne.Runtime.Cdrom;
+using RecompOne.Runtime.Sdk;
 using Xunit;
 
 namespace Recompiled.Tests;
@@ -96,6 +98,39 @@ public sealed class DiscTests : IDisposable
             Assert.All(t.Read(data, 2016), b => Assert.Equal(frame * 16 + 1, b));
             Assert.All(t.Read(data + 2016, 2016), b => Assert.Equal(frame * 16 + 2, b));
         }
+    }
+
+    [Fact]
+    public void DriveReadGivesTheCallersCallbacksBackAfterItsLastSector()
+    {
+        const uint SyncSlot = 0x8016_B754u, ReadySlot = 0x8016_B758u, Sync = 0x800E_DF94u, Ready = 0x800E_DFCCu;
+        // The library's register pointers are executable data (zero on the stand-in): at 0x8016BA18
+        // the drive's four ports and COM_DELAY, at 0x8016BA7C the CD delay/size register, DPCR and
+        // DMA channel 3's address, block and control registers.
+        uint[] drive = { 0x1F80_1800, 0x1F80_1801, 0x1F80_1802, 0x1F80_1803, 0x1F80_1020 },
+            dma = { 0x1F80_1018, 0x1F80_10F0, 0x1F80_10B0, 0x1F80_10B4, 0x1F80_10B8 };
+        for (uint i = 0; i < 5; i++)
+        {
+            t.M.WriteU32(0x8016_BA18u + i * 4, drive[i]);
+            t.M.WriteU32(0x8016_BA7Cu + i * 4, dma[i]);
+        }
+        // The caller's sync and ready callbacks: two of the game's functions, neither runs here.
+        t.M.WriteU32(SyncSlot, Sync);
+        t.M.WriteU32(ReadySlot, Ready);
+        // func_800E521C(buffer, sectors, mode) keeps the caller's callbacks and its retry count for
+        // func_800E4EA0, which sends ReadN and puts the sector handler 0x800E5908 in the ready slot.
+        Assert.Equal(0u, t.Call(0x800E_521Cu, Buffer, 1, 0));
+        Assert.Equal(0x800E_5908u, t.M.ReadU32(ReadySlot));
+        Assert.Equal(0u, t.M.ReadU32(SyncSlot));
+        // The drive's data-ready interrupt runs the handler. After the last sector it puts the kept
+        // callbacks back and pauses; the stand-in drive never answers, so the pause times out and
+        // func_800E4944 resets the drive. A reset still running after 10 s of the clock fails.
+        bool done = false;
+        Interrupts.Schedule(Interrupts.CpuClock * 10, (_, _) => Assert.True(done, "The drive reset did not end."));
+        t.Call(t.M.ReadU32(ReadySlot), LibCd.DataReady, 0);
+        done = true;
+        Assert.Equal(Sync, t.M.ReadU32(SyncSlot));
+        Assert.Equal(Ready, t.M.ReadU32(ReadySlot));
     }
 
     /// <summary>Calls a function whose wait loop may never end; after the limit the disc is taken
