@@ -54,7 +54,7 @@ namespace Recompiled
       }
       
       /// <summary>
-      /// Resets the record at 0x800ECBF0 (0x800F0000 - 0x3410) and the word at A3. It then queries
+      /// Resets the record at 0x801DCBF0 (0x801E0000 - 0x3410) and the word at A3. It then queries
       /// through func_800FB298 with the caller's A0-A3 still unchanged. The record is filled
       /// through func_8010DC5C only when word 0x11C of the returned object is nonzero. Returns the
       /// record address in V0.
@@ -82,8 +82,8 @@ namespace Recompiled
       //  sw          $s1, 0x14($sp)
          mem.WriteU32(c.SP + 0x14, (c.S1));
          if (Pgxp.CpuTracking) PgxpCpu.Sw(17, c.SP + 0x14, c.S1);
-      //  lui         $s1, 0x800F
-         c.S1 = 0x800F0000;
+      //  lui         $s1, 0x801E
+         c.S1 = 0x801E0000;
          if (Pgxp.CpuTracking) PgxpCpu.Lui(17, c.S1);
       //  addiu       $s1, $s1, -0x3410
          var _before_17 = c.S1;
@@ -101,20 +101,20 @@ namespace Recompiled
       //  sw          $zero, 0x0($s1)
          mem.WriteU32(c.S1, (0));
          if (Pgxp.CpuTracking) PgxpCpu.Sw(0, c.S1, 0);
-      //  lui         $at, 0x800F
-         c.At = 0x800F0000;
+      //  lui         $at, 0x801E
+         c.At = 0x801E0000;
          if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
       //  sh          $v0, -0x3408($at)
          mem.WriteU16(c.At - 0x3408, (ushort)(c.V0));
          if (Pgxp.CpuTracking) PgxpCpu.Sh(2, c.At - 0x3408, c.V0);
-      //  lui         $at, 0x800F
-         c.At = 0x800F0000;
+      //  lui         $at, 0x801E
+         c.At = 0x801E0000;
          if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
       //  sh          $v0, -0x3406($at)
          mem.WriteU16(c.At - 0x3406, (ushort)(c.V0));
          if (Pgxp.CpuTracking) PgxpCpu.Sh(2, c.At - 0x3406, c.V0);
-      //  lui         $at, 0x800F
-         c.At = 0x800F0000;
+      //  lui         $at, 0x801E
+         c.At = 0x801E0000;
          if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
       //  sw          $zero, -0x3400($at)
          mem.WriteU32(c.At - 0x3400, (0));
@@ -169,8 +169,8 @@ namespace Recompiled
                  if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.S3, c.V0);
              }
          }
-      //  lui         $v0, 0x800F
-         c.V0 = 0x800F0000;
+      //  lui         $v0, 0x801E
+         c.V0 = 0x801E0000;
          // V0 is rebuilt because the calls overwrote it, and callers get the record address back.
          if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
       //  addiu       $v0, $v0, -0x3410

@@ -12,7 +12,7 @@ namespace Recompiled
         /// <summary>
         /// Applies the record at A0 to all thirty racer slots, but only when the record's byte 0 is
         /// 3 and the record differs from the pointer cached at GP+1964. Slots are 388 bytes apart,
-        /// and the first starts at 0x80130000 - 4380 = 0x8012EEE4.
+        /// and the first starts at 0x801E0000 - 4380 = 0x801DEEE4.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8012F76C(CpuContext c, IMemory m)
@@ -61,9 +61,9 @@ namespace Recompiled
                 {
                     c.S3 = 0;
                     if (Pgxp.CpuTracking) PgxpCpu.Move(19, 0, c.S3);
-                    // S2 walks slot offset 36, the destination of the word copy. 0x80130000 - 4344
-                    // = 0x8012EF08, which is 36 bytes past the first slot.
-                    c.S2 = 0x80130000;
+                    // S2 walks slot offset 36, the destination of the word copy. 0x801E0000 - 4344
+                    // = 0x801DEF08, which is 36 bytes past the first slot.
+                    c.S2 = 0x801E0000;
                     if (Pgxp.CpuTracking) PgxpCpu.Lui(18, c.S2);
                     uint tV = c.S2;
                     c.S2 = (c.S2 - 4344);
@@ -84,7 +84,7 @@ namespace Recompiled
                         // which grows 388 per slot), A1 = record and A2 = 9. Loop state lives in
                         // S0–S3 because the MIPS convention has the callee preserve those. A and V
                         // registers are rebuilt after the call.
-                        c.A0 = 0x80130000;
+                        c.A0 = 0x801E0000;
                         if (Pgxp.CpuTracking) PgxpCpu.Lui(4, c.A0);
                         uint tW = c.A0;
                         c.A0 = (c.A0 - 4380);
@@ -101,7 +101,7 @@ namespace Recompiled
                         c.RA = 0x8012F7D8;
                         if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
                         func_800F0090(c, m);
-                        c.At = 0x80130000;
+                        c.At = 0x801E0000;
                         if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                         uint ta = c.At;
                         uint tb = c.S1;
@@ -118,7 +118,7 @@ namespace Recompiled
                         uint tc = c.V0;
                         c.V0 = (c.V0 - 1);
                         if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 2, -1, c.V0, tc);
-                        c.At = 0x80130000;
+                        c.At = 0x801E0000;
                         if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                         uint td = c.At;
                         uint te = c.S1;
@@ -235,7 +235,7 @@ namespace Recompiled
         }
 
         /// <summary>
-        /// Scans thirty 388-byte slots from 0x80130000 - 4612 = 0x8012EDFC. It returns in V0 the
+        /// Scans thirty 388-byte slots from 0x801E0000 - 4612 = 0x801DEDFC. It returns in V0 the
         /// first slot whose pointer at +144 is zero or points to an object with byte 7 zero, or 0
         /// if no slot qualifies.
         /// </summary>
@@ -244,7 +244,7 @@ namespace Recompiled
         {
             PSMemory d = (PSMemory)m;
             ExecutionTrace.Enter(0x8012F884);
-            c.V1 = 0x80130000;
+            c.V1 = 0x801E0000;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
             uint ug = c.V1;
             c.V1 = (c.V1 - 4612);
@@ -317,7 +317,7 @@ namespace Recompiled
         {
             PSMemory d = (PSMemory)m;
             ExecutionTrace.Enter(0x8012F8D8);
-            c.V1 = 0x80130000;
+            c.V1 = 0x801E0000;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
             uint up = c.V1;
             c.V1 = (c.V1 - 4612);

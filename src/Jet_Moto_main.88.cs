@@ -7,7 +7,7 @@ namespace Recompiled;
 
 public static partial class Jet_Moto_main {
     /// <summary>
-    /// Clears the table at 0x800F25F8 and then the one at 0x800F26F8 by passing (base, 0, 256) to
+    /// Clears the table at 0x801D25F8 and then the one at 0x801D26F8 by passing (base, 0, 256) to
     /// func_800EAB88 for each, then calls func_800EF020. V0 is always 1 on return.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -27,10 +27,10 @@ public static partial class Jet_Moto_main {
         t0 = c.SP + 16;
         r.WriteU32(t0, c.RA);
         if (Pgxp.CpuTracking) PgxpCpu.Sw(31, t0, c.RA);
-        c.A0 = 0x800F0000;
+        c.A0 = 0x801D0000;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(4, c.A0);
         t0 = c.A0;
-        // 0x800F0000 + 9720 = 0x800F25F8 is the first table's base.
+        // 0x801D0000 + 9720 = 0x801D25F8 is the first table's base.
         c.A0 = c.A0 + 9720;
         if (Pgxp.CpuTracking) PgxpCpu.Addi(4, 4, unchecked((short)(9720)), c.A0, t0);
         c.A1 = 0x00000000;
@@ -41,10 +41,10 @@ public static partial class Jet_Moto_main {
         c.RA = 0x800EEB80;
         if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
         func_800EAB88(c, m);
-        c.A0 = 0x800F0000;
+        c.A0 = 0x801D0000;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(4, c.A0);
         t2 = c.A0;
-        // 0x800F0000 + 9976 = 0x800F26F8, exactly 256 bytes past the first base, so the two tables
+        // 0x801D0000 + 9976 = 0x801D26F8, exactly 256 bytes past the first base, so the two tables
         // sit back to back.
         c.A0 = c.A0 + 9976;
         if (Pgxp.CpuTracking) PgxpCpu.Addi(4, 4, unchecked((short)(9976)), c.A0, t2);
@@ -86,7 +86,7 @@ public static partial class Jet_Moto_main {
         // address before the base.
         c.A2 = c.A2 << 16;
         if (Pgxp.CpuTracking) PgxpCpu.Sll(6, 6, 16, c.A2, t7);
-        c.V0 = 0x800F0000;
+        c.V0 = 0x801D0000;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
         t7 = c.V0;
         c.V0 = c.V0 + 9720;
@@ -126,7 +126,7 @@ public static partial class Jet_Moto_main {
         var t0 = c.A1;
         c.A1 = c.A1 << 16;
         if (Pgxp.CpuTracking) PgxpCpu.Sll(5, 5, 16, c.A1, t0);
-        c.V0 = 0x800F0000;
+        c.V0 = 0x801D0000;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
         t0 = c.V0;
         c.V0 = c.V0 + 9720;
@@ -173,7 +173,7 @@ public static partial class Jet_Moto_main {
         var t1 = c.A0;
         c.A0 = (uint)((int)c.A0 >> 9);
         if (Pgxp.CpuTracking) PgxpCpu.Sra(4, 4, 9, c.A0, t1);
-        c.V0 = 0x800F0000;
+        c.V0 = 0x801D0000;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
         t0 = c.V0;
         c.V0 = c.V0 + 9720;
@@ -199,7 +199,7 @@ public static partial class Jet_Moto_main {
     }
 
     /// <summary>
-    /// Same as func_800EEBFC but on the second table at 0x800F26F8.
+    /// Same as func_800EEBFC but on the second table at 0x801D26F8.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void func_800EEC34(CpuContext c, IMemory m) {
@@ -220,7 +220,7 @@ public static partial class Jet_Moto_main {
         var t1 = c.A0;
         c.A0 = (uint)((int)c.A0 >> 9);
         if (Pgxp.CpuTracking) PgxpCpu.Sra(4, 4, 9, c.A0, t1);
-        c.V0 = 0x800F0000;
+        c.V0 = 0x801D0000;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
         t0 = c.V0;
         c.V0 = c.V0 + 9976;
@@ -307,7 +307,7 @@ public static partial class Jet_Moto_main {
         var t7 = c.A2;
         c.A2 = c.A2 << 16;
         if (Pgxp.CpuTracking) PgxpCpu.Sll(6, 6, 16, c.A2, t7);
-        c.V0 = 0x800F0000;
+        c.V0 = 0x801D0000;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
         t7 = c.V0;
         c.V0 = c.V0 + 9976;
@@ -343,7 +343,7 @@ public static partial class Jet_Moto_main {
         var t0 = c.A1;
         c.A1 = c.A1 << 16;
         if (Pgxp.CpuTracking) PgxpCpu.Sll(5, 5, 16, c.A1, t0);
-        c.V0 = 0x800F0000;
+        c.V0 = 0x801D0000;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
         t0 = c.V0;
         c.V0 = c.V0 + 9976;

@@ -40,18 +40,18 @@ namespace Recompiled {
                 // gives 792. S0 keeps this offset across the three calls below.
                 c.S0 = (uint)((uint)c.V0 << 3);
                 if (Pgxp.CpuTracking) { PgxpCpu.Sll(16, 2, 3, c.S0, c.V0); }
-                c.At = 0x80150000u;
+                c.At = 0x801E0000u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Lui(1, c.At); }
                 c.At = (uint)(c.At + c.S0);
-                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x80150000u, c.S0); }
+                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x801E0000u, c.S0); }
                 // This slot word is read before the new object is stored at -0x2FBC, a different
                 // field. A zero here skips only the flag write at +0x2F8.
                 c.V1 = mem.ReadU32((uint)((int)c.At + (0xFFFFD048u)));
                 if (Pgxp.CpuTracking) { PgxpCpu.Lw(3, c.At + (0xFFFFD048u), c.V1); }
-                c.At = 0x80150000u;
+                c.At = 0x801E0000u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Lui(1, c.At); }
                 c.At = (uint)(c.At + c.S0);
-                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x80150000u, c.S0); }
+                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x801E0000u, c.S0); }
                 // Only the word at -0x2FB8 is tested for zero; A1 is written through at +0x8 with
                 // no such test.
                 mem.WriteU32((uint)((int)c.At + (0xFFFFD044u)), c.A1);
@@ -62,10 +62,10 @@ namespace Recompiled {
                     mem.WriteU32((uint)((int)c.V1 + (0x2F8u)), c.V0);
                     if (Pgxp.CpuTracking) { PgxpCpu.Sw(2, c.V1 + (0x2F8u), c.V0); }
                 }
-                c.At = 0x80150000u;
+                c.At = 0x801E0000u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Lui(1, c.At); }
                 c.At = (uint)(c.At + c.S0);
-                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x80150000u, c.S0); }
+                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x801E0000u, c.S0); }
                 c.V1 = mem.ReadU32((uint)((int)c.At + (0xFFFFD044u)));
                 if (Pgxp.CpuTracking) { PgxpCpu.Lw(3, c.At + (0xFFFFD044u), c.V1); }
                 c.V0 = 1u;
@@ -85,10 +85,10 @@ namespace Recompiled {
                 // -2 at -0x2FE8, -4 at -0x2FE4. For example, a word of 10 stores 7, 8 and 6.
                 c.V0 = (uint)((uint)((int)c.V0 + (int)(short)unchecked((short)0xFFFD)));
                 if (Pgxp.CpuTracking) { PgxpCpu.Addi(2, 2, unchecked((short)(0xFFFD)), c.V0, oldV0); }
-                c.At = 0x80150000u;
+                c.At = 0x801E0000u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Lui(1, c.At); }
                 c.At = (uint)(c.At + c.S0);
-                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x80150000u, c.S0); }
+                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x801E0000u, c.S0); }
                 mem.WriteU32((uint)((int)c.At + (0xFFFFD014u)), c.V0);
                 if (Pgxp.CpuTracking) { PgxpCpu.Sw(2, c.At + (0xFFFFD014u), c.V0); }
                 c.RA = 0x8012995Cu;
@@ -100,10 +100,10 @@ namespace Recompiled {
                 oldV0 = c.V0;
                 c.V0 = (uint)((uint)((int)c.V0 + (int)(short)unchecked((short)0xFFFE)));
                 if (Pgxp.CpuTracking) { PgxpCpu.Addi(2, 2, unchecked((short)(0xFFFE)), c.V0, oldV0); }
-                c.At = 0x80150000u;
+                c.At = 0x801E0000u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Lui(1, c.At); }
                 c.At = (uint)(c.At + c.S0);
-                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x80150000u, c.S0); }
+                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x801E0000u, c.S0); }
                 mem.WriteU32((uint)((int)c.At + (0xFFFFD018u)), c.V0);
                 if (Pgxp.CpuTracking) { PgxpCpu.Sw(2, c.At + (0xFFFFD018u), c.V0); }
                 c.RA = 0x8012997Cu;
@@ -115,36 +115,36 @@ namespace Recompiled {
                 if (Pgxp.CpuTracking) { PgxpCpu.Lw(3, c.V0 + (0x8u), c.V1); }
                 c.V0 = 1u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Ori(2, 0, unchecked((ushort)(1)), c.V0, 0u); }
-                c.At = 0x80150000u;
+                c.At = 0x801E0000u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Lui(1, c.At); }
                 c.At = (uint)(c.At + c.S0);
-                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x80150000u, c.S0); }
+                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x801E0000u, c.S0); }
                 // Per-slot clears use the width of each field: halfwords at -0x2F9E and -0x2F2A, a
                 // word at -0x2F28, and a byte at -0x2F09.
                 mem.WriteU16((uint)((int)c.At + (0xFFFFD062u)), (ushort)(0u & 0xFFFF));
                 if (Pgxp.CpuTracking) { PgxpCpu.Sh(0, c.At + (0xFFFFD062u), 0u); }
-                c.At = 0x80150000u;
+                c.At = 0x801E0000u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Lui(1, c.At); }
                 c.At = (uint)(c.At + c.S0);
-                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x80150000u, c.S0); }
+                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x801E0000u, c.S0); }
                 mem.WriteU16((uint)((int)c.At + (0xFFFFD0CCu)), unchecked((ushort)(c.V0 & 0xFFFF)));
                 if (Pgxp.CpuTracking) { PgxpCpu.Sh(2, c.At + (0xFFFFD0CCu), c.V0); }
-                c.At = 0x80150000u;
+                c.At = 0x801E0000u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Lui(1, c.At); }
                 c.At = (uint)(c.At + c.S0);
-                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x80150000u, c.S0); }
+                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x801E0000u, c.S0); }
                 mem.WriteU16((uint)((int)c.At + (0xFFFFD0D6u)), (ushort)(0u & 0xFFFF));
                 if (Pgxp.CpuTracking) { PgxpCpu.Sh(0, c.At + (0xFFFFD0D6u), 0u); }
-                c.At = 0x80150000u;
+                c.At = 0x801E0000u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Lui(1, c.At); }
                 c.At = (uint)(c.At + c.S0);
-                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x80150000u, c.S0); }
+                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x801E0000u, c.S0); }
                 mem.WriteU32((uint)((int)c.At + (0xFFFFD0D8u)), (0u & 0xFFFF));
                 if (Pgxp.CpuTracking) { PgxpCpu.Sw(0, c.At + (0xFFFFD0D8u), 0u); }
-                c.At = 0x80150000u;
+                c.At = 0x801E0000u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Lui(1, c.At); }
                 c.At = (uint)(c.At + c.S0);
-                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x80150000u, c.S0); }
+                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x801E0000u, c.S0); }
                 // The byte store is not tracked value by value, so its tracked memory is
                 // invalidated.
                 mem.WriteU8((uint)((int)c.At + (0xFFFFD0F7u)), (byte)(0u & 0xFF));
@@ -162,10 +162,10 @@ namespace Recompiled {
                 // stores leave untouched.
                 c.V1 = (uint)((uint)((int)c.V1 + (int)(short)unchecked((short)0xFFFC)));
                 if (Pgxp.CpuTracking) { PgxpCpu.Addi(3, 3, unchecked((short)(0xFFFC)), c.V1, oldV1); }
-                c.At = 0x80150000u;
+                c.At = 0x801E0000u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Lui(1, c.At); }
                 c.At = (uint)(c.At + c.S0);
-                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x80150000u, c.S0); }
+                if (Pgxp.CpuTracking) { PgxpCpu.Add(1, 1, 16, c.At, 0x801E0000u, c.S0); }
                 mem.WriteU32((uint)((int)c.At + (0xFFFFD01Cu)), c.V1);
                 if (Pgxp.CpuTracking) { PgxpCpu.Sw(3, c.At + (0xFFFFD01Cu), c.V1); }
             }

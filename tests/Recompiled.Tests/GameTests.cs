@@ -210,4 +210,50 @@ public class GameTests
         Assert.Equal(50u, t.M.ReadU32(Scratch + 20));
         Assert.Equal(owner - 8, t.M.ReadU32(Machine.Gp + 2020));        // owner + (short)0xFFF8
     }
+
+    [Fact]
+    public void SlotChoiceGoesThroughTheSecondTableIntoTheFirst()
+    {
+        var t = new Machine();
+        t.Write(0x8015_94A4, new byte[] { 7, 0, 0, 0x42, 0, 0 });   // record 0: column 7; choice 2: 0x42
+
+        // Slot 1: func_800EEC98 writes the second table per record, func_800EECE8 copies row 1.
+        t.Call(0x800E_0B84, 2, 1);
+
+        Assert.Equal(0x42u, t.Call(0x800E_EBD4, 7, 1));
+    }
+
+    [Fact]
+    public void EachKindThreeWriterFillsThePartItsFinderScans()
+    {
+        var t = new Machine();
+        uint record = 0x8006_0000, live = 0x8006_1000;
+        t.M.WriteU8(record, 3);
+        t.M.WriteU32(record + 28, live);    // the first 9 words go into each slot's part
+        t.M.WriteU8(live + 7, 1);
+        // The parts at +0, +116 and +232 of the thirty 388-byte slots at 0x801DEDFC; each finder
+        // tests its part's word +28.
+        (uint, uint)[] pairs = { (0x8012_F53C, 0x8012_F8D8), (0x8012_F654, 0x8012_F884),
+                                 (0x8012_F76C, 0x8012_F92C) };
+        foreach (var (writer, finder) in pairs)
+        {
+            Assert.Equal(0x801D_EDFCu, t.Call(finder));
+            t.Call(writer, record);
+            Assert.Equal(0u, t.Call(finder));
+        }
+    }
+
+    [Fact]
+    public void SettingARiderSlotFlagsItsObjectAndStoresTheNewOne()
+    {
+        var t = new Machine();
+        uint old = 0x8006_0000, fresh = 0x8006_1000;
+        t.Call(0x8012_9D90, 2, old);        // slot 2's object word (264-byte slots, -12216)
+
+        t.Call(0x8012_98DC, 2, fresh);
+
+        Assert.Equal(1u, t.M.ReadU32(old + 760));
+        Assert.Equal(1u, t.M.ReadU32(fresh + 8));
+        Assert.Equal(fresh, t.Call(0x8012_9DB8, 2));
+    }
 }
