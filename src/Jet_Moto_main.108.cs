@@ -9,7 +9,7 @@ namespace Recompiled {
     public static partial class Jet_Moto_main {
         /// <summary>
         /// Takes an entry index in A1 and a slot number in A0, both cut to signed 16 bits. The word
-        /// at 0x800A1C64 + 4*slot holds the base of a table of 172-byte entries. It calls
+        /// at 0x801F1C64 + 4*slot holds the base of a table of 172-byte entries. It calls
         /// func_800F54B8 with A0 = (index &lt;&lt; 8) | slot, then sets byte 43 of the entry to 0
         /// and clears bit 1 of the word at offset 144.
         /// </summary>
@@ -67,13 +67,13 @@ namespace Recompiled {
             uint n = c.A0;
             c.A0 = (uint)((int)c.A0 >> 16);
             if (C.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Sra(4, 4, 16, c.A0, n); }
-            c.V0 = 0x800A0000U;
+            c.V0 = 0x801F0000U;
             if (C.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Lui(2, c.V0); }
             uint o = c.V0;
             c.V0 = c.V0 + 0x1C64U;
             if (C.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Addi(2, 2, (short)0x1C64, c.V0, o); }
             uint p = c.A0;
-            // S2 is the slot address, so slot 3 gives 0x800A1C64 + 12 = 0x800A1C70. It is kept so
+            // S2 is the slot address, so slot 3 gives 0x801F1C64 + 12 = 0x801F1C70. It is kept so
             // the base can be read again after the call.
             c.S2 = c.A0 << 2;
             if (C.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Sll(18, 4, 2, c.S2, p); }
@@ -188,7 +188,7 @@ namespace Recompiled {
             uint k = c.A0;
             c.A0 = c.A0 << 16;
             if (C.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Sll(4, 4, 16, c.A0, k); }
-            c.V1 = 0x800A0000U;
+            c.V1 = 0x801F0000U;
             if (C.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Lui(3, c.V1); }
             uint l = c.V1;
             c.V1 = c.V1 + 0x1C64U;
@@ -310,7 +310,7 @@ namespace Recompiled {
             uint k = c.A0;
             c.A0 = c.A0 << 16;
             if (C.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Sll(4, 4, 16, c.A0, k); }
-            c.V1 = 0x800A0000U;
+            c.V1 = 0x801F0000U;
             if (C.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Lui(3, c.V1); }
             uint l = c.V1;
             c.V1 = c.V1 + 0x1C64U;

@@ -88,15 +88,15 @@ namespace Recompiled
             var sp176 = c.V1;
             c.V0 = (uint)((int)c.V1 < (int)6 ? 1 : 0);
             if (Pgxp.CpuTracking) PgxpCpu.Slti(2, 3, (short)(0x00000006), c.V0, sp176);
-            // A value of 6 or more is used as it stands. It goes to 0x80200340 and 0x800DDBE4
+            // A value of 6 or more is used as it stands. It goes to 0x801F0340 and 0x800DDBE4
             // keeps it, so 16 stays 16.
             if (c.V0 == 0u)
             {
                 var sp184 = 0u;
                 c.V0 = (uint)((int)0 | 0x00000005);
                 if (Pgxp.CpuTracking) PgxpCpu.Ori(2, 0, (ushort)(0x00000005), c.V0, sp184);
-                c.At = 0x80200000u;
-                if (Pgxp.CpuTracking) PgxpCpu.Lui(1, 0x80200000u);
+                c.At = 0x801F0000u;
+                if (Pgxp.CpuTracking) PgxpCpu.Lui(1, 0x801F0000u);
                 mem.WriteU32(c.At + 0x00000340u, c.V1);
                 if (Pgxp.CpuTracking) PgxpCpu.Sw(3, c.At + 0x00000340u, c.V1);
             }
@@ -117,8 +117,8 @@ namespace Recompiled
                     var sp232 = 0u;
                     c.V0 = (uint)((int)0 | 0x0000003C);
                     if (Pgxp.CpuTracking) PgxpCpu.Ori(2, 0, (ushort)(0x0000003C), c.V0, sp232);
-                    c.At = 0x80200000u;
-                    if (Pgxp.CpuTracking) PgxpCpu.Lui(1, 0x80200000u);
+                    c.At = 0x801F0000u;
+                    if (Pgxp.CpuTracking) PgxpCpu.Lui(1, 0x801F0000u);
                     mem.WriteU32(c.At + 0x00000340u, c.V0);
                     if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.At + 0x00000340u, c.V0);
                 }
@@ -151,8 +151,8 @@ namespace Recompiled
                             var sp292 = 0u;
                             c.V1 = (uint)((int)0 | 0x00000032);
                             if (Pgxp.CpuTracking) PgxpCpu.Ori(3, 0, (ushort)(0x00000032), c.V1, sp292);
-                            c.At = 0x80200000u;
-                            if (Pgxp.CpuTracking) PgxpCpu.Lui(1, 0x80200000u);
+                            c.At = 0x801F0000u;
+                            if (Pgxp.CpuTracking) PgxpCpu.Lui(1, 0x801F0000u);
                             mem.WriteU32(c.At + 0x00000340u, c.V1);
                             if (Pgxp.CpuTracking) PgxpCpu.Sw(3, c.At + 0x00000340u, c.V1);
                             var sp304 = 0u;
@@ -185,8 +185,8 @@ namespace Recompiled
                             var sp344 = 0u;
                             c.V0 = (uint)((int)0 | 0x0000003C);
                             if (Pgxp.CpuTracking) PgxpCpu.Ori(2, 0, (ushort)(0x0000003C), c.V0, sp344);
-                            c.At = 0x80200000u;
-                            if (Pgxp.CpuTracking) PgxpCpu.Lui(1, 0x80200000u);
+                            c.At = 0x801F0000u;
+                            if (Pgxp.CpuTracking) PgxpCpu.Lui(1, 0x801F0000u);
                             mem.WriteU32(c.At + 0x00000340u, c.V0);
                             if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.At + 0x00000340u, c.V0);
                             // 0x800DDBE4 becomes 5 when A0 is 0; otherwise it gets 60, the value
@@ -204,12 +204,12 @@ namespace Recompiled
                             break;
                         case 0x800F186Cu:
                             var sp380 = 0u;
-                            // This case and the next change only 0x80200340, to 120 and 240.
+                            // This case and the next change only 0x801F0340, to 120 and 240.
                             // 0x800DDBE4 keeps the table index.
                             c.V0 = (uint)((int)0 | 0x00000078);
                             if (Pgxp.CpuTracking) PgxpCpu.Ori(2, 0, (ushort)(0x00000078), c.V0, sp380);
-                            c.At = 0x80200000u;
-                            if (Pgxp.CpuTracking) PgxpCpu.Lui(1, 0x80200000u);
+                            c.At = 0x801F0000u;
+                            if (Pgxp.CpuTracking) PgxpCpu.Lui(1, 0x801F0000u);
                             mem.WriteU32(c.At + 0x00000340u, c.V0);
                             if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.At + 0x00000340u, c.V0);
                             break;
@@ -217,8 +217,8 @@ namespace Recompiled
                             var sp392 = 0u;
                             c.V0 = (uint)((int)0 | 0x000000F0);
                             if (Pgxp.CpuTracking) PgxpCpu.Ori(2, 0, (ushort)(0x000000F0), c.V0, sp392);
-                            c.At = 0x80200000u;
-                            if (Pgxp.CpuTracking) PgxpCpu.Lui(1, 0x80200000u);
+                            c.At = 0x801F0000u;
+                            if (Pgxp.CpuTracking) PgxpCpu.Lui(1, 0x801F0000u);
                             mem.WriteU32(c.At + 0x00000340u, c.V0);
                             if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.At + 0x00000340u, c.V0);
                             break;
@@ -256,8 +256,8 @@ namespace Recompiled
                                     if (Pgxp.CpuTracking) PgxpCpu.Ori(2, 0, (ushort)(0x0000003C), c.V0, sp424);
                                 }
                             }
-                            c.At = 0x80200000u;
-                            if (Pgxp.CpuTracking) PgxpCpu.Lui(1, 0x80200000u);
+                            c.At = 0x801F0000u;
+                            if (Pgxp.CpuTracking) PgxpCpu.Lui(1, 0x801F0000u);
                             mem.WriteU32(c.At + 0x00000340u, c.V0);
                             if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.At + 0x00000340u, c.V0);
                             break;
@@ -294,8 +294,8 @@ namespace Recompiled
                                     if (Pgxp.CpuTracking) PgxpCpu.Ori(2, 0, (ushort)(0x00000032), c.V0, sp452);
                                 }
                             }
-                            c.At = 0x80200000u;
-                            if (Pgxp.CpuTracking) PgxpCpu.Lui(1, 0x80200000u);
+                            c.At = 0x801F0000u;
+                            if (Pgxp.CpuTracking) PgxpCpu.Lui(1, 0x801F0000u);
                             mem.WriteU32(c.At + 0x00000340u, c.V0);
                             if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.At + 0x00000340u, c.V0);
                             break;

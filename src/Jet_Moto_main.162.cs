@@ -8,8 +8,8 @@ namespace Recompiled
     public static partial class Jet_Moto_main
     {
         /// <summary>
-        /// Looks up word A0 in the table at 0x800DBB10 and returns it in V0. The address is
-        /// 0x800E0000 - 0x44F0 = 0x800DBB10, so A0 = 3 reads 0x800DBB1C. A0 is not range-checked
+        /// Looks up word A0 in the table at 0x801CBB10 and returns it in V0. The address is
+        /// 0x801D0000 - 0x44F0 = 0x801CBB10, so A0 = 3 reads 0x801CBB1C. A0 is not range-checked
         /// and is left holding the slot address, not the index.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -19,7 +19,7 @@ namespace Recompiled
             // -0x44F0, so the tracker sees the same sum as the C# arithmetic.
             var mem = (PSMemory)m; ExecutionTrace.Enter(0x800F9B04);
             // T.lui
-            c.V0 = 0x800E0000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+            c.V0 = 0x801D0000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
             // T.addiu
             uint t161 = c.V0; c.V0 = c.V0 - 0x44F0u; if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 2, unchecked((short)0xBB10), c.V0, t161);
             // T.sll
@@ -33,7 +33,7 @@ namespace Recompiled
         }
 
         /// <summary>
-        /// Sets the word at +0x10 of the entry for index A1 in the table at 0x800DBB00. A non-zero
+        /// Sets the word at +0x10 of the entry for index A1 in the table at 0x801CBB00. A non-zero
         /// A0 is stored as given. A zero A0 stores the word at GP+0x6E4 instead. A zero table entry
         /// means no write on either path.
         /// </summary>
@@ -48,7 +48,7 @@ namespace Recompiled
                 // T.sll
                 uint t164 = c.A1; c.V1 = c.A1 << 2; if (Pgxp.CpuTracking) PgxpCpu.Sll(3, 5, 2, c.V1, t164);
                 // T.lui
-                c.V0 = 0x800E0000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+                c.V0 = 0x801D0000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
                 // T.addiu
                 uint t165 = c.V0; c.V0 = c.V0 - 0x4500u; if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 2, unchecked((short)0xBB00), c.V0, t165);
                 // T.addu
@@ -71,7 +71,7 @@ namespace Recompiled
                 uint t168 = c.A1; c.V1 = c.A1 << 2; if (Pgxp.CpuTracking) PgxpCpu.Sll(3, 5, 2, c.V1, t168);
             }
             // T.lui
-            c.V0 = 0x800E0000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+            c.V0 = 0x801D0000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
             // T.addiu
             uint t169 = c.V0; c.V0 = c.V0 - 0x4500u; if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 2, unchecked((short)0xBB00), c.V0, t169);
             // T.sll
@@ -155,15 +155,15 @@ namespace Recompiled
         }
 
         /// <summary>
-        /// Returns in V0 the word at index A0 of the table at 0x800DB534 (0x800E0000 - 0x4ACC). A0
-        /// = 2 reads 0x800DB53C.
+        /// Returns in V0 the word at index A0 of the table at 0x801CB534 (0x801D0000 - 0x4ACC). A0
+        /// = 2 reads 0x801CB53C.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_800F9BEC(CpuContext c, IMemory m) {
             // A0 is overwritten with the slot address.
             var mem = (PSMemory)m; ExecutionTrace.Enter(0x800F9BEC);
             // T.lui
-            c.V0 = 0x800E0000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+            c.V0 = 0x801D0000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
             // T.addiu
             uint t221 = c.V0; c.V0 = c.V0 - 0x4ACCu; if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 2, unchecked((short)0xB534), c.V0, t221);
             // T.sll
@@ -178,7 +178,7 @@ namespace Recompiled
 
         /// <summary>
         /// Copies three words from A0, A0+4 and A0+8 into +0xA8, +0xAC and +0xB0 of the entry for
-        /// index A1 in the table at 0x800DB534. A zero entry skips all three stores.
+        /// index A1 in the table at 0x801CB534. A zero entry skips all three stores.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_800F9C08(CpuContext c, IMemory m) {
@@ -186,7 +186,7 @@ namespace Recompiled
             // address throughout.
             var mem = (PSMemory)m; ExecutionTrace.Enter(0x800F9C08);
             // T.lui
-            c.V0 = 0x800E0000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+            c.V0 = 0x801D0000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
             // T.addiu
             uint t227 = c.V0; c.V0 = c.V0 - 0x4ACCu; if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 2, unchecked((short)0xB534), c.V0, t227);
             // T.sll
@@ -228,7 +228,7 @@ namespace Recompiled
 
         /// <summary>
         /// Calls func_800EA0B0 with A0 unchanged. A1 is the entry for index A1 in the table at
-        /// 0x800DBB00 plus 0xA0, and A2 is 8. The entry is not tested for zero, so the slot for
+        /// 0x801CBB00 plus 0xA0, and A2 is 8. The entry is not tested for zero, so the slot for
         /// that index must be filled.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -238,7 +238,7 @@ namespace Recompiled
             // T.addiu
             uint t258 = c.SP; c.SP = c.SP - 0x18u; if (Pgxp.CpuTracking) PgxpCpu.Addi(29, 29, unchecked((short)0xFFE8), c.SP, t258);
             // T.lui
-            c.V0 = 0x800E0000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+            c.V0 = 0x801D0000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
             // T.addiu
             uint t260 = c.V0; c.V0 = c.V0 - 0x4500u; if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 2, unchecked((short)0xBB00), c.V0, t260);
             // T.sll
@@ -267,7 +267,7 @@ namespace Recompiled
         }
 
         /// <summary>
-        /// Returns in V0 the entry for index A0 in the table at 0x800DBB00 plus 0xA0. An entry of
+        /// Returns in V0 the entry for index A0 in the table at 0x801CBB00 plus 0xA0. An entry of
         /// 0x80100000 gives 0x801000A0. A zero entry yields 0xA0.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -275,7 +275,7 @@ namespace Recompiled
             // A0 is left holding the slot address.
             var mem = (PSMemory)m; ExecutionTrace.Enter(0x800F9C98);
             // T.lui
-            c.V0 = 0x800E0000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+            c.V0 = 0x801D0000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
             // T.addiu
             uint t272 = c.V0; c.V0 = c.V0 - 0x4500u; if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 2, unchecked((short)0xBB00), c.V0, t272);
             // T.sll
@@ -300,7 +300,7 @@ namespace Recompiled
             // A0 is left holding the slot address.
             var mem = (PSMemory)m; ExecutionTrace.Enter(0x800F9CB4);
             // T.lui
-            c.V0 = 0x800E0000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+            c.V0 = 0x801D0000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
             // T.addiu
             uint t282 = c.V0; c.V0 = c.V0 - 0x4500u; if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 2, unchecked((short)0xBB00), c.V0, t282);
             // T.sll
@@ -327,7 +327,7 @@ namespace Recompiled
             // T.addiu
             uint t291 = c.SP; c.SP = c.SP - 0x18u; if (Pgxp.CpuTracking) PgxpCpu.Addi(29, 29, unchecked((short)0xFFE8), c.SP, t291);
             // T.lui
-            c.V0 = 0x800E0000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+            c.V0 = 0x801D0000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
             // T.addiu
             uint t293 = c.V0; c.V0 = c.V0 - 0x4500u; if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 2, unchecked((short)0xBB00), c.V0, t293);
             // T.sll
@@ -355,7 +355,7 @@ namespace Recompiled
         }
 
         /// <summary>
-        /// Returns in V0 the entry for index A0 in the table at 0x800DBB00 plus 0xA8. This is the
+        /// Returns in V0 the entry for index A0 in the table at 0x801CBB00 plus 0xA8. This is the
         /// same address that func_800F9CD0 passes as A1.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -363,7 +363,7 @@ namespace Recompiled
             // A0 is left holding the slot address.
             var mem = (PSMemory)m; ExecutionTrace.Enter(0x800F9D08);
             // T.lui
-            c.V0 = 0x800E0000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+            c.V0 = 0x801D0000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
             // T.addiu
             uint t305 = c.V0; c.V0 = c.V0 - 0x4500u; if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 2, unchecked((short)0xBB00), c.V0, t305);
             // T.sll

@@ -48,17 +48,17 @@ public static partial class Jet_Moto_main
         // becomes -1, and 0x7FFF stays 32767.
         c.V0 = c.T0; c.V0 <<= 16; if (Pgxp.CpuTracking) PgxpCpu.Sll(2u, 8u, 16, c.V0, c.T0);
         { var a = c.V0; c.V0 = unchecked((uint)((int)(a) >> 16)); if (Pgxp.CpuTracking) PgxpCpu.Sra(2u, 2u, 16, c.V0, a); }
-        c.At = 0x80050000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(1u, c.At);
+        c.At = 0x801E0000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(1u, c.At);
         { var a = c.At; c.At = (uint)(a + (int)(c.V1)); if (Pgxp.CpuTracking) PgxpCpu.Add(1u, 1u, 3u, c.At, a, c.V1); }
         psm.WriteU32(c.At - 15112u, c.V0); if (Pgxp.CpuTracking) PgxpCpu.Sw(2u, (c.At - 15112u), c.V0);
         c.V0 = c.A3; c.V0 <<= 16; if (Pgxp.CpuTracking) PgxpCpu.Sll(2u, 7u, 16, c.V0, c.A3);
         { var a = c.V0; c.V0 = unchecked((uint)((int)(a) >> 16)); if (Pgxp.CpuTracking) PgxpCpu.Sra(2u, 2u, 16, c.V0, a); }
-        c.At = 0x80050000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(1u, c.At);
+        c.At = 0x801E0000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(1u, c.At);
         { var a = c.At; c.At = (uint)(a + (int)(c.V1)); if (Pgxp.CpuTracking) PgxpCpu.Add(1u, 1u, 3u, c.At, a, c.V1); }
         psm.WriteU32(c.At - 15108u, c.V0); if (Pgxp.CpuTracking) PgxpCpu.Sw(2u, (c.At - 15108u), c.V0);
         c.V0 = c.T1; c.V0 <<= 16; if (Pgxp.CpuTracking) PgxpCpu.Sll(2u, 9u, 16, c.V0, c.T1);
         { var a = c.V0; c.V0 = unchecked((uint)((int)(a) >> 16)); if (Pgxp.CpuTracking) PgxpCpu.Sra(2u, 2u, 16, c.V0, a); }
-        c.At = 0x80050000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(1u, c.At);
+        c.At = 0x801E0000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(1u, c.At);
         { var a = c.At; c.At = (uint)(a + (int)(c.V1)); if (Pgxp.CpuTracking) PgxpCpu.Add(1u, 1u, 3u, c.At, a, c.V1); }
         psm.WriteU32(c.At - 15104u, c.V0); if (Pgxp.CpuTracking) PgxpCpu.Sw(2u, (c.At - 15104u), c.V0);
         // Slot offset is A0*76, built as ((4a+a)*4-a)*4. For a = 2 the steps give 10, 40, 38, then
@@ -71,7 +71,7 @@ public static partial class Jet_Moto_main
         // The halfword block starts 12 bytes into each record, after the three words func_800FB7F8
         // writes. Element (k, A1) sits at 6k + 2*A1, so the stores at +0, +6 and +12 fill one
         // column.
-        c.A1 = 0x80050000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(5u, c.A1);
+        c.A1 = 0x801E0000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(5u, c.A1);
         { var a = c.A1; c.A1 -= 15064u; if (Pgxp.CpuTracking) PgxpCpu.Addi(5u, 5u, unchecked((short)0xC4A8u), c.A1, a); }
         { var a = c.V1; c.V0 = (uint)(a + (int)(c.A1)); if (Pgxp.CpuTracking) PgxpCpu.Add(2u, 3u, 5u, c.V0, a, c.A1); }
         { var a = c.A2; var b = c.V0; c.V0 = (uint)(a + (int)(b)); if (Pgxp.CpuTracking) PgxpCpu.Add(2u, 6u, 2u, c.V0, a, b); }
@@ -120,22 +120,22 @@ public static partial class Jet_Moto_main
         { var a = c.A0; c.A0 = unchecked((uint)((int)(a) >> 16)); if (Pgxp.CpuTracking) PgxpCpu.Sra(4u, 4u, 16, c.A0, a); }
         c.A3 = c.A3; c.V1 = c.A3; c.V1 <<= 16; if (Pgxp.CpuTracking) PgxpCpu.Sll(3u, 7u, 16, c.V1, c.A3);
         { var a = c.V1; c.V1 = unchecked((uint)((int)(a) >> 16)); if (Pgxp.CpuTracking) PgxpCpu.Sra(3u, 3u, 16, c.V1, a); }
-        c.At = 0x80050000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(1u, c.At);
+        c.At = 0x801E0000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(1u, c.At);
         { var a = c.At; c.At = (uint)(a + (int)(c.V0)); if (Pgxp.CpuTracking) PgxpCpu.Add(1u, 1u, 2u, c.At, a, c.V0); }
         psm.WriteU32(c.At - 15076u, c.A1); if (Pgxp.CpuTracking) PgxpCpu.Sw(5u, (c.At - 15076u), c.A1);
-        c.At = 0x80050000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(1u, c.At);
+        c.At = 0x801E0000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(1u, c.At);
         { var a = c.At; c.At = (uint)(a + (int)(c.V0)); if (Pgxp.CpuTracking) PgxpCpu.Add(1u, 1u, 2u, c.At, a, c.V0); }
         psm.WriteU32(c.At - 15072u, c.A0); if (Pgxp.CpuTracking) PgxpCpu.Sw(4u, (c.At - 15072u), c.A0);
-        c.At = 0x80050000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(1u, c.At);
+        c.At = 0x801E0000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(1u, c.At);
         { var a = c.At; c.At = (uint)(a + (int)(c.V0)); if (Pgxp.CpuTracking) PgxpCpu.Add(1u, 1u, 2u, c.At, a, c.V0); }
         psm.WriteU32(c.At - 15068u, c.V1); if (Pgxp.CpuTracking) PgxpCpu.Sw(3u, (c.At - 15068u), c.V1);
-        c.At = 0x80050000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(1u, c.At);
+        c.At = 0x801E0000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(1u, c.At);
         // This shared copy lies outside the per-slot records, and each call overwrites it with the
         // latest slot's values.
         psm.WriteU32(c.At - 15160u, c.A1); if (Pgxp.CpuTracking) PgxpCpu.Sw(5u, (c.At - 15160u), c.A1);
-        c.At = 0x80050000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(1u, c.At);
+        c.At = 0x801E0000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(1u, c.At);
         psm.WriteU32(c.At - 15156u, c.A0); if (Pgxp.CpuTracking) PgxpCpu.Sw(4u, (c.At - 15156u), c.A0);
-        c.At = 0x80050000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(1u, c.At);
+        c.At = 0x801E0000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(1u, c.At);
         psm.WriteU32(c.At - 15152u, c.V1); if (Pgxp.CpuTracking) PgxpCpu.Sw(3u, (c.At - 15152u), c.V1);
     }
 }

@@ -626,8 +626,8 @@ c.S1 = c.S1 + 1u;
 if (Pgxp.CpuTracking) PgxpCpu.Addi(17, 17, (short)1, c.S1, prev);
 }
 }
-// L = min(unsigned word at S0+32, limit G1 at 0x800B0000-19188), kept at GP+1824.
-c.A0 = 0x800B0000u;
+// L = min(unsigned word at S0+32, limit G1 at 0x801D0000-19188), kept at GP+1824.
+c.A0 = 0x801D0000u;
 if (Pgxp.CpuTracking) PgxpCpu.Lui(4, c.A0);
 addr = c.A0 - 19188u;
 c.A0 = mem.ReadU32(addr);
@@ -650,7 +650,7 @@ addr = c.S0 + 32u;
 c.A3 = mem.ReadU32(addr);
 if (Pgxp.CpuTracking) PgxpCpu.Lw(7, addr, c.A3);
 }
-c.V1 = 0x800B0000u;
+c.V1 = 0x801D0000u;
 if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
 addr = c.V1 - 19184u;
 c.V1 = mem.ReadU32(addr);
@@ -669,8 +669,8 @@ addr = c.S0 + 36u;
 c.V1 = mem.ReadU32(addr);
 if (Pgxp.CpuTracking) PgxpCpu.Lw(3, addr, c.V1);
 }
-// P = min(signed word at S0+36, limit G3 at 0x800B0000-19180).
-c.A2 = 0x800B0000u;
+// P = min(signed word at S0+36, limit G3 at 0x801D0000-19180).
+c.A2 = 0x801D0000u;
 if (Pgxp.CpuTracking) PgxpCpu.Lui(6, c.A2);
 addr = c.A2 - 19180u;
 c.A2 = mem.ReadU32(addr);
@@ -698,7 +698,7 @@ if (Pgxp.CpuTracking) PgxpCpu.Lw(5, addr, c.A1);
 // The base level is B = (G1 - L) * G4 / G1, using an unsigned divide, so a larger S0+32 gives a
 // lower B. For example, G1 = 100, G4 = 127 and S0+32 = 25 give 75*127/100 = 95. S0+32 >= G1 gives
 // 0.
-c.V1 = 0x800B0000u;
+c.V1 = 0x801D0000u;
 if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
 addr = c.V1 - 19260u;
 c.V1 = mem.ReadU32(addr);
@@ -1148,9 +1148,9 @@ addr = c.S0 + 68u;
 c.V0 = mem.ReadU32(addr);
 if (Pgxp.CpuTracking) PgxpCpu.Lw(2, addr, c.V0);
 // The rate step runs only when S0+68 is nonzero and S0+32 does not exceed (unsigned) the limit at
-// 0x800B0000-19204. Past that limit +120 becomes 0. When S0+68 is 0, +120 keeps its old value.
+// 0x801D0000-19204. Past that limit +120 becomes 0. When S0+68 is 0, +120 keeps its old value.
 if (c.V0 != 0u) {
-c.V0 = 0x800B0000u;
+c.V0 = 0x801D0000u;
 if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
 addr = c.V0 - 19204u;
 c.V0 = mem.ReadU32(addr);
@@ -1240,12 +1240,12 @@ if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.A0 + 120u, c.V0);
 addr = c.A0 + 120u;
 c.V1 = mem.ReadU32(addr);
 if (Pgxp.CpuTracking) PgxpCpu.Lw(3, addr, c.V1);
-c.V0 = 0x800B0000u;
+c.V0 = 0x801D0000u;
 if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
 addr = c.V0 - 19208u;
 c.V0 = mem.ReadU32(addr);
 if (Pgxp.CpuTracking) PgxpCpu.Lw(2, addr, c.V0);
-// A result above the limit G6 at 0x800B0000-19208 is set to 0, not capped.
+// A result above the limit G6 at 0x801D0000-19208 is set to 0, not capped.
 lhs = c.V0;
 rhs = c.V1;
 c.V0 = (uint)((int)lhs < (int)rhs ? 1 : 0);
@@ -1274,7 +1274,7 @@ if (Pgxp.CpuTracking) PgxpCpu.Lw(4, addr, c.A0);
 c.RA = 0x800FDF1Cu;
 if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
 func_800FE2A0(c, m);
-c.V1 = 0x800B0000u;
+c.V1 = 0x801D0000u;
 if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
 addr = c.V1 - 19208u;
 c.V1 = mem.ReadU32(addr);
@@ -1301,7 +1301,7 @@ addr = c.GP + 1816u;
 c.A1 = mem.ReadU32(addr);
 if (Pgxp.CpuTracking) PgxpCpu.Lw(5, addr, c.A1);
 // +120 is then held within -G6..G6. For example, with G6 = 50 a value of -70 becomes -50.
-c.A2 = 0x800B0000u;
+c.A2 = 0x801D0000u;
 if (Pgxp.CpuTracking) PgxpCpu.Lui(6, c.A2);
 addr = c.A2 - 19208u;
 c.A2 = mem.ReadU32(addr);

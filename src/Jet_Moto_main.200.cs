@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 public static partial class Jet_Moto_main
 {
     /// <summary>
-    /// Claims the first entry with a clear +64 word in the 132-byte table at 0x800A399C. It scans
+    /// Claims the first entry with a clear +64 word in the 132-byte table at 0x8017399C. It scans
     /// from the index in GP+368 up to and including the index in GP+364, and returns the entry's
     /// address in V0, or 0 if none is found.
     /// </summary>
@@ -37,13 +37,13 @@ public static partial class Jet_Moto_main
             {
                 c.T0 = 0 | 1;
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Ori(8, 0, 1, c.T0, 0u);
-                c.V1 = 0x800A0000;
+                c.V1 = 0x80170000;
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lui(3, c.V1);
                 prev = c.V1;
                 c.V1 = unchecked(c.V1 + (ushort)(14748));
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Addi(3, 3, 14748, c.V1, prev);
                 // (i << 5) + i is 33 * i, and << 2 turns that into 132 * i. For index 3 this gives
-                // 396, so that entry sits at 0x800A399C + 396 = 0x800A3B28.
+                // 396, so that entry sits at 0x8017399C + 396 = 0x80173B28.
                 c.V0 = c.A3 << 5;
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Sll(2, 7, 5, c.V0, c.A3);
                 prev = c.V0;
@@ -60,7 +60,7 @@ public static partial class Jet_Moto_main
                 {
                     RecompOne.Runtime.Diagnostics.ExecutionTrace.Block(2148527488u);
                     RecompOne.Runtime.Interrupts.Poll(c, m);
-                    c.At = 0x800A0000;
+                    c.At = 0x80170000;
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lui(1, c.At);
                     prev = c.At;
                     c.At = c.At + c.V1;
@@ -108,7 +108,7 @@ public static partial class Jet_Moto_main
                             {
                                 RecompOne.Runtime.Diagnostics.ExecutionTrace.Block(2148527560u);
                                 RecompOne.Runtime.Interrupts.Poll(c, m);
-                                c.At = 0x800A0000;
+                                c.At = 0x80170000;
                                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lui(1, c.At);
                                 prev = c.At;
                                 c.At = c.At + c.A0;

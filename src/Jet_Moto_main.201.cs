@@ -95,11 +95,11 @@ namespace Recompiled {
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Mult(2, 3, c.HI, c.LO, c.V0, c.V1, true);
             }
-            c.A0 = 0x802B0000;
+            c.A0 = 0x801D0000;
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Lui(4, c.A0);
             }
-            // 0x802B0000 - 0x4B60 is 0x802AB4A0, the shared divisor. The same word is read again
+            // 0x801D0000 - 0x4B60 is 0x801CB4A0, the shared divisor. The same word is read again
             // after the quotient is stored.
             addr = c.A0 - 0x4B60;
             c.A0 = mem.ReadU32(addr);
@@ -201,7 +201,7 @@ namespace Recompiled {
             if (Pgxp.CpuTracking) {
                 PgxpCpu.InvalidateMem(c.A2 + 6, c.A0);
             }
-            c.V1 = 0x802B0000;
+            c.V1 = 0x801D0000;
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Lui(3, c.V1);
             }

@@ -10,7 +10,7 @@ public static partial class Jet_Moto_main
 {
     /// <summary>
     /// Index math: a0 picks an entry 84 bytes apart (a0*4, +a0, *4, +a0, *4 = a0*84; a0 = 2 gives
-    /// 168). Three words at entry offsets 0, 4 and 8 from 0x8021526C are each scaled by 32 and
+    /// 168). Three words at entry offsets 0, 4 and 8 from 0x801C526C are each scaled by 32 and
     /// reduced by the word at a1, a1+4 or a1+8. Each difference is multiplied by the signed
     /// halfword at entry offset 50, 52 or 54, and the three products are summed. Result in v0: 0
     /// for a sum &gt;= 0, otherwise floor(-sum/4096) but never below 1.
@@ -56,12 +56,12 @@ public static partial class Jet_Moto_main
             c.V1 = ((c.V1 << 2));
             if (Pgxp.CpuTracking) PgxpCpu.Sll(3, 3, 2, c.V1, tmp);
         }
-        // 0x8015489C: lui       $at, 0x8021
-        c.At = 0x80210000;
+        // 0x8015489C: lui       $at, 0x801C
+        c.At = 0x801C0000;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
         // 0x801548A0: addu      $at, $at, $v1
         {
-            // at = 0x80210000 + a0*84; with the 0x526C displacement the entry starts at 0x8021526C
+            // at = 0x801C0000 + a0*84; with the 0x526C displacement the entry starts at 0x801C526C
             // + a0*84.
             uint tmp1 = c.At, tmp2 = c.V1;
             c.At = tmp1 + tmp2;
@@ -108,8 +108,8 @@ public static partial class Jet_Moto_main
             memory.WriteU32((uint)(c.SP), c.A3);
             if (Pgxp.CpuTracking) PgxpCpu.Sw(7, c.SP, c.A3);
         }
-        // 0x801548BC: lui       $at, 0x8021
-        c.At = 0x80210000;
+        // 0x801548BC: lui       $at, 0x801C
+        c.At = 0x801C0000;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
         // 0x801548C0: addu      $at, $at, $v1
         {
@@ -146,8 +146,8 @@ public static partial class Jet_Moto_main
             memory.WriteU32((uint)(c.SP + 4u), c.A2);
             if (Pgxp.CpuTracking) PgxpCpu.Sw(6, (uint)(c.SP + 4u), c.A2);
         }
-        // 0x801548D8: lui       $at, 0x8021
-        c.At = 0x80210000;
+        // 0x801548D8: lui       $at, 0x801C
+        c.At = 0x801C0000;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
         // 0x801548DC: addu      $at, $at, $v1
         {
@@ -179,14 +179,14 @@ public static partial class Jet_Moto_main
             c.A0 = tmp1 - tmp2;
             if (Pgxp.CpuTracking) PgxpCpu.Sub(4, 4, 2, c.A0, tmp1, tmp2);
         }
-        // 0x801548F0: lui       $v0, 0x8021
-        c.V0 = 0x80210000;
+        // 0x801548F0: lui       $v0, 0x801C
+        c.V0 = 0x801C0000;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
         // 0x801548F4: addiu     $v0, $v0, 0x529e
         {
             uint tmp = c.V0;
             // 0x529E is below 0x8000, so the sign-extended immediate adds directly: v0 =
-            // 0x8021529E, which is 0x32 (50) bytes past the entry start.
+            // 0x801C529E, which is 0x32 (50) bytes past the entry start.
             c.V0 = (uint)((int)c.V0 + 21150);
             if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 2, unchecked((short)(0x529e)), c.V0, tmp);
         }
@@ -203,7 +203,7 @@ public static partial class Jet_Moto_main
         }
         // 0x80154900: lh        $v0, 0($v1)
         {
-            // Halfword address is 0x8021529E + a0*84; the next two reads use +2 and +4.
+            // Halfword address is 0x801C529E + a0*84; the next two reads use +2 and +4.
             uint base_u32_80154900 = c.V1;
             c.V0 = (uint)(memory.ReadU16(base_u32_80154900));
             if (Pgxp.CpuTracking) PgxpCpu.Lh(2, base_u32_80154900, c.V0);
@@ -415,19 +415,19 @@ public static partial class Jet_Moto_main
     }
 
     /// <summary>
-    /// Returns v0 = 0x80215248; no memory is touched.
+    /// Returns v0 = 0x801C5248; no memory is touched.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void GetStateBasePointer(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m)
     {
-        // 0x80154998: lui       $v0, 0x8021
+        // 0x80154998: lui       $v0, 0x801C
         ExecutionTrace.Enter(0x80154998);
-        c.V0 = 0x80210000;
+        c.V0 = 0x801C0000;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
         // 0x8015499C: addiu     $v0, $v0, 0x5248
         {
             uint tmp = c.V0;
-            // 0x5248 is below 0x8000, so the sign-extended add gives 0x80215248 with no borrow
+            // 0x5248 is below 0x8000, so the sign-extended add gives 0x801C5248 with no borrow
             // from the upper half.
             c.V0 = (uint)((int)c.V0 + 21064);
             if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 2, unchecked((short)(0x5248)), c.V0, tmp);
@@ -435,7 +435,7 @@ public static partial class Jet_Moto_main
     }
 
     /// <summary>
-    /// Calls AddCOMB, stores its result at gp+0x670, then calls func_800EA0B0 with (0x80215248,
+    /// Calls AddCOMB, stores its result at gp+0x670, then calls func_800EA0B0 with (0x801C5248,
     /// original a0, original a1). v0 is whatever func_800EA0B0 leaves.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -484,8 +484,8 @@ public static partial class Jet_Moto_main
         if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
         // AddCOMB may change a0 to a3; the originals survive only in s0 and s1.
         AddCOMB(c, m);
-        // 0x801549C4: lui       $a0, 0x8021
-        c.A0 = 0x80210000;
+        // 0x801549C4: lui       $a0, 0x801C
+        c.A0 = 0x801C0000;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(4, c.A0);
         // 0x801549C8: addiu     $a0, $a0, 0x5248
         {

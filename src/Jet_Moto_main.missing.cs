@@ -165,4 +165,21 @@ public static partial class Jet_Moto_main
     {
         ExecutionTrace.Enter(0x8014B084u);
     }
+
+    /// <summary>
+    /// A state of the state chain. RegisterSoundSlotHandler returns it as the next state; the
+    /// menus of func_801370B4 (tenth argument of func_8013C05C) and func_80138BB4 store it at a
+    /// menu entry's +52, which func_8014E888 copies (through func_8014F194) to the menu's +0xE50
+    /// that func_8014E4AC returns, so func_801370B4 returns it as the next state when that entry is
+    /// chosen. The runner, func_8013F4C8, calls it with A0 = the state that ran before and A1 = the
+    /// chain head and takes V0 as the next state, 0 ending the chain. No caller shows which state
+    /// follows this one, so it names none and returns 0 (V0 as it came in would name this state
+    /// again, and the runner would call it without end).
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static void func_801377F8(CpuContext c, IMemory m)
+    {
+        ExecutionTrace.Enter(0x801377F8u);
+        c.V0 = 0u;
+    }
 }

@@ -33,16 +33,16 @@ namespace Recompiled
                     if (Pgxp.CpuTracking) PgxpCpu.Ori(2, 0, (ushort)0xFF, cpu.V0, 0x00000000u);
                     return;
                 }
-                // lui        $at, 0x8008
-                cpu.At = 0x80080000u; // lui
+                // lui        $at, 0x801F
+                cpu.At = 0x801F0000u; // lui
                 if (Pgxp.CpuTracking) PgxpCpu.Lui(1, cpu.At);
-                // sb         $a0, -0x5f68($at)
+                // sb         $a0, -0x5f98($at)
                 ram.WriteU8(cpu.At - 24472u, (byte)(cpu.A0)); // sb
                 if (Pgxp.CpuTracking) PgxpCpu.InvalidateMem(cpu.At - 24472u, cpu.A0);
-                // lui        $v0, 0x8008
-                cpu.V0 = 0x80080000u; // lui
+                // lui        $v0, 0x801F
+                cpu.V0 = 0x801F0000u; // lui
                 if (Pgxp.CpuTracking) PgxpCpu.Lui(2, cpu.V0);
-                // lbu        $v0, -0x5f68($v0)
+                // lbu        $v0, -0x5f98($v0)
                 cpu.V0 = ram.ReadU8(cpu.V0 - 24472u);
                 // V0 returns the byte just read back from the store, so the caller gets the stored
                 // count.

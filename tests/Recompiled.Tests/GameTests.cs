@@ -210,4 +210,78 @@ public class GameTests
         Assert.Equal(50u, t.M.ReadU32(Scratch + 20));
         Assert.Equal(owner - 8, t.M.ReadU32(Machine.Gp + 2020));        // owner + (short)0xFFF8
     }
+
+    [Fact]
+    public void ReservedVoiceCountBoundsTheVoiceSearch()
+    {
+        var t = new Machine();
+        t.Call(0x800F_1D7C, 4);                  // SsSetReservedVoice: the count byte the search reads
+        t.M.WriteU8(0x801D_2A98 + 0x1B, 1);      // record 0 of the 52-byte voice records is busy
+
+        Assert.Equal(1u, t.Call(0x800F_1DB4, 255));
+    }
+
+    [Fact]
+    public void SoundSetupLimitsScaleTheEmitterLevel()
+    {
+        var t = new Machine();
+        uint emitter = 0x8006_0000;
+        t.Call(0x800F_76A4);                     // distance limit 5815 at GP+244, pan limits +-640
+        t.Call(0x8014_0F14, 100);                // the options' sound level, at GP+172
+        t.M.WriteU32(emitter + 104, 1);          // attributes fetched; no voice list, no new voices
+        t.M.WriteU32(emitter + 32, 1000);
+        t.M.WriteU32(emitter + 36, 2000);
+
+        t.Call(0x800F_D768, emitter);
+
+        Assert.Equal(640u, t.M.ReadU32(Machine.Gp + 1828));                 // pan held at the limit
+        Assert.Equal((5815u - 1000) * 100 / 5815, t.M.ReadU32(Machine.Gp + 1832));
+    }
+
+    [Fact]
+    public void ClaimHandsOutTheRecordsTheResetKeeps()
+    {
+        var t = new Machine();
+        t.Call(0x800F_EC7C);                     // 35 free records of 132 bytes from 0x8017399C
+
+        Assert.Equal(0x8017_399Cu, t.Call(0x800F_ED38));
+        Assert.Equal(1u, t.M.ReadU32(0x8017_399C + 64));                    // marked in use
+    }
+
+    [Fact]
+    public void ViewRecordWordSetIsTheOneRead()
+    {
+        var t = new Machine();
+        uint view = 0x8006_0000;
+        t.M.WriteU32(0x801C_BB04, view);         // view slot 1's record, as func_800F90D4 fills it
+
+        t.Call(0x800F_9B20, 0x1234, 1);
+
+        Assert.Equal(0x1234u, t.Call(0x800F_9DC4, 1));
+    }
+
+    [Fact]
+    public void SharedTripleFeedsSlotTwo()
+    {
+        var t = new Machine();
+        t.Call(0x800F_B7F8, 0, 5, 6, 7);         // slot 0, and the shared copy func_800FBA34 reads
+
+        t.Call(0x800F_BA34);
+
+        uint slot2 = 0x801D_C51C + 2 * 76;
+        for (uint k = 0; k < 3; k++) Assert.Equal(5u + k, t.M.ReadU32(slot2 + 4 * k));
+    }
+
+    [Fact]
+    public void CopiedBlockIsTheOneBlended()
+    {
+        var t = new Machine();
+        uint block = 0x8006_0000, result = 0x8006_1000;
+        for (uint k = 0; k < 3; k++) t.M.WriteU32(block + 0x24 + 84 + 4 * k, 10 + k);   // entry 1
+
+        t.Call(0x8015_49A8, block, 0x200);       // copies the block to 0x801C5248
+
+        t.Call(0x8015_3FF4, 1, 1, 0, result);    // weight 0 on the second: entry 1 times 32
+        for (uint k = 0; k < 3; k++) Assert.Equal((10 + k) * 32, t.M.ReadU32(result + 4 * k));
+    }
 }
