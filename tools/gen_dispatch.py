@@ -2,7 +2,9 @@
 """Writes src/MainDispatchTable.cs: every recompiled function in the build, by guest address.
 
 The build is src/**/*.cs less the <Compile Remove> list of src/Recompiled.csproj. A function's
-address comes from its name (func_XXXXXXXX) or else from the ExecutionTrace.Enter in its body.
+address comes from its name (func_XXXXXXXX) or else from the ExecutionTrace.Enter in its body (for
+a one-line `=> Impl(c, m);`, in Impl's body). Comments are skipped, and the parameter types are
+read through the file's aliases.
 With --settle, first rebuilds the Remove list from nothing: every file that fails to compile, then
 its callers, rebuilding until the build is clean.
 """
@@ -12,8 +14,11 @@ ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
 SRC = os.path.join(ROOT, 'src')
 PROJ = os.path.join(SRC, 'Recompiled.csproj')
 OWN = {'Program.cs', 'Entry.cs', 'MainDispatchTable.cs'}
-DEF = re.compile(r'public\s+(?:(?:static|unsafe)\s+)+void\s+(\w+)\s*\(\s*(?:[\w.:]*\.)?CpuContext\s+\w+\s*,\s*(?:[\w.:]*\.)?(IMemory|PSMemory)\s+\w+\s*\)')
-ENTER = re.compile(r'(?<![\w.])(?:[\w.:]*ExecutionTrace\.)?Enter\(\s*(?:\(uint\))?\s*(0x[0-9A-Fa-f_]+|\d+|\w+)[uU]?\s*\)')
+# A static void method of two parameters; the types are checked against the file's aliases.
+DEF = re.compile(r'(?:(?:public|private|internal|static|unsafe)\s+)+void\s+(\w+)\s*\(\s*([\w.:]+)\s+@?\w+\s*,\s*([\w.:]+)\s+@?\w+\s*\)')
+ENTER = re.compile(r'(?<![\w.])(?:([\w.:]+)\.)?Enter\(\s*(?:\(uint\))?\s*(0x[0-9A-Fa-f_]+|\d+|\w+)[uU]?\s*\)')
+FORWARD = re.compile(r'\s*=>\s*(\w+)\(\s*@?\w+\s*,\s*@?\w+\s*\)\s*;')
+COMMENT = re.compile(r'"(?:\\.|[^"\\\n])*"|//[^\n]*|/\*.*?\*/', re.S)
 
 def removed():
     return re.findall(r'<Compile Remove="([^"]+)"', open(PROJ).read())
@@ -33,37 +38,57 @@ def in_build():
             continue
         yield rel, open(path, encoding='utf-8').read()
 
+def kind(name, aliases):
+    """The simple type name that a parameter type written in a file stands for."""
+    return aliases.get(name, name).split('.')[-1]
+
 def generate():
-    table, seen = {}, {}
+    table, seen = {}, set()
     for rel, text in in_build():
         if not re.search(r'class\s+Jet_Moto_main\b', text):
             continue
-        matches = list(DEF.finditer(text))
+        text = COMMENT.sub(lambda c: c.group(0) if c.group(0).startswith('"') else ' ', text)
+        aliases = dict(re.findall(r'^\s*using\s+(\w+)\s*=\s*(?:global::)?([\w.]+)\s*;', text, re.M))
+        matches = [m for m in DEF.finditer(text)
+                   if kind(m.group(2), aliases) == 'CpuContext' and kind(m.group(3), aliases) in ('IMemory', 'PSMemory')]
+        methods = {}
         for i, m in enumerate(matches):
-            name, mem = m.group(1), m.group(2)
-            if name in seen:
-                continue
-            seen[name] = rel
+            body = text[m.end():matches[i + 1].start() if i + 1 < len(matches) else len(text)]
+            methods[m.group(1)] = (m, body)
+
+        def address(name, depth=0):
+            m, body = methods[name]
             fm = re.fullmatch(r'func_([0-9A-Fa-f]{8})', name)
             if fm:
-                address = int(fm.group(1), 16)
-            else:
-                body = text[m.end():matches[i + 1].start() if i + 1 < len(matches) else len(text)]
-                e = ENTER.search(body)
-                if not e:
-                    continue
-                value = e.group(1)
-                if not value[0].isdigit():   # Enter(name) with `name = 0x...` set just before
-                    v = re.search(r'\b' + value + r'\s*=\s*(0x[0-9A-Fa-f_]+|\d+)', body)
-                    if not v:
-                        continue
-                    value = v.group(1)
-                address = int(value.replace('_', ''), 0)
+                return int(fm.group(1), 16)
+            f = FORWARD.match(body)
+            if f and f.group(1) in methods and depth < 4:   # `=> Impl(c, m);`: the address its body enters
+                return address(f.group(1), depth + 1)
+            e = next((e for e in ENTER.finditer(body)
+                      if e.group(1) is None or kind(e.group(1), aliases) == 'ExecutionTrace'), None)
+            if not e:
+                return None
+            value = e.group(2)
+            if not value[0].isdigit():   # Enter(name) with `name = 0x...` set just before
+                v = re.search(r'\b' + value + r'\s*=\s*(0x[0-9A-Fa-f_]+|\d+)', body)
+                if not v:
+                    return None
+                value = v.group(1)
+            return int(value.replace('_', ''), 0)
+
+        for name, (m, body) in methods.items():
+            if not re.match(r'.*\bpublic\b', m.group(0)) or name in seen:
+                continue
+            seen.add(name)
+            a = address(name)
+            if a is None:
+                continue
+            mem = kind(m.group(3), aliases)
             target = f'Jet_Moto_main.{name}' if mem == 'IMemory' else f'(c, m) => Jet_Moto_main.{name}(c, (PSMemory)m)'
             # One address, several names: the descriptive (fuller) name wins over func_XXXXXXXX.
-            if address in table and fm:
+            if a in table and name.startswith('func_'):
                 continue
-            table[address] = target
+            table[a] = target
     lines = [f'        [0x{a:08X}u] = {t},' for a, t in sorted(table.items())]
     open(os.path.join(SRC, 'MainDispatchTable.cs'), 'w').write(
         '// Generated by tools/gen_dispatch.py from the functions in the build; regenerate, do not edit.\n'

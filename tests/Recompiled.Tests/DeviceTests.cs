@@ -151,7 +151,7 @@ public class DeviceTests
         t.M.WriteU16(attr + 48, 200);                   // attack rate, kept to 127
         t.M.WriteU16(attr + 50, 20);                    // decay rate, kept to 15
         t.M.WriteU16(attr + 56, 9);                     // sustain level
-        Assert.Equal(0u, t.Call(0x8010_0018, attr));
+        Assert.Equal(0u, t.Call(0x8010_01B0, attr));
         Assert.Equal(0x0800, t.M.ReadU16(Spu + 5 * 16 + 4));
         Assert.Equal((127 | 128) << 8 | 15 << 4 | 9, t.M.ReadU16(Spu + 5 * 16 + 8));
         Assert.Equal(0, t.M.ReadU16(Spu + 4 * 16 + 4));

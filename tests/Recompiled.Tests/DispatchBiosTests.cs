@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+using System.Text.RegularExpressions;
 using RecompOne.Runtime.Bios;
 using RecompOne.Runtime.Dispatch;
 using Xunit;
@@ -28,6 +31,17 @@ public class DispatchBiosTests
         // 0x41C67EA6 -> 16838, 0x967EB0E7 -> 5758 (0x167E), 0x2781E494 -> 10113 (0x2781).
         Assert.Equal(10113u, t.C.V0);
         Assert.Equal(1u, t.M.ReadU32(MainFlag));
+    }
+
+    [Fact]
+    public void EveryFunctionNamedByItsAddressIsInTheMainTable()
+    {
+        var table = new MainDispatchTable();
+        var missing = typeof(Jet_Moto_main).GetMethods()
+            .Where(f => Regex.IsMatch(f.Name, "^func_[0-9A-F]{8}$"))
+            .Select(f => f.Name)
+            .Where(name => !table.TryGet(Convert.ToUInt32(name[5..], 16), out _));
+        Assert.Empty(missing);
     }
 
     [Fact]
