@@ -28,9 +28,9 @@ namespace Recompiled
             if (Pgxp.CpuTracking) PgxpCpu.Addi(29, 29, -32, c.SP, spBase);
             memory.WriteU32((uint)(c.SP + 16), c.S0);
             if (Pgxp.CpuTracking) PgxpCpu.Sw(16, (uint)(c.SP + 16), c.S0);
-            // The chain head is 0x80100000 + 22056 = 0x80105628. It is a fixed nonzero address, so
-            // at least one handler runs.
-            c.S0 = 0x80100000;
+            // The chain head is 0x80130000 + 22056 = 0x80135628, the first state handler. It is a
+            // fixed nonzero address, so at least one handler runs.
+            c.S0 = 0x80130000;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(16, c.S0);
             uint tBase = c.S0;
             c.S0 = c.S0 + 22056;

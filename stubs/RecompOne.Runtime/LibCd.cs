@@ -46,11 +46,21 @@ public static class LibCd
     public static void CdReset(CpuContext c, IMemory m) => CdInit(c, m);
 
     /// <summary>CdSearchFile(CdlFILE *fp, char *name): fills fp and returns it, or 0 when absent.</summary>
+    static string? lastMissing;
+
     public static void CdSearchFile(CpuContext c, IMemory m)
     {
         string name = Bios.Bios.ReadString(m, c.A1);
         var file = Drive(m).Disc.Find(name);
-        if (file == null) { c.V0 = 0; return; }
+        if (file == null)
+        {
+            // Said once for a run of searches for the same name, as the game's loader retries.
+            if (name != lastMissing) Console.Error.WriteLine($"CdSearchFile: no file \"{name}\" (name at 0x{c.A1:X8}) on the disc.");
+            lastMissing = name;
+            c.V0 = 0;
+            return;
+        }
+        lastMissing = null;
         WriteLocation(m, c.A0, file.Value.Lba);
         m.WriteU32(c.A0 + 4, file.Value.Size);
         string shortName = name[(name.LastIndexOf('\\') + 1)..];

@@ -6,7 +6,9 @@ It holds our own bytes, not the game's:
   the words the start-up code reads: at 0x8016D978 the RAM top the stack is set from, and at
   0x8016D974 the stack size it keeps below that before the heap; and the four start-up handler
   entries at 0x800DD2D0 that __main calls, each pointing at __main itself (0x800EC3B8), which finds
-  its run flag set and returns, so the stand-in registers no handlers of its own.
+  its run flag set and returns, so the stand-in registers no handlers of its own; and the WORDS
+  below: the libraries' register pointers and routine tables, a jump table's entry and two virtual
+  tables' routines that the start reads on its way into the game's state chain.
 - DATA\\TEST.DAT: three sectors whose byte i is (i * 7 + i // 2048) & 0xFF, for the disc tests.
 - DATA\\MOVIE.STR: two stream frames of two sectors; each sector starts with a 32-byte stream header
   (halfword +4 the sector's number in its frame, +6 the frame's sector count, word +8 the frame
@@ -15,6 +17,48 @@ It holds our own bytes, not the game's:
 import struct
 
 LOAD, SIZE = 0x800DD2D0, 0xEF000
+
+# The stand-in holds no code bytes (the code runs recompiled, and no code reads its own code as
+# data), so the two routine tables whose place the data words name lie in the code range, at
+# 0x80100000 (graphics, 64 bytes) and 0x80100040 (events, 28 bytes).
+GPU_TABLE, ETC_TABLE = 0x80100000, 0x80100040
+GP0, GP1, DMA2, DMA6, DPCR, DICR = 0x1F801810, 0x1F801814, 0x1F8010A0, 0x1F8010E0, 0x1F8010F0, 0x1F8010F4
+# (address, words): the data words the start-up reads on its way, each worked out from the code that
+# reads it.
+WORDS = [
+    # Graphics library: the register pointers its driver writes through (func_800E9488, func_800E94D8,
+    # func_800E8C4C), the driver's routine table, and the terminator ClearOTag(R) links to.
+    (0x8016BC70, [GP0, GP1, DMA2, DMA2 + 4, DMA2 + 8, DMA6, DMA6 + 4, DMA6 + 8, DPCR]),
+    (0x8016BB98, [GPU_TABLE]),
+    (GPU_TABLE + 16, [0x800E9444,       # +16 GP1 command out (SetDispMask, the display set-up)
+                      0x800E9488]),     # +20 words A0 out to GP0, A1 of them (DrawPrim)
+    (GPU_TABLE + 44, [0x800E8C4C]),     # +44 the ordering table's OTC DMA (ClearOTagR)
+    (GPU_TABLE + 60, [0x800E9CBC]),     # +60 wait until the queue drains, A0 = 0 (DrawPrim)
+    (0x8016BC5C, [0x00FFFFFF]),
+    # Events library: the routine table ResetCallback's comments name (+8 Interrupt, +12 Reset,
+    # +16 Stop, +24 Restart) and the register pointers the reset and its handlers use.
+    (0x8016D8E8, [ETC_TABLE]),
+    (ETC_TABLE + 8, [0x800EBBBC, 0x800EB8F8, 0x800EBD10, 0, 0x800EBDC0]),
+    (0x8016D8EC, [0x1F801070, 0x1F801074, DPCR]),
+    (0x8016D920, [0x1F801114, DICR]),
+    # Movie library: the DMA 0/1 and MDEC register pointers DecDCTReset waits on.
+    (0x80159670, [0x1F801080, 0x1F801084, 0x1F801088, 0x1F801090, 0x1F801094, 0x1F801098]),
+    (0x801596A0, [0x1F801820, 0x1F801824, DPCR]),
+    # func_800F1788's jump table at 0x800DEAE0: the sound set-up passes tick mode 1, the case that
+    # keeps 60 a second (0x800F1844).
+    (0x800DEAE4, [0x800F1844]),
+    # Virtual tables ({delta, index} halfwords, then the routine; entry 0 unused). Each routine
+    # below is called by no code directly, and takes what the call site passes.
+    # The CD music player's (func_8011D084 sets 0x800DEFB0): slot 1, which main calls, is
+    # func_8011D0C0, the class's routines lying in slot order (D0C0, D0E4 play, D1C4 pause,
+    # D228 resume: the menu calls slots 3 and 4 with the current track on entry and exit).
+    (0x800DEFBC, [0x8011D0C0]),
+    # The sound manager's (func_8011CD84 sets 0x800DFC34): slot 1 takes a sound of type A1 with the
+    # stack's three arguments into its lists (0x80157138); slot 2, called after func_800FE984,
+    # unlinks the finished ones from all 57 lists (0x80157A94).
+    (0x800DFC40, [0x80157138]),
+    (0x800DFC48, [0x80157A94]),
+]
 
 def executable():
     header = bytearray(0x800)
@@ -25,6 +69,8 @@ def executable():
     struct.pack_into('<I', data, 0x8016D978 - LOAD, 0x00200000)            # 2 MiB of RAM
     struct.pack_into('<I', data, 0x8016D974 - LOAD, 0x00008000)            # 32 KiB of stack
     struct.pack_into('<4I', data, 0, *[0x800EC3B8] * 4)                    # start-up handlers
+    for at, words in WORDS:
+        struct.pack_into(f'<{len(words)}I', data, at - LOAD, *words)
     return bytes(header + data)
 
 def test_data():

@@ -12,7 +12,7 @@ namespace Recompiled.Tests;
 public class StartTests
 {
     [Fact]
-    public void RunLoadsTheExecutableAndEntersTheStartUpCode()
+    public void RunGoesThroughTheStartUpIntoTheStateChainUntilTheGameEndsItself()
     {
         var m = new PSMemory();
         Runtime.CdPath = Machine.Cue;
@@ -24,6 +24,9 @@ public class StartTests
         Assert.False(stop is DispatchException d && d.Address == 0x800E_C310u, stop?.Message);
         Assert.Equal(0x801F_25E8u, m.ReadU32(0x8016_D954));
         Assert.Equal(0x0020_0000u - 8 - 0x8000 - 0x001F_25E8u, m.ReadU32(0x8016_D958));
+        // main's last call ran the state chain from its first handler (0x80135628) on to the game's
+        // loader, which finds no file on the stand-in disc; the pack check then ends the game.
+        Assert.Equal("The program called exit(-1) from RA 0x800EEAA8.", stop?.Message);
     }
 
     [Fact]
