@@ -45,9 +45,9 @@ public static class LibCd
 
     public static void CdReset(CpuContext c, IMemory m) => CdInit(c, m);
 
-    /// <summary>CdSearchFile(CdlFILE *fp, char *name): fills fp and returns it, or 0 when absent.</summary>
     static string? lastMissing;
 
+    /// <summary>CdSearchFile(CdlFILE *fp, char *name): fills fp and returns it, or 0 when absent.</summary>
     public static void CdSearchFile(CpuContext c, IMemory m)
     {
         string name = Bios.Bios.ReadString(m, c.A1);
