@@ -1,4 +1,6 @@
+using System;
 using System.Runtime.CompilerServices;
+using RecompOne.Runtime.Bios;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
@@ -169,17 +171,27 @@ public static partial class Jet_Moto_main
     /// <summary>
     /// The print routine SetDumpFnt stores in the graphics library's print pointer (0x8016BB9C).
     /// SetDispMask and its neighbours call it with A0 = a format string and the values it shows
-    /// from A1 on, and keep their own state in S0/S1 across the call. It hands them on unchanged
-    /// to the BIOS printf, A(3Fh), whose count is left in V0; SP, RA and the callee-saved
-    /// registers are kept.
+    /// from A1 on, and keep their own state in S0/S1 across the call. It formats them as printf
+    /// does and appends the text to the dump stream, the slot at 0x8016BCC0 + 48 * (the id SetDumpFnt
+    /// stored at 0x8016BE44): into the slot's buffer (+36) after the length it holds (+40), the text
+    /// and the NUL after it within the character budget (+28), and +40 takes the new length. FntFlush
+    /// draws that text and empties it. A slot with no buffer gets nothing. V0 is the length
+    /// appended; SP, RA and the callee-saved registers are kept.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_800EA7A0(CpuContext c, IMemory m)
     {
         ExecutionTrace.Enter(0x800EA7A0u);
-        c.T2 = 0xA0u;
-        c.T1 = 0x3Fu;
-        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.T2);
+        string text = Bios.Format(c, m);
+        uint slot = 0x8016BCC0u + 48 * m.ReadU32(0x8016BE44u);
+        uint buffer = m.ReadU32(slot + 36), length = m.ReadU32(slot + 40);
+        int count = Math.Clamp((int)m.ReadU32(slot + 28) - 1 - (int)length, 0, text.Length);
+        c.V0 = 0;
+        if (buffer == 0 || count == 0) return;
+        for (int i = 0; i < count; i++) m.WriteU8(buffer + length + (uint)i, (byte)text[i]);
+        m.WriteU8(buffer + length + (uint)count, 0);
+        m.WriteU32(slot + 40, length + (uint)count);
+        c.V0 = (uint)count;
     }
 
     /// <summary>

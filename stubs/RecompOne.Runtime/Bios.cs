@@ -250,6 +250,15 @@ public static class Bios
     /// <summary>printf: the format at A0 with arguments from A1-A3 and then the stack; returns the length.</summary>
     static uint Printf(CpuContext c, IMemory m)
     {
+        string s = Format(c, m);
+        Output.Append(s);
+        Console.Write(s);
+        return (uint)s.Length;
+    }
+
+    /// <summary>The text printf makes of the format at A0 and the arguments from A1-A3 and then the stack.</summary>
+    public static string Format(CpuContext c, IMemory m)
+    {
         string format = ReadString(m, c.A0);
         int next = 1;
         uint Arg()
@@ -287,9 +296,6 @@ public static class Bios
             sb.Append(text);
             i = j;
         }
-        string s = sb.ToString();
-        Output.Append(s);
-        Console.Write(s);
-        return (uint)s.Length;
+        return sb.ToString();
     }
 }

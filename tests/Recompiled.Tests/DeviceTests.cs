@@ -1,5 +1,5 @@
+using System.Linq;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Bios;
 using RecompOne.Runtime.Sdk;
 using Xunit;
 
@@ -82,7 +82,7 @@ public class DeviceTests
     }
 
     [Fact]
-    public void DumpStreamChosenAmongOpenedFontStreamsSetsThePrintPointerSetDispMaskReportsThrough()
+    public void DumpFontPrintsWhatSetDispMaskReportsIntoTheChosenStreamWhichFntFlushDrawsAndEmpties()
     {
         var t = new Machine();
         LibGpuData(t);
@@ -93,10 +93,24 @@ public class DeviceTests
         Assert.Equal(384 << 6 | 960 >> 4, t.M.ReadU16(0x801C_E5D8 + 14));  // stream 0's first glyph has FntLoad's CLUT (at y + 128)
         t.Call(0x800E_A0C0, 1);                         // SetDumpFnt(1): within the count, so 0x8016BB9C = 0x800EA7A0
         t.M.WriteU8(0x8016_BBA2, 2);                    // the library's report level
-        t.WriteString(0x800D_E600, "mask %d\n");       // stands for the format SetDispMask passes
-        Bios.Output.Clear();
+        t.WriteString(0x800D_E600, "mask %d ok\n");    // stands for the format SetDispMask passes
         t.Call(0x800E_7890, 1);                         // SetDispMask(1) reports through the print pointer
-        Assert.Equal("mask 1\n", Bios.Output.ToString());
+        t.WriteString(0x800D_E600, "lap %02d");
+        t.Call(0x800E_7890, 7);
+        const uint slot = 0x8016_BCC0 + 48;             // stream 1: its buffer at +36, its glyphs from +32
+        uint buffer = t.M.ReadU32(slot + 36), glyphs = t.M.ReadU32(slot + 32);
+        Assert.Equal("mask 1 ok\nlap 07", t.ReadString(buffer));
+
+        t.Call(0x800E_A478, 0xFFFF_FFFF);               // FntFlush(-1) draws the dump stream
+        Assert.Equal(12, LibGpu.Packets.Count(p => p >= glyphs && p < glyphs + 64 * 16));  // one a character but space and newline
+        Assert.Equal(0, t.M.ReadU8(buffer));
+        Assert.Equal(0u, t.M.ReadU32(slot + 40));
+
+        Words(t, t.C.SP + 16, 0, 4);                    // a stream of 4 characters takes 3 and the NUL
+        Assert.Equal(2u, t.Call(0x800E_A1A4, 16, 220, 256, 8));
+        t.Call(0x800E_A0C0, 2);
+        t.Call(0x800E_7890, 1);
+        Assert.Equal("lap", t.ReadString(t.M.ReadU32(slot + 48 + 36)));
     }
 
     [Fact]
