@@ -73,14 +73,14 @@ public static partial class Jet_Moto_main
             { uint rhs = c0.S5; c0.V0 = ((int)c0.S5 < 3) ? 1u : 0u; if (Pgxp.CpuTracking) PgxpCpu.Slti(2, 21, unchecked((short)3), c0.V0, rhs); }
             if (c0.V0 == 0)
             {
-                c0.S2 = 0xB6040000u;
+                c0.S2 = 0xB60B0000u;
                 if (Pgxp.CpuTracking) PgxpCpu.Lui(18, c0.S2);
             }
             else
             {
                 // S2 keeps this multiplier for all three angle scalings, so no callee may be
                 // handed S2.
-                c0.S2 = 0xB6040000u;
+                c0.S2 = 0xB60B0000u;
                 if (Pgxp.CpuTracking) PgxpCpu.Lui(18, c0.S2);
                 { uint rhs = c0.S2; c0.S2 |= 0x60B7u; if (Pgxp.CpuTracking) PgxpCpu.Ori(18, 18, unchecked((ushort)0x60B7), c0.S2, rhs); }
                 { uint rhs = c0.A2; c0.V1 = c0.A2 << 12; if (Pgxp.CpuTracking) PgxpCpu.Sll(3, 6, 12, c0.V1, rhs); }
