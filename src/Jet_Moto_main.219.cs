@@ -501,7 +501,7 @@ namespace Recompiled
                         {
                             Lw(2, tmp_28, c.V0);
                         }
-                        if (c.V0 == c.V1)
+                        if (c.V0 != c.V1)
                         {
                             tmp_29 = c.S1;
                             c.A0 = c.S1 + 5052u;
