@@ -2192,10 +2192,10 @@ public static unsafe partial class Jet_Moto_main {
                         PgxpCpu.Bitwise(30, 29, 30, c.FP, _old, _rhs);
                     }
                     _old = c.A0;
-                    _rhs = c.S7;
+                    _rhs = c.GP;
                     c.SP = _old + _rhs;
                     if (Pgxp.CpuTracking) {
-                        PgxpCpu.Add(29, 4, 23, c.SP, _old, _rhs);
+                        PgxpCpu.Add(29, 4, 28, c.SP, _old, _rhs);
                     }
                     _old = c.SP;
                     c.SP = (uint)((int)(c.SP) >> 1);
@@ -2251,10 +2251,10 @@ public static unsafe partial class Jet_Moto_main {
                         PgxpCpu.Bitwise(30, 29, 30, c.FP, _old, _rhs);
                     }
                     _old = c.GP;
-                    _rhs = c.A0;
+                    _rhs = c.S7;
                     c.SP = _old + _rhs;
                     if (Pgxp.CpuTracking) {
-                        PgxpCpu.Add(29, 28, 4, c.SP, _old, _rhs);
+                        PgxpCpu.Add(29, 28, 23, c.SP, _old, _rhs);
                     }
                     _old = c.SP;
                     c.SP = (uint)((int)(c.SP) >> 1);
