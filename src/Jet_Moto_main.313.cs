@@ -156,7 +156,7 @@ namespace Recompiled
             // preserved.
             if (Pgxp.CpuTracking) PgxpCpu.Lw(2, cpu.S0 + (uint)((short)0x0418), cpu.V0);
             // addiu $v1, $zero, 0xfeff
-            cpu.V1 = 0x0000u | 4294966271u;
+            cpu.V1 = 0x0000u | 4294967039u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(3, cpu.V1);
             // and  $v0, $v0, $v1
             uint andLhs = cpu.V0;
