@@ -148,7 +148,7 @@ public static partial class Jet_Moto_main
             if (Pgxp.CpuTracking) { Add(1,1,2,c.At,__tmp,c.V0); }
         }
         // lb $v0, -0x55f0($at)
-        c.V0 = mem.ReadU8(c.At - 0x55f0);
+        c.V0 = (uint)(int)(sbyte)mem.ReadU8(c.At - 0x55f0);
             if (Pgxp.CpuTracking) { Invalidate(2); }
     }
 
