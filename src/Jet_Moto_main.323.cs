@@ -28,7 +28,7 @@ namespace Recompiled {
             if (Pgxp.CpuTracking) { PgxpCpu.Lui(2, c.V0); }
             { uint t = c.V0 - 19212u; c.V0 = a.ReadU32(t);
             if (Pgxp.CpuTracking) { PgxpCpu.Lw(2, t, c.V0); } }
-            { uint t = c.V0; c.V0 = a.ReadU16(t);
+            { uint t = c.V0; c.V0 = (uint)(int)(short)a.ReadU16(t);
             if (Pgxp.CpuTracking) { PgxpCpu.Lh(2, t, c.V0); } }
             { uint t = c.SP + 16u; c.RA = a.ReadU32(t);
             if (Pgxp.CpuTracking) { PgxpCpu.Lw(31, t, c.RA); } }
