@@ -769,21 +769,15 @@ namespace Recompiled;
 		c.RA = 0x8011DE88u;
 		if (Pgxp.CpuTracking) PgxpCpu.Const(Jet_Moto_main.reg.r31, c.RA);
 		StoreIndexedWord(c, m);
-		c.RA = ram.ReadU32(c.SP + 0x00000044u);
-		if (Pgxp.CpuTracking) PgxpCpu.Lw(Jet_Moto_main.reg.r31, c.SP + 0x00000044u, c.RA);
-		c.S4 = ram.ReadU32(c.SP + 0x00000040u);
-		if (Pgxp.CpuTracking) PgxpCpu.Lw(Jet_Moto_main.reg.r20, c.SP + 0x00000040u, c.S4);
-		c.S3 = ram.ReadU32(c.SP + 0x0000003Cu);
-		if (Pgxp.CpuTracking) PgxpCpu.Lw(Jet_Moto_main.reg.r19, c.SP + 0x0000003Cu, c.S3);
-		c.S2 = ram.ReadU32(c.SP + 0x00000038u);
-		if (Pgxp.CpuTracking) PgxpCpu.Lw(Jet_Moto_main.reg.r18, c.SP + 0x00000038u, c.S2);
+		c.RA = ram.ReadU32(c.SP + 0x00000038u);
+		if (Pgxp.CpuTracking) PgxpCpu.Lw(Jet_Moto_main.reg.r31, c.SP + 0x00000038u, c.RA);
 		c.S1 = ram.ReadU32(c.SP + 0x00000034u);
 		if (Pgxp.CpuTracking) PgxpCpu.Lw(Jet_Moto_main.reg.r17, c.SP + 0x00000034u, c.S1);
 		c.S0 = ram.ReadU32(c.SP + 0x00000030u);
 		if (Pgxp.CpuTracking) PgxpCpu.Lw(Jet_Moto_main.reg.r16, c.SP + 0x00000030u, c.S0);
 		uint r29h = c.SP;
-		c.SP = c.SP + 0x00000048u;
-		if (Pgxp.CpuTracking) PgxpCpu.Addi(Jet_Moto_main.reg.r29, Jet_Moto_main.reg.r29, 72, c.SP, r29h);
+		c.SP = c.SP + 0x00000040u;
+		if (Pgxp.CpuTracking) PgxpCpu.Addi(Jet_Moto_main.reg.r29, Jet_Moto_main.reg.r29, 64, c.SP, r29h);
 		return;
 	}
 	// Offset path: z comes from V0 and the angle is -1024 (0xFC00 as a signed halfword).
