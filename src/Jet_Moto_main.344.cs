@@ -109,7 +109,7 @@ public static partial class Jet_Moto_main
         c.At = r16_1 + r1;
         if (Pgxp.CpuTracking)
             PgxpCpu.Add(1, 16, 1, c.At, r16_1, r1); /* BinOp: Add AT = r16_1 + AT */
-        uint addr0 = c.At + (uint)0x000006A4;
+        uint addr0 = c.At + (uint)0x0000069C;
         c.V1 = mem.ReadU32(addr0);
         if (Pgxp.CpuTracking)
             PgxpCpu.Lw(3, addr0, c.V1); /* Load: Load V1 from AT + 1692 */
