@@ -759,7 +759,7 @@ namespace Recompiled
         {
             CallWithObject(c, m, func_801330B8, 0x80121310u);
             uint idAddress = c.S1 + 36u;
-            c.A0 = a.ReadU16(idAddress);
+            c.A0 = unchecked((uint)(short)a.ReadU16(idAddress));
             if (Pgxp.CpuTracking) PgxpCpu.Lh(4, idAddress, c.A0);
             c.A1 = c.V0;
             if (Pgxp.CpuTracking) PgxpCpu.Move(5, 2, c.A1);
