@@ -343,9 +343,9 @@ namespace Recompiled
             c.A1 = uint.MaxValue;
             if (Pgxp.CpuTracking) PgxpCpu.Const(5, c.A1);
 
-            uint src = c.V0;
-            c.A0 = c.V0 << 3;
-            if (Pgxp.CpuTracking) PgxpCpu.Sll(4, 2, 3, c.A0, src);
+            uint src = c.V1;
+            c.A0 = c.V1 << 3;
+            if (Pgxp.CpuTracking) PgxpCpu.Sll(4, 3, 3, c.A0, src);
 
             src = c.V1;
             c.V1 = c.V1 + 1u;
@@ -389,6 +389,9 @@ namespace Recompiled
                 src = c.V1;
                 c.V1 = c.V1 + 1u;
                 if (Pgxp.CpuTracking) PgxpCpu.Addi(3, 3, (short)1, c.V1, src);
+                src = c.A0;
+                c.A0 = c.A0 + 8u;
+                if (Pgxp.CpuTracking) PgxpCpu.Addi(4, 4, (short)8, c.A0, src);
             }
 
             // This step and the decrement below cancel out, so V1 is 4 on return.
