@@ -74,6 +74,16 @@ public static partial class Jet_Moto_main
                 t3 = c.A0;
                 c.A0 = unchecked(t2 - t3);
                 if (Pgxp.CpuTracking) PgxpCpu.Sub(4, 0, 4, c.A0, t2, t3);
+                // The magnitude 2^31 does not fit as a positive value, so it is held as 2^30 with
+                // the exponent raised by one.
+                if (c.A0 == 2147483648u)
+                {
+                    c.A0 = 1073741824u;
+                    if (Pgxp.CpuTracking) PgxpCpu.Lui(4, c.A0);
+                    uint t51 = 0u;
+                    c.S2 = 1054u;
+                    if (Pgxp.CpuTracking) PgxpCpu.Ori(18, 0, unchecked((ushort) 1054u), c.S2, t51);
+                }
             }
             uint t4;
             uint t5;
