@@ -886,7 +886,7 @@ namespace Recompiled
 
             // lh $a0, 0($a0)
             var t30 = c.A0;
-            c.A0 = m.ReadU16((uint)(c.A0));
+            c.A0 = unchecked((uint)(int)(short)m.ReadU16((uint)(c.A0)));
             if (Pgxp.CpuTracking)
             {
                 PgxpCpu.Lh(4, t30, c.A0);
