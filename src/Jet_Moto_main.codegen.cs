@@ -104,7 +104,7 @@ namespace Recompiled {
                     if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 2, 2, c.V0, temp_v0_28);
             uint temp_v0_37 = c.V0;
             c.V0 = c.V0 + 10492u;
-                    if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 2, unchecked((short)0x290c), c.V0, temp_v0_37);
+                    if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 2, unchecked((short)0x28fc), c.V0, temp_v0_37);
             uint temp_s5_6 = c.S5;
             uint temp_v0_38 = c.V0;
             c.S1 = temp_s5_6 + temp_v0_38;
