@@ -330,4 +330,96 @@ public class GameTests
         t.Call(0x8015_3FF4, 1, 1, 0, result);    // weight 0 on the second: entry 1 times 32
         for (uint k = 0; k < 3; k++) Assert.Equal((10 + k) * 32, t.M.ReadU32(result + 4 * k));
     }
+
+    [Fact]
+    public void OrientationEntryScalesDegreesBy4096Over360()
+    {
+        var t = new Machine();
+        const uint SinTable = 0x8017_2C14;       // halfword i: 4096 * sin(i / 4096 turn), i = 0..1024
+        t.M.WriteU16(SinTable + 2 * 512, 2896);  // 45 degrees
+        t.M.WriteU16(SinTable + 2 * 1024, 4096); // 90 degrees (cos 0)
+
+        t.Call(0x800F_B3A4, 0, 0, 45, 0);        // record 0, slot 0, angles 45 and 0
+
+        // 45 degrees is 45 * 4096 / 360 = 512; the first direction component is sin(45) * cos(0).
+        Assert.Equal(2896, t.M.ReadU16(0x801D_C548));
+    }
+
+    [Fact]
+    public void RenderTablesTakeTheLayoutFromTheModeWord()
+    {
+        var t = new Machine();
+        uint block = 0x8008_0000, record = block + 61296;  // record 0 of the block
+        t.M.WriteU32(block + 0x1069C, 2);                  // mode 2, where func_8011E634 stores it
+
+        t.Call(0x8012_0804, block, 0);
+
+        // Mode 2's table stores -416 at +120 and -960 at +152; the default one -320 and -480.
+        Assert.Equal(unchecked((uint)-416), t.M.ReadU32(record + 120));
+        Assert.Equal(unchecked((uint)-960), t.M.ReadU32(record + 152));
+    }
+
+    [Fact]
+    public void RequestTableResetClearsAllFourSlots()
+    {
+        var t = new Machine();
+        const uint Table = 0x801E_39A4;          // 4 slots of 8 bytes: value, then code
+        for (uint k = 0; k < 8; k++) t.M.WriteU32(Table + 4 * k, 0x5A5A_0000u + k);
+        t.M.WriteU32(Machine.Gp + 1504, 2);      // two requests queued
+
+        t.Call(0x8014_CE90);
+
+        for (uint s = 0; s < 4; s++)
+        {
+            Assert.Equal(0xFFFF_FFFFu, t.M.ReadU32(Table + 8 * s));
+            Assert.Equal(0u, t.M.ReadU32(Table + 8 * s + 4));
+        }
+        Assert.Equal(0u, t.M.ReadU32(Machine.Gp + 1504));
+    }
+
+    [Fact]
+    public void StatusUpdateWithNoIndexAt132UsesTheRecordChosenAt136()
+    {
+        var t = new Machine();
+        uint vehicle = 0x8006_0000, records = 0x8017_4E50;   // 16-byte records at 0x80170000+20048
+        t.M.WriteU32(0x8017_4E4C, 1);            // the gate word before the records: positive, so it runs
+        t.M.WriteU32(vehicle + 132, 0xFFFF_FFFF);
+        t.M.WriteU32(vehicle + 136, 3);          // record 3
+        t.M.WriteU32(records + 3 * 16 + 12, 100_000);
+        t.M.WriteU32(vehicle + 4864, 50_000);
+        t.M.WriteU32(vehicle + 256, 1);          // not 0, so bit 32 is not forced at the end
+
+        t.Call(0x8010_3C94, vehicle);
+
+        // Threshold = record 3's +12 + 1280 + a random part of at most 5120; 50000 is below it,
+        // so bit 32. Fixed entry 2 of the word table (0 here, so record 0 with +12 = 0) would put
+        // the threshold at 6400 at most and set bit 1.
+        Assert.Equal(32u, t.M.ReadU32(vehicle + 5212));
+    }
+
+    [Fact]
+    public void ViewpointSpawnPathHandsBackTheCallersStackAndRegisters()
+    {
+        var t = new Machine();
+        uint obj = 0x8006_0000, owner = 0x8008_0000, entry = owner + 0x28FC, sub = 0x8006_0300;
+        t.M.WriteU32(0x800D_F040, 0x8011_DDC4);  // kind 0's jump-table entry: the spawn path
+        t.M.WriteU32(owner + 4, 10);             // the owner's kind 10 skips the table: no second spawn
+        // Slot 0's entry: its camera at +272 has a sub-object in mode 2, so the camera reset does
+        // not re-enter itself, and its input record at +640 is in mode 2, so no queries run.
+        t.M.WriteU32(entry + 272 + 8, sub);
+        t.M.WriteU8(sub + 20, 2);
+        t.M.WriteU32(entry + 640 + 8, 2);
+        t.C.S0 = 1; t.C.S1 = 0x1111_1111; t.C.S2 = owner; t.C.S3 = 0;   // S2 owner, S3 slot 0
+
+        t.Call(0x8011_D97C, obj, 0, 0x8006_0100, 0x8006_0200);
+
+        // The frame is 0x40 bytes with RA, S1 and S0 at +0x38, +0x34, +0x30: SP comes back where
+        // it was, RA and S0/S1 as they went in, and S2/S3 are not reloaded from the frame.
+        Assert.Equal(Machine.Stack, t.C.SP);
+        Assert.Equal(0u, t.C.RA);                // Machine.Call enters with RA = 0
+        Assert.Equal(1u, t.C.S0);
+        Assert.Equal(0x1111_1111u, t.C.S1);
+        Assert.Equal(owner, t.C.S2);
+        Assert.Equal(0u, t.C.S3);
+    }
 }
