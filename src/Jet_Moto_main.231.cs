@@ -145,13 +145,13 @@ namespace Recompiled
             {
                 PgxpCpu.Const(2, c.V0);
             }
-            // sw $zero, 0x13CC($s0)
+            // sw $zero, 0x13BC($s0)
             ram0.WriteU32((uint)(c.S0 + 5052u), 0u);
             if (Pgxp.CpuTracking)
             {
                 PgxpCpu.Sw(0, c.S0 + 5052u, 0u);
             }
-            // sw $v0, 0x13D0($s0)
+            // sw $v0, 0x13C0($s0)
             ram0.WriteU32((uint)(c.S0 + 5056u), c.V0);
             if (Pgxp.CpuTracking)
             {

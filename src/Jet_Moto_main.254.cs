@@ -34,7 +34,7 @@ public static partial class Jet_Moto_main {
         // lhu          $v0, 0xe($s0)
         c.V0 = mem.ReadU16(c.S0 + 14u);
         if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.S0 + 14u, c.V0);
-        // lw           $v1, 0x78c($gp)
+        // lw           $v1, 0x778($gp)
         c.V1 = mem.ReadU32(c.GP + 1912u);
         if (Pgxp.CpuTracking) PgxpCpu.Lw(3, c.GP + 1912u, c.V1);
         // addu         $v0, $v0, $v1
@@ -228,7 +228,7 @@ public static partial class Jet_Moto_main {
         // lhu          $v0, 0xe($s0)
         c.V0 = mem.ReadU16(c.S0 + 14u);
         if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.S0 + 14u, c.V0);
-        // lw           $v1, 0x78c($gp)
+        // lw           $v1, 0x778($gp)
         c.V1 = mem.ReadU32(c.GP + 1912u);
         if (Pgxp.CpuTracking) PgxpCpu.Lw(3, c.GP + 1912u, c.V1);
         // addu         $v0, $v0, $v1

@@ -793,7 +793,7 @@ public static partial class Jet_Moto_main
                 PgxpCpu.Move(4, 16, c.A0);
             }
 
-            // 846: lui $a1, 0x8014
+            // 846: lui $a1, 0x8019
             c.A1 = 2149122048u;
             if (Pgxp.CpuTracking)
             {

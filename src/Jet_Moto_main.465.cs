@@ -736,8 +736,8 @@ namespace Recompiled
                 {
                     PgxpCpu.Const(cpu: 31, value: c.RA);
                 }
-                // V1 = 819 * the func_8013F898 result, built with the same shift sequence, and
-                // becomes the new base at S0+16. Example: a result of 2 gives 1638. func_8014F204
+                // V1 = -819 * the func_8013F898 result, built with the same shift sequence, and
+                // becomes the new base at S0+16. Example: a result of 2 gives -1638. func_8014F204
                 // then receives that base with zero for its other two arguments.
                 func_8013F898(c, m);
                 {

@@ -114,7 +114,7 @@ public static partial class Jet_Moto_main
         // This clears 4096 entries of the second table, whose address is the first word of the
         // structure at A0+0xC.
         ClearOTagR(c, m);
-        // 8014E380:    lw          $v0, 0x138($s2)
+        // 8014E380:    lw          $v0, 0x140($s2)
         uint __addr_8014E38C = c.S2 + 320u;
         c.V0 = mem.ReadU32(__addr_8014E38C);
         // A count of zero or less, read as signed, skips the first object list. Its entry pointers
@@ -194,10 +194,10 @@ public static partial class Jet_Moto_main
                 // The routine address is read from +0xC of the record at object+0x30. Because it
                 // is only known at run time, the call goes through the dispatcher.
                 Dispatcher.Call(c, m, __target_8014E3CC);
-                // 8014E3C4:    lw          $v0, 0x138($s2)
+                // 8014E3C4:    lw          $v0, 0x140($s2)
                 uint __addr_8014E3D8 = c.S2 + 320u;
                 // The count is reread after every call, so a routine that changes the word at
-                // +0x138 changes how many entries run. The index compare is signed.
+                // +0x140 changes how many entries run. The index compare is signed.
                 c.V0 = mem.ReadU32(__addr_8014E3D8);
                 if (Pgxp.CpuTracking) PgxpCpu.Lw(2, __addr_8014E3D8, c.V0);
                 // 8014E3C8:    addiu       $s0, $s0, 0x1

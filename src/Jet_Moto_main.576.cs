@@ -436,8 +436,8 @@ public static partial class Jet_Moto_main
     }
     
     /// <summary>
-    /// Loads the word at index A0 from the table at 0x80135218 and passes it as A1 to
-    /// func_800EDF94. It also passes A0 = 0x80135248 and A2 = 0x5558.
+    /// Loads the word at index A0 from the table at 0x801C5218 and passes it as A1 to
+    /// func_800EDF94. It also passes A0 = 0x801C5248 and A2 = 0x5558.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80152DAC(CpuContext c, IMemory m) {
@@ -450,7 +450,7 @@ public static partial class Jet_Moto_main
         // Reserves a 0x18-byte frame. Only the slot at SP + 0x10 is used, to hold RA across the
         // call.
         if (Pgxp.CpuTracking){PgxpCpu.Addi(29, 29, -24, c.SP, value);}
-        // 0x80152DB0: lui      $v0, 0x8013
+        // 0x80152DB0: lui      $v0, 0x801C
         c.V0 = 2149318656;
         if (Pgxp.CpuTracking){PgxpCpu.Lui(2, c.V0);}
         // 0x80152DB4: addiu    $v0, $v0, 0x5218
@@ -459,8 +459,8 @@ public static partial class Jet_Moto_main
         if (Pgxp.CpuTracking){PgxpCpu.Addi(2, 2, 21016, c.V0, value);}
         // 0x80152DB8: sll      $a0, $a0, 2
         value = c.A0;
-        // The table has one 4-byte word per index. For example, index 2 reads 0x80135218 + 8 =
-        // 0x80135220.
+        // The table has one 4-byte word per index. For example, index 2 reads 0x801C5218 + 8 =
+        // 0x801C5220.
         c.A0 = c.A0 << 2;
         if (Pgxp.CpuTracking){PgxpCpu.Sll(4, 4, 2, c.A0, value);}
         // 0x80152DBC: addu     $a0, $a0, $v0
@@ -476,7 +476,7 @@ public static partial class Jet_Moto_main
         // index is not passed on.
         c.A1 = psMemory.ReadU32(value);
         if (Pgxp.CpuTracking){PgxpCpu.Lw(5, value, c.A1);}
-        // 0x80152DC8: lui      $a0, 0x8013
+        // 0x80152DC8: lui      $a0, 0x801C
         c.A0 = 2149318656;
         if (Pgxp.CpuTracking){PgxpCpu.Lui(4, c.A0);}
         // 0x80152DCC: addiu    $a0, $a0, 0x5248

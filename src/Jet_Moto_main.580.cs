@@ -52,11 +52,11 @@ public static partial class Jet_Moto_main
         // gives a byte offset of 168.
         if (CpuTracking)
             PgxpCpu.Sll(8, 8, 2, c.T0, tS5);
-        // lui v1, 0x802D
+        // lui v1, 0x801C
         c.V1 = 2149318656U;
         if (CpuTracking)
             PgxpCpu.Lui(3, c.V1);
-        // V1 now holds the table base, 0x802D529E. Both entry addresses are built from it before
+        // V1 now holds the table base, 0x801C529E. Both entry addresses are built from it before
         // V1 is reused at the first mflo into V1.
         uint tS6 = c.V1;
         // addiu v1, v1, 0x529E

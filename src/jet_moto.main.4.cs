@@ -131,9 +131,9 @@ public static partial class Jet_Moto_main
             { O_=c.V0; c.V0=(c.V0 - 1u); if(RecompOne.Runtime.Pgxp.Pgxp.CpuTracking){RecompOne.Runtime.Pgxp.PgxpCpu.Addi(2,2,-1,c.V0,O_);} } /* 132604: addiu v0, v0, -1 */
         }
         { O_=c.V0; c.V0=(c.V0 - 1u); if(RecompOne.Runtime.Pgxp.Pgxp.CpuTracking){RecompOne.Runtime.Pgxp.PgxpCpu.Addi(2,2,-1,c.V0,O_);} } /* 132608: addiu v0, v0, -1 */
-        // The upper half 0x80140000 plus the sign-extended -0x4C4C gives 0x8013B3B4.
-        c.A0=(2149122048u); if(RecompOne.Runtime.Pgxp.Pgxp.CpuTracking){RecompOne.Runtime.Pgxp.PgxpCpu.Lui(4,c.A0);}/* 13260C: lui a0, 0x8014 */
-        { O_=c.A0; c.A0=(c.A0 - 19564u); if(RecompOne.Runtime.Pgxp.Pgxp.CpuTracking){RecompOne.Runtime.Pgxp.PgxpCpu.Addi(4,4,(short)-19564,c.A0,O_);} } /* 132610: addiu a0, a0, -0x4c4c */
+        // The upper half 0x80190000 plus the sign-extended -0x4C6C gives 0x8018B394.
+        c.A0=(2149122048u); if(RecompOne.Runtime.Pgxp.Pgxp.CpuTracking){RecompOne.Runtime.Pgxp.PgxpCpu.Lui(4,c.A0);}/* 13260C: lui a0, 0x8019 */
+        { O_=c.A0; c.A0=(c.A0 - 19564u); if(RecompOne.Runtime.Pgxp.Pgxp.CpuTracking){RecompOne.Runtime.Pgxp.PgxpCpu.Addi(4,4,(short)-19564,c.A0,O_);} } /* 132610: addiu a0, a0, -0x4c6c */
         c.RA=(2148738580u); if(RecompOne.Runtime.Pgxp.Pgxp.CpuTracking){RecompOne.Runtime.Pgxp.PgxpCpu.Const(31,0x80132614u);}/* 132614: jal 0x80132770 */
         InitListHead(c, m);
         // Only RA was saved in this frame, so only RA is restored.
