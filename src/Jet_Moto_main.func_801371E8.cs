@@ -208,7 +208,7 @@ public static partial class Jet_Moto_main {
     }
 
     /// <summary>
-    /// Calls func_8014DA0C on the object with 1. It then queries DecDCTBufSize_80140A58 for the +72
+    /// Calls func_8014DA0C on the object with 1. It then queries LoadHalfwordAt0_80140A58 for the +72
     /// sub-buffer and repeats the call with 1 on that sub-buffer only when the answer is nonzero.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -238,7 +238,7 @@ public static partial class Jet_Moto_main {
         if (Pgxp.CpuTracking) PgxpCpu.Move(4, 16, ctx.A0);
         ctx.RA = 0x8013731Cu;
         if (Pgxp.CpuTracking) PgxpCpu.Const(31, ctx.RA);
-        DecDCTBufSize_80140A58(ctx, mem);
+        LoadHalfwordAt0_80140A58(ctx, mem);
         var u16fold_1 = ctx.V0;
         // Only the low 16 bits of the returned size decide, so a return of 0x10000 counts as zero
         // and skips the second call.
@@ -298,7 +298,7 @@ public static partial class Jet_Moto_main {
         if (Pgxp.CpuTracking) PgxpCpu.Move(4, 16, ctx.A0);
         ctx.RA = 0x80137368u;
         if (Pgxp.CpuTracking) PgxpCpu.Const(31, ctx.RA);
-        DecDCTBufSize_80140A58(ctx, mem);
+        LoadHalfwordAt0_80140A58(ctx, mem);
         var u16fold_1 = ctx.V0;
         // Only the low 16 bits of the size are tested. Zero skips the call on the +72 sub-buffer.
         ctx.V0 = ctx.V0 & 0xFFFFu;
@@ -330,7 +330,7 @@ public static partial class Jet_Moto_main {
 
     /// <summary>
     /// Calls func_8014DA0C on the +56 sub-buffer, then on the +64 sub-buffer only if
-    /// DecDCTBufSize_80140A58 reports a nonzero 16-bit size for it. Both calls receive the caller's
+    /// LoadHalfwordAt0_80140A58 gives a nonzero halfword at +0 of it. Both calls receive the caller's
     /// A1.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -367,7 +367,7 @@ public static partial class Jet_Moto_main {
         if (Pgxp.CpuTracking) PgxpCpu.Move(4, 16, ctx.A0);
         ctx.RA = 0x801373BCu;
         if (Pgxp.CpuTracking) PgxpCpu.Const(31, ctx.RA);
-        DecDCTBufSize_80140A58(ctx, mem);
+        LoadHalfwordAt0_80140A58(ctx, mem);
         var u16fold_1 = ctx.V0;
         ctx.V0 = ctx.V0 & 0xFFFFu;
         if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 2, (ushort)(0xFFFF), ctx.V0, u16fold_1);

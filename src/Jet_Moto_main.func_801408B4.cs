@@ -235,7 +235,7 @@ public static partial class Jet_Moto_main {
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static void DecDCTBufSize_80140A58(CpuContext c, IMemory m) {
+    public static void LoadHalfwordAt0_80140A58(CpuContext c, IMemory m) {
         PSMemory mem = (PSMemory)m;
         global::RecompOne.Runtime.Diagnostics.ExecutionTrace.Enter(0x80140A58u);
         uint p0 = c.A0; c.V0 = mem.ReadU16(p0);

@@ -89,7 +89,7 @@ namespace Recompiled
                 if(Pgxp.CpuTracking)PgxpCpu.Move(4,2,c.A0);
                 c.RA = 0x8014D8D8;
                 if(Pgxp.CpuTracking)PgxpCpu.Const(31,0x8014D8D8);
-                DecDCTBufSize_8014F348(c,m);
+                LoadHalfwordAt0_8014F348(c,m);
                 uint unmasked = c.V0;
                 // The identifier is compared as 16 bits on both sides, so 0x00010005 from the
                 // lookup matches a record whose field at +2 holds 0x0005.
@@ -169,7 +169,7 @@ namespace Recompiled
                 if(Pgxp.CpuTracking)PgxpCpu.Move(4,2,c.A0);
                 c.RA = 0x8014D934;
                 if(Pgxp.CpuTracking)PgxpCpu.Const(31,0x8014D934);
-                DecDCTBufSize_8014F348(c,m);
+                LoadHalfwordAt0_8014F348(c,m);
                 uint unmasked = c.V0;
                 c.V0 = (uint)((uint)(c.V0) & 0xFFFF);
                 if (Pgxp.CpuTracking)
@@ -242,7 +242,7 @@ namespace Recompiled
                 if(Pgxp.CpuTracking)PgxpCpu.Move(4,2,c.A0);
                 c.RA = 0x8014D990;
                 if(Pgxp.CpuTracking)PgxpCpu.Const(31,0x8014D990);
-                DecDCTBufSize_8014F348(c,m);
+                LoadHalfwordAt0_8014F348(c,m);
                 uint unmasked = c.V0;
                 c.V0 = (uint)((uint)(c.V0) & 0xFFFF);
                 if (Pgxp.CpuTracking)

@@ -146,7 +146,7 @@ namespace Recompiled {
             /// Returns the halfword at +0, the value func_8014F354 stores there.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void DecDCTBufSize_8014F348(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
+        public static void LoadHalfwordAt0_8014F348(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
             var mem = (RecompOne.Runtime.Memory.PSMemory)m;
                 RecompOne.Runtime.Diagnostics.ExecutionTrace.Enter(0x8014F348u);
                 uint _t0;
