@@ -324,12 +324,11 @@ public static partial class Jet_Moto_main
             { uint r_rt = c.S0; c.A0 = c.S0 | 0u; if (Pgxp.CpuTracking) PgxpCpu.Move(cop0r: 4, rs: 16, c.A0); }
             // 0x8012B9DC: jalr       $ra
             c.RA = 2148710896u; if (Pgxp.CpuTracking) PgxpCpu.Const(cop0r: 31, c.RA);
-            // The counter is cleared only after this call returns, so func_80129E9C still sees the
-            // value of 121 or more at +0xEF.
-            func_80129E9C(c, m);
             // 0x8012B9E0: sb         $zero, 0xEF($s0)
+            // The clear sits in the call's delay slot, so func_80129E9C already sees 0 at +0xEF.
             mem.WriteU8(c.S0 + 239u, (byte)0);
             if (Pgxp.CpuTracking) PgxpCpu.InvalidateMem(c.S0 + 239u, 0u);
+            func_80129E9C(c, m);
         }
         // 0x8012B9EC: lw         $ra, 0x14($sp)
         {

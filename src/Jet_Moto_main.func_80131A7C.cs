@@ -319,8 +319,8 @@ public static partial class Jet_Moto_main
                 c.T1 = 0x80190000;
                 if (Pgxp.CpuTracking) PgxpCpu.Lui(9, c.T1);
                 prev = c.T1;
-                c.T1 = c.T1 - 20064;
-                if (Pgxp.CpuTracking) PgxpCpu.Addi(9, 9, (short)(-20064), c.T1, prev);
+                c.T1 = c.T1 - 20164;
+                if (Pgxp.CpuTracking) PgxpCpu.Addi(9, 9, (short)(-20164), c.T1, prev);
                 c.S1 = c.V0;
                 if (Pgxp.CpuTracking) PgxpCpu.Move(17, 2, c.S1);
             }
@@ -335,8 +335,8 @@ public static partial class Jet_Moto_main
                 c.T1 = 0x80190000;
                 if (Pgxp.CpuTracking) PgxpCpu.Lui(9, c.T1);
                 prev = c.T1;
-                c.T1 = c.T1 - 20164;
-                if (Pgxp.CpuTracking) PgxpCpu.Addi(9, 9, (short)(-20164), c.T1, prev);
+                c.T1 = c.T1 - 20064;
+                if (Pgxp.CpuTracking) PgxpCpu.Addi(9, 9, (short)(-20064), c.T1, prev);
                 rhs = c.V0;
                 c.V0 = 0 - rhs;
                 if (Pgxp.CpuTracking) PgxpCpu.Sub(2, 0, 2, c.V0, 0, rhs);

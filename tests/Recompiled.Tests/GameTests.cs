@@ -422,4 +422,19 @@ public class GameTests
         Assert.Equal(owner, t.C.S2);
         Assert.Equal(0u, t.C.S3);
     }
+
+    [Fact]
+    public void PreparedPointsTakeTheRecordOfEachWeightsSign()
+    {
+        var t = new Machine();
+        uint obj = 0x8006_0000, records = 0x8018_B074;      // base record, then 100-byte records
+        t.M.WriteU32(obj + 204, 0x1000);         // positive: weight 0x2000 on its record
+        t.M.WriteU32(records + 200 + 4, 600);    // the record for positive +204
+        t.M.WriteU32(records + 300 + 4, 900);    // the one for negative +204
+
+        t.Call(0x8013_1A7C, obj);                // state 0 at +200: the prepare path
+
+        // Point 0's first word: (600 * 0x2000 >> 14) / 3, plus the base record's 0.
+        Assert.Equal(100u, t.M.ReadU32(obj + 88));
+    }
 }
